@@ -1,3 +1,5 @@
+using com.think.messages;
+
 namespace com.think.io
 {
 
@@ -11,7 +13,7 @@ namespace com.think.io
 
 		public void adapterTBase (short msgType)
 		{
-			// Only message type 228 is routed; other types fall through and are ignored.
+			// Types without a case fall through and are ignored.
 			switch (msgType) {
 			case 228:
 				// 国度地图响应
@@ -23,6 +25,10 @@ namespace com.think.io
 					// views.
 					QueueCache.instance.GetResponse (228);
 				}
+				break;
+			case 201:
+				// 服务器信息
+				SceneManager.Instance.loadScene<ServerScript> (1026).SResponse = (ServerResponse)QueueCache.instance.GetResponse (201);
 				break;
 			}
 		}

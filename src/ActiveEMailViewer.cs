@@ -1,0 +1,4 @@
+public class ActiveEMailViewer : SceneViewer
+{
+    public bool isFindPassName;
+}

@@ -1,0 +1,125 @@
+using System.Collections.Generic;
+using UnityEngine;
+using com.think.data.prefab;
+
+/// <summary>
+/// Opens the screens by scene id from the prefab table under the UI root it sits on, and keeps the
+/// open ones.
+/// </summary>
+public class SceneManager : MonoBehaviour
+{
+    public static SceneManager Instance;
+
+    public VersionController versionController = new VersionController();
+
+    private Dictionary<int, GameObject> scenes = new Dictionary<int, GameObject>();
+    private UILabel tips;
+    private GameObject lockScene;
+
+    void Awake()
+    {
+        Instance = this;
+        tips = new GameObject("Tips").AddComponent<UILabel>();
+        tips.transform.parent = transform;
+        tips.gameObject.SetActive(false);
+        lockScene = new GameObject("LockScene");
+        lockScene.transform.parent = transform;
+        lockScene.SetActive(false);
+    }
+
+    public SceneViewer loadScene(int id)
+    {
+        GameObject go = loadSceneObject(id);
+        return go == null ? null : go.GetComponent<SceneViewer>();
+    }
+
+    public T loadScene<T>(int id) where T : Component
+    {
+        GameObject go = loadSceneObject(id);
+        return go == null ? null : go.GetComponent<T>();
+    }
+
+    private GameObject loadSceneObject(int id)
+    {
+        GameObject go;
+        if (scenes.TryGetValue(id, out go) && go != null)
+        {
+            Utils.SetActive(go, true);
+            return go;
+        }
+        GameObject prefab = PrefabComponentManager.instance.GetPrefabComponent(id);
+        if (prefab == null)
+        {
+            return null;
+        }
+        go = Utils.getInst(gameObject, prefab);
+        SceneViewer viewer = go.GetComponent<SceneViewer>();
+        if (viewer != null)
+        {
+            viewer.SceneId = id;
+        }
+        scenes[id] = go;
+        return go;
+    }
+
+    public SceneViewer getSceneViewer(int id)
+    {
+        GameObject go;
+        if (scenes.TryGetValue(id, out go) && go != null)
+        {
+            return go.GetComponent<SceneViewer>();
+        }
+        return null;
+    }
+
+    public T getSceneViewer<T>(int id) where T : Component
+    {
+        GameObject go;
+        if (scenes.TryGetValue(id, out go) && go != null)
+        {
+            return go.GetComponent<T>();
+        }
+        return null;
+    }
+
+    public void RemoveScene(int id)
+    {
+        GameObject go;
+        if (scenes.TryGetValue(id, out go))
+        {
+            scenes.Remove(id);
+            if (go != null)
+            {
+                Utils.SetActive(go, false);
+                Destroy(go);
+            }
+        }
+    }
+
+    /// <summary>提示文字: shown for two seconds.</summary>
+    public void AddTips(string text)
+    {
+        tips.text = text;
+        Utils.SetActive(tips.gameObject, true);
+        CancelInvoke("RemoveTips");
+        Invoke("RemoveTips", 2f);
+    }
+
+    void RemoveTips()
+    {
+        Utils.SetActive(tips.gameObject, false);
+    }
+
+    /// <summary>锁屏: blocks the screen for that many seconds.</summary>
+    public void AddLockScene(float time)
+    {
+        Utils.SetActive(lockScene, true);
+        CancelInvoke("RemoveLockScene");
+        Invoke("RemoveLockScene", time);
+    }
+
+    void RemoveLockScene()
+    {
+        Utils.SetActive(lockScene, false);
+    }
+}

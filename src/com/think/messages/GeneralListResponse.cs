@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using Thrift.Protocol;
+namespace com.think.messages {
+  /// <summary>
+  /// The player's whole roster of generals.
+  /// </summary>
+  [Serializable]
+  public class GeneralListResponse : TBase
+  {
+
+    public GeneralListResponse() {
+    }
+
+    public Isset __isset;
+    [Serializable]
+    public struct Isset {
+      public bool generalList;
+    }
+
+    private List<GeneralResponse> _generalList;
+    public List<GeneralResponse> GeneralList {
+      get {
+        return _generalList;
+      }
+      set {
+        __isset.generalList = true;
+        this._generalList = value;
+      }
+    }
+
+    public void Read (TProtocol iprot)
+    {
+      TField field;
+      iprot.ReadStructBegin();
+      while (true)
+      {
+        field = iprot.ReadFieldBegin();
+        if (field.Type == TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          case 1:
+            if (field.Type == TType.List) {
+              {
+                GeneralList = new List<GeneralResponse>();
+                TList _list0 = iprot.ReadListBegin();
+                for( int _i1 = 0; _i1 < _list0.Count; ++_i1)
+                {
+                  GeneralResponse _elem2 = new GeneralResponse();
+                  _elem2 = new GeneralResponse();
+                  _elem2.Read(iprot);
+                  GeneralList.Add(_elem2);
+                }
+                iprot.ReadListEnd();
+              }
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          default: 
+            TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(TProtocol oprot) {
+      TStruct struc = new TStruct("GeneralListResponse");
+      oprot.WriteStructBegin(struc);
+      TField field = new TField();
+      if (GeneralList != null && __isset.generalList) {
+        field.Name = "generalList";
+        field.Type = TType.List;
+        field.ID = 1;
+        oprot.WriteFieldBegin(field);
+        {
+          oprot.WriteListBegin(new TList(TType.Struct, GeneralList.Count));
+          foreach (GeneralResponse _iter3 in GeneralList)
+          {
+            _iter3.Write(oprot);
+          }
+          oprot.WriteListEnd();
+        }
+        oprot.WriteFieldEnd();
+      }
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+  }
+}

@@ -1,0 +1,14 @@
+namespace com.think.messages {
+  /// <summary>
+  /// Holds the bag operation codes.
+  /// </summary>
+  public class PackageOperationResponse
+  {
+
+    public enum OperationType : byte
+    {
+      TAKEOFF,
+    }
+
+  }
+}

@@ -1,0 +1,16 @@
+// Stand-in for the sign-in and billing SDK (not the SDK itself): no account ever signs in and no
+// purchase ever succeeds. It only counts the calls, so that a run can see the SDK was asked.
+public static class AndroidGameSdk
+{
+    public static int LoginCalls;
+
+    public static void login()
+    {
+        LoginCalls++;
+    }
+
+    public static void login(int keyEvent)
+    {
+        LoginCalls++;
+    }
+}

@@ -1,0 +1,118 @@
+// Stand-in for the Unity engine (not Unity itself): Component, Behaviour, MonoBehaviour (with
+// Invoke on the stand-in clock) and Transform (parent, children, position values held plainly).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Component : Object
+    {
+        internal GameObject owner;
+        internal bool awoken;
+        public GameObject gameObject { get { return owner; } internal set { owner = value; } }
+        public Transform transform { get { return owner.transform; } }
+        public override string name { get { return owner.name; } set { owner.name = value; } }
+        public string tag { get { return owner.tag; } set { owner.tag = value; } }
+
+        public Component GetComponent(Type type) { return owner.GetComponent(type); }
+        public T GetComponent<T>() { return owner.GetComponent<T>(); }
+        public Component GetComponent(string type) { return owner.GetComponent(type); }
+        public T[] GetComponents<T>() { return owner.GetComponents<T>(); }
+        public T GetComponentInChildren<T>() { return owner.GetComponentInChildren<T>(); }
+        public T[] GetComponentsInChildren<T>() { return owner.GetComponentsInChildren<T>(); }
+        public T[] GetComponentsInChildren<T>(bool includeInactive) { return owner.GetComponentsInChildren<T>(includeInactive); }
+        public void SendMessage(string methodName) { owner.SendMessage(methodName); }
+        public void SendMessage(string methodName, object value) { owner.SendMessage(methodName, value); }
+        public void SendMessage(string methodName, object value, SendMessageOptions options) { owner.SendMessage(methodName, value, options); }
+        public void BroadcastMessage(string methodName, object value, SendMessageOptions options) { owner.BroadcastMessage(methodName, value, options); }
+    }
+
+    public class Behaviour : Component
+    {
+        bool mEnabled = true;
+        internal bool started;
+        public bool enabled
+        {
+            get { return mEnabled; }
+            set
+            {
+                if (mEnabled == value) return;
+                mEnabled = value;
+                if (owner != null && owner.activeInHierarchy && awoken) Engine.Call(this, value ? "OnEnable" : "OnDisable", null, false);
+            }
+        }
+    }
+
+    public class MonoBehaviour : Behaviour
+    {
+        public void Invoke(string methodName, float time) { Engine.Schedule(this, methodName, time, -1f); }
+        public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.Schedule(this, methodName, time, repeatRate); }
+        public void CancelInvoke() { Engine.Unschedule(this, null); }
+        public void CancelInvoke(string methodName) { Engine.Unschedule(this, methodName); }
+        public bool IsInvoking(string methodName) { return Engine.IsScheduled(this, methodName); }
+        public static void print(object message) { Debug.Log(message); }
+    }
+
+    public class Transform : Component, IEnumerable
+    {
+        internal Transform parentValue;
+        internal readonly List<Transform> children = new List<Transform>();
+        public Vector3 localPosition;
+        public Vector3 localScale = Vector3.one;
+        public Quaternion localRotation = Quaternion.identity;
+        public Vector3 localEulerAngles;
+
+        public Vector3 position
+        {
+            get { return parentValue == null ? localPosition : parentValue.position + localPosition; }
+            set { localPosition = parentValue == null ? value : value - parentValue.position; }
+        }
+        public Quaternion rotation { get { return localRotation; } set { localRotation = value; } }
+        public Vector3 eulerAngles { get { return localEulerAngles; } set { localEulerAngles = value; } }
+
+        public Transform parent
+        {
+            get { return parentValue; }
+            set { SetParent(value); }
+        }
+        public void SetParent(Transform p)
+        {
+            if (parentValue != null) parentValue.children.Remove(this);
+            else Engine.RemoveRoot(owner);
+            parentValue = p;
+            if (p != null)
+            {
+                p.children.Add(this);
+                owner.inScene = p.owner.inScene;
+            }
+            else if (owner.inScene) Engine.AddRoot(owner);
+            Engine.RefreshActive(owner);
+        }
+        public Transform root { get { return parentValue == null ? this : parentValue.root; } }
+        public int childCount { get { return children.Count; } }
+        public Transform GetChild(int index) { return children[index]; }
+        public Transform Find(string path)
+        {
+            Transform t = this;
+            foreach (string part in path.Split('/'))
+            {
+                Transform found = null;
+                foreach (Transform c in t.children)
+                    if (c.owner.name == part) { found = c; break; }
+                if (found == null) return null;
+                t = found;
+            }
+            return t;
+        }
+        public Transform FindChild(string path) { return Find(path); }
+        public bool IsChildOf(Transform p)
+        {
+            for (Transform t = this; t != null; t = t.parentValue)
+                if (t == p) return true;
+            return false;
+        }
+        public void DetachChildren() { foreach (Transform c in children.ToArray()) c.SetParent(null); }
+        public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
+    }
+}

@@ -1,0 +1,361 @@
+// Stand-in for the Unity engine (not Unity itself): the player loop that the host drives. It keeps
+// the scene's root objects, calls the scripts' messages by reflection as Unity does (Awake,
+// OnEnable, Start, Update, OnDisable, OnDestroy), runs Invoke on a fixed-step clock, destroys at
+// the end of the frame, loads levels through the loaders the host registers, clones object trees
+// and fills placeholders for prefab content. Nothing runs on wall-clock time.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    public static class Engine
+    {
+        /// <summary>Seconds of the stand-in clock per frame.</summary>
+        public const float Step = 0.05f;
+        /// <summary>Level loaders by level number, registered by the host.</summary>
+        public static readonly Dictionary<int, Action> Levels = new Dictionary<int, Action>();
+
+        static readonly List<GameObject> roots = new List<GameObject>();
+        static readonly List<Object> toDestroy = new List<Object>();
+        class Scheduled { public MonoBehaviour target; public string method; public float at; public float repeat; }
+        static readonly List<Scheduled> invokes = new List<Scheduled>();
+
+        public static IList<GameObject> Roots { get { return roots.AsReadOnly(); } }
+
+        /// <summary>Runs frames for that many seconds of the stand-in clock.</summary>
+        public static void Tick(float seconds)
+        {
+            int frames = Math.Max(1, (int)Math.Round(seconds / Step));
+            for (int i = 0; i < frames; i++) Frame();
+        }
+
+        /// <summary>One frame: due invokes, Start then Update of each active script, then the destroys.</summary>
+        public static void Frame()
+        {
+            Time.deltaTime = Step;
+            Time.time += Step;
+            Time.frameCount++;
+            foreach (Scheduled s in invokes.ToArray())
+            {
+                if (s.at > Time.time + 0.0001f || !invokes.Contains(s)) continue;
+                if (s.repeat >= 0) s.at += Math.Max(s.repeat, Step); else invokes.Remove(s);
+                if (s.target != null) Call(s.target, s.method, null, false);
+                else invokes.Remove(s);
+            }
+            foreach (GameObject go in AllActive())
+            {
+                foreach (Component c in go.components.ToArray())
+                {
+                    Behaviour b = c as Behaviour;
+                    if (b == null || !b.enabled || b.destroyed || !go.activeInHierarchy) continue;
+                    if (!b.started)
+                    {
+                        b.started = true;
+                        Call(b, "Start", null, false);
+                    }
+                    Call(b, "Update", null, false);
+                }
+            }
+            EndOfFrame();
+        }
+
+        /// <summary>Carries out the destroys asked for during the frame.</summary>
+        public static void EndOfFrame()
+        {
+            while (toDestroy.Count > 0)
+            {
+                Object o = toDestroy[0];
+                toDestroy.RemoveAt(0);
+                DestroyNow(o);
+            }
+        }
+
+        /// <summary>Destroys every object, forgets the invokes and sets the clock back to 0.</summary>
+        public static void Reset()
+        {
+            foreach (GameObject go in roots.ToArray()) DestroyNow(go);
+            toDestroy.Clear();
+            invokes.Clear();
+            Time.time = 0;
+            Time.frameCount = 0;
+        }
+
+        public static void LoadLevel(int level)
+        {
+            foreach (GameObject go in roots.ToArray())
+                if (!go.keepOnLoad) DestroyNow(go);
+            Application.loadedLevel = level;
+            Action loader;
+            if (Levels.TryGetValue(level, out loader)) loader();
+            else Debug.LogError("Level " + level + " is not registered");
+        }
+
+        /// <summary>Active objects in tree order, roots first.</summary>
+        public static List<GameObject> AllActive()
+        {
+            List<GameObject> list = new List<GameObject>();
+            foreach (GameObject go in roots.ToArray()) Walk(go, list);
+            return list;
+        }
+        static void Walk(GameObject go, List<GameObject> list)
+        {
+            if (!go.activeInHierarchy) return;
+            list.Add(go);
+            foreach (Transform t in go.transform.children.ToArray()) Walk(t.gameObject, list);
+        }
+
+        internal static void AddRoot(GameObject go) { if (!roots.Contains(go)) roots.Add(go); }
+        internal static void RemoveRoot(GameObject go) { roots.Remove(go); }
+        internal static GameObject OwnerOf(Object o) { return o is GameObject ? (GameObject)o : o is Component ? ((Component)o).gameObject : null; }
+
+        internal static void DestroyLater(Object o)
+        {
+            if (!ReferenceEquals(o, null) && !toDestroy.Contains(o)) toDestroy.Add(o);
+        }
+
+        internal static void DestroyNow(Object o)
+        {
+            if (ReferenceEquals(o, null) || o.destroyed) return;
+            GameObject go = o as GameObject;
+            if (go == null)
+            {
+                Component c = (Component)o;
+                if (c is Behaviour && c.awoken && c.gameObject.activeInHierarchy && ((Behaviour)c).enabled) Call(c, "OnDisable", null, false);
+                if (c.awoken) Call(c, "OnDestroy", null, false);
+                c.destroyed = true;
+                c.gameObject.components.Remove(c);
+                return;
+            }
+            bool active = go.activeInHierarchy;
+            foreach (Transform t in go.transform.children.ToArray()) DestroyNow(t.gameObject);
+            foreach (Component c in go.components.ToArray())
+            {
+                if (c is Behaviour && c.awoken && active && ((Behaviour)c).enabled) Call(c, "OnDisable", null, false);
+                if (c.awoken) Call(c, "OnDestroy", null, false);
+                c.destroyed = true;
+            }
+            if (go.transform.parent != null) go.transform.parent.children.Remove(go.transform);
+            roots.Remove(go);
+            go.destroyed = true;
+        }
+
+        internal static void Schedule(MonoBehaviour target, string method, float delay, float repeat)
+        {
+            invokes.Add(new Scheduled { target = target, method = method, at = Time.time + delay, repeat = repeat });
+        }
+        internal static void Unschedule(MonoBehaviour target, string method)
+        {
+            invokes.RemoveAll(s => ReferenceEquals(s.target, target) && (method == null || s.method == method));
+        }
+        internal static bool IsScheduled(MonoBehaviour target, string method)
+        {
+            return invokes.Exists(s => ReferenceEquals(s.target, target) && s.method == method);
+        }
+
+        /// <summary>Awake and OnEnable of a newly added component, when its object is active.</summary>
+        internal static void Wake(Component c)
+        {
+            if (!c.gameObject.activeInHierarchy || c.awoken) return;
+            c.awoken = true;
+            Call(c, "Awake", null, false);
+            if (c is Behaviour && ((Behaviour)c).enabled && !c.destroyed) Call(c, "OnEnable", null, false);
+        }
+
+        /// <summary>Sends Awake/OnEnable or OnDisable through a subtree whose activity changed.</summary>
+        internal static void RefreshActive(GameObject go)
+        {
+            bool now = go.activeInHierarchy;
+            if (now != go.wasActive)
+            {
+                go.wasActive = now;
+                foreach (Component c in go.components.ToArray())
+                {
+                    if (!(c is Behaviour)) continue;
+                    if (now)
+                    {
+                        if (!c.awoken) { Wake(c); continue; }
+                        if (((Behaviour)c).enabled) Call(c, "OnEnable", null, false);
+                    }
+                    else if (c.awoken && ((Behaviour)c).enabled) Call(c, "OnDisable", null, false);
+                }
+            }
+            foreach (Transform t in go.transform.children.ToArray()) RefreshActive(t.gameObject);
+        }
+
+        /// <summary>
+        /// Calls a method by name, public or not, with no or one argument, as Unity's messages do.
+        /// Returns false when the component has no such method.
+        /// </summary>
+        internal static bool Call(Component c, string method, object value, bool withValue)
+        {
+            for (Type t = c.GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+            {
+                foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (m.Name != method) continue;
+                    ParameterInfo[] ps = m.GetParameters();
+                    if (ps.Length > 1) continue;
+                    object[] args = ps.Length == 0 ? new object[0] : new object[] { Convert(value, ps[0].ParameterType) };
+                    if (ps.Length == 1 && !withValue && value == null && ps[0].ParameterType.IsValueType) args[0] = Activator.CreateInstance(ps[0].ParameterType);
+                    try
+                    {
+                        object r = m.Invoke(c, args);
+                        if (r is IEnumerator) RunCoroutine((IEnumerator)r);
+                    }
+                    catch (TargetInvocationException e)
+                    {
+                        Debug.LogException(e.InnerException);
+                    }
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        static object Convert(object value, Type type)
+        {
+            if (value == null || type.IsInstanceOfType(value)) return value;
+            if (type.IsEnum) return Enum.ToObject(type, value);
+            return System.Convert.ChangeType(value, type);
+        }
+
+        /// <summary>A coroutine runs to its end at once: the stand-in has no waits.</summary>
+        static void RunCoroutine(IEnumerator e)
+        {
+            while (e.MoveNext()) { }
+        }
+
+        /// <summary>
+        /// Gives each empty GameObject or Component field that Unity would fill from the prefab a
+        /// blank child placeholder (arrays get 12 of them), down to three levels.
+        /// </summary>
+        internal static void FillPlaceholder(Component c, int depth)
+        {
+            if (depth >= 3) return;
+            foreach (FieldInfo f in SerializedFields(c.GetType()))
+            {
+                Type ft = f.FieldType;
+                if (ft.IsArray && IsObjectType(ft.GetElementType()))
+                {
+                    if (f.GetValue(c) is Array existing && existing.Length > 0) continue;
+                    Array arr = Array.CreateInstance(ft.GetElementType(), 12);
+                    for (int i = 0; i < 12; i++) arr.SetValue(Blank(c.gameObject, f.Name + i, ft.GetElementType(), depth), i);
+                    f.SetValue(c, arr);
+                }
+                else if (IsObjectType(ft) && ReferenceEquals(f.GetValue(c), null))
+                {
+                    f.SetValue(c, Blank(c.gameObject, f.Name, ft, depth));
+                }
+            }
+        }
+
+        static bool IsObjectType(Type t)
+        {
+            return t == typeof(GameObject) || (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract);
+        }
+
+        static Object Blank(GameObject parent, string name, Type type, int depth)
+        {
+            GameObject child = new GameObject(name, false);
+            child.placeholder = depth + 1;
+            child.transform.SetParent(parent.transform);
+            if (type == typeof(GameObject)) return child;
+            if (type == typeof(Transform)) return child.transform;
+            return child.AddComponent(type);
+        }
+
+        /// <summary>The fields Unity serializes: public ones and [SerializeField] ones, below the engine's own classes.</summary>
+        static IEnumerable<FieldInfo> SerializedFields(Type type)
+        {
+            for (Type t = type; t != null && t.Namespace != "UnityEngine"; t = t.BaseType)
+            {
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false)) continue;
+                    if (f.IsPublic || f.IsDefined(typeof(SerializeField), false)) yield return f;
+                }
+            }
+        }
+
+        /// <summary>Instantiate: clones the tree with its components; references inside the tree point at the clones.</summary>
+        internal static GameObject Clone(GameObject original)
+        {
+            Dictionary<Object, Object> map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
+            GameObject copy = CloneTree(original, null, map);
+            foreach (KeyValuePair<Object, Object> pair in map)
+            {
+                Component from = pair.Key as Component;
+                if (from == null || from is Transform) continue;
+                foreach (FieldInfo f in SerializedFields(from.GetType()))
+                    f.SetValue(pair.Value, CopyValue(f.GetValue(from), map));
+            }
+            copy.inScene = true;
+            AddRoot(copy);
+            SetWasActive(copy);
+            WakeTree(copy);
+            return copy;
+        }
+
+        static GameObject CloneTree(GameObject go, GameObject parent, Dictionary<Object, Object> map)
+        {
+            GameObject copy = new GameObject(go.name, false);
+            copy.activeSelfValue = go.activeSelfValue;
+            copy.placeholder = go.placeholder;
+            copy.tag = go.tag;
+            copy.layer = go.layer;
+            map[go] = copy;
+            map[go.transform] = copy.transform;
+            copy.transform.localPosition = go.transform.localPosition;
+            copy.transform.localScale = go.transform.localScale;
+            copy.transform.localRotation = go.transform.localRotation;
+            if (parent != null) { copy.transform.parentValue = parent.transform; parent.transform.children.Add(copy.transform); }
+            foreach (Component c in go.components)
+            {
+                if (c is Transform) continue;
+                Component cc = (Component)Activator.CreateInstance(c.GetType());
+                cc.gameObject = copy;
+                copy.components.Add(cc);
+                map[c] = cc;
+            }
+            foreach (Transform t in go.transform.children) CloneTree(t.gameObject, copy, map);
+            return copy;
+        }
+
+        static void SetWasActive(GameObject go)
+        {
+            go.wasActive = go.activeInHierarchy;
+            foreach (Transform t in go.transform.children) SetWasActive(t.gameObject);
+        }
+
+        static void WakeTree(GameObject go)
+        {
+            if (!go.activeInHierarchy) return;
+            foreach (Component c in go.components.ToArray()) if (!(c is Transform)) Wake(c);
+            foreach (Transform t in go.transform.children.ToArray()) WakeTree(t.gameObject);
+        }
+
+        static object CopyValue(object v, Dictionary<Object, Object> map)
+        {
+            if (v is Object)
+            {
+                Object mapped;
+                return map.TryGetValue((Object)v, out mapped) ? mapped : v;
+            }
+            if (v is Array)
+            {
+                Array a = (Array)((Array)v).Clone();
+                for (int i = 0; i < a.Length; i++) a.SetValue(CopyValue(a.GetValue(i), map), i);
+                return a;
+            }
+            if (v is IList && v.GetType().IsGenericType)
+            {
+                IList list = (IList)Activator.CreateInstance(v.GetType());
+                foreach (object item in (IList)v) list.Add(CopyValue(item, map));
+                return list;
+            }
+            return v;
+        }
+    }
+}
