@@ -7,4 +7,9 @@ public class GameCache
 
     public static bool hasOldAccount;
     public static ServerResponse sResponse;
+    /// <summary>武将数据版本: that of the generals' local file, 0 when there is none.</summary>
+    public static short generalVersion;
+    /// <summary>新建角色: the first entry with a new role.</summary>
+    public static bool IsFirstRole;
+    public static int cachedGold;
 }

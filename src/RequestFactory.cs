@@ -6,6 +6,7 @@ public class RequestFactory
 {
     public const short LOGIN_REQUEST = 101;
     public const short SERVER_REQUEST = 102;
+    public const short PACKAGE_OPERATION = 103;
 
     public static void GetLoginRequest(byte operation, string account, string password, string newPassword, int channelId, string token)
     {
@@ -31,5 +32,15 @@ public class RequestFactory
         request.Sex = sex;
         request.Icon = icon;
         QueueCache.instance.sendRequest(new RequestWrapper(SERVER_REQUEST, request), true);
+    }
+
+    public static void GetPackageOperation(PackageOperationResponse.OperationType type, int generalId, int instanceId, short index)
+    {
+        PackageOperationRequest request = new PackageOperationRequest();
+        request.OperationType = (byte)type;
+        request.General_id = generalId;
+        request.Instance_id = instanceId;
+        request.Index = index;
+        QueueCache.instance.sendRequest(new RequestWrapper(PACKAGE_OPERATION, request), true);
     }
 }

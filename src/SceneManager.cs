@@ -6,11 +6,18 @@ using com.think.data.prefab;
 /// Opens the screens by scene id from the prefab table under the UI root it sits on, and keeps the
 /// open ones.
 /// </summary>
-public class SceneManager : MonoBehaviour
+public class SceneManager : ISceneManager
 {
-    public static SceneManager Instance;
+    public static new SceneManager Instance;
 
     public VersionController versionController = new VersionController();
+    public NoticeView noticeView;
+    /// <summary>不弹出对话框</summary>
+    public bool IsSkipDialog;
+    /// <summary>加载类型: dialogs still show while loading of type 1 or 2.</summary>
+    public int LoadingType;
+    /// <summary>A dialog waits for the loading to end.</summary>
+    public bool IsCallbackDialogManagerByLoaded;
 
     private Dictionary<int, GameObject> scenes = new Dictionary<int, GameObject>();
     private UILabel tips;
@@ -18,13 +25,18 @@ public class SceneManager : MonoBehaviour
 
     void Awake()
     {
-        Instance = this;
+        ISceneManager.Instance = Instance = this;
         tips = new GameObject("Tips").AddComponent<UILabel>();
         tips.transform.parent = transform;
         tips.gameObject.SetActive(false);
         lockScene = new GameObject("LockScene");
         lockScene.transform.parent = transform;
         lockScene.SetActive(false);
+        noticeView = new GameObject("NoticeView").AddComponent<NoticeView>();
+        noticeView.transform.parent = transform;
+        noticeView.labelContent = new GameObject("Notice").AddComponent<UILabel>();
+        noticeView.labelContent.transform.parent = noticeView.transform;
+        noticeView.labelContent.gameObject.SetActive(false);
     }
 
     public SceneViewer loadScene(int id)

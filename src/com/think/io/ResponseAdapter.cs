@@ -1,4 +1,8 @@
 using com.think.messages;
+using com.think.data.cache.player;
+using com.think.data.cache.general;
+using com.think.data.cache.task;
+using com.think.manager.dialog;
 
 namespace com.think.io
 {
@@ -29,6 +33,50 @@ namespace com.think.io
 			case 201:
 				// 服务器信息
 				SceneManager.Instance.loadScene<ServerScript> (1026).SResponse = (ServerResponse)QueueCache.instance.GetResponse (201);
+				break;
+			case 202:
+				// 进入游戏
+				PlayerManager.instance.UpdateAllAttribute ((EnterGameResponse)QueueCache.instance.GetResponse (202));
+				break;
+			case 203:
+				// 玩家属性更新
+				PlayerManager.instance.UpdateAttribute ((UpdatePLayerAttributeListResponse)QueueCache.instance.GetResponse (203));
+				break;
+			case 204:
+				// 武将列表
+				GeneralListResponse generalList = (GeneralListResponse)QueueCache.instance.GetResponse (204);
+				GeneralManager.instance.InitGeneralList (generalList);
+				GeneralManager.instance.writeLocalData (generalList.Version, generalList.GeneralList);
+				break;
+			case 205:
+				// 武将属性更新
+				foreach (UpdateGeneralAttributeResponse attribute in ((UpdateGeneralAttributeListResponse)QueueCache.instance.GetResponse (205)).AttrList) {
+					GeneralManager.instance.UpdateGeneral (attribute);
+				}
+				break;
+			case 206:
+				// 武将属性变化
+				GeneralManager.instance.UpdateGeneral ((UpdateGeneralPropertyListResponse)QueueCache.instance.GetResponse (206));
+				break;
+			case 207:
+				// 任务列表
+				TaskManager.instance.Response = (QuestListResponse)QueueCache.instance.GetResponse (207);
+				break;
+			case 208:
+				// 任务通知
+				TaskManager.instance.NotifyResponse = (QuestNotifyResponse)QueueCache.instance.GetResponse (208);
+				break;
+			case 209:
+				// 任务进度
+				TaskManager.instance.UpdateQuestInfo ((QuestProgressResponse)QueueCache.instance.GetResponse (209));
+				break;
+			case 210:
+				// 询问对话框
+				DialogManager.instance.Confirm = (ConfirmmationResponse)QueueCache.instance.GetResponse (210);
+				break;
+			case 211:
+				// 警告
+				DialogManager.instance.Warning = (WarningResponse)QueueCache.instance.GetResponse (211);
 				break;
 			}
 		}

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Thrift.Protocol;
 namespace com.think.messages {
   /// <summary>
-  /// The player's whole roster of generals.
+  /// The player's whole roster of generals, with the roster's version.
   /// </summary>
   [Serializable]
   public class GeneralListResponse : TBase
@@ -16,6 +16,7 @@ namespace com.think.messages {
     [Serializable]
     public struct Isset {
       public bool generalList;
+      public bool version;
     }
 
     private List<GeneralResponse> _generalList;
@@ -26,6 +27,17 @@ namespace com.think.messages {
       set {
         __isset.generalList = true;
         this._generalList = value;
+      }
+    }
+
+    private short _version;
+    public short Version {
+      get {
+        return _version;
+      }
+      set {
+        __isset.version = true;
+        this._version = value;
       }
     }
 
@@ -59,6 +71,13 @@ namespace com.think.messages {
               TProtocolUtil.Skip(iprot, field.Type);
             }
             break;
+          case 2:
+            if (field.Type == TType.I16) {
+              Version = iprot.ReadI16();
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
           default: 
             TProtocolUtil.Skip(iprot, field.Type);
             break;
@@ -85,6 +104,14 @@ namespace com.think.messages {
           }
           oprot.WriteListEnd();
         }
+        oprot.WriteFieldEnd();
+      }
+      if (__isset.version) {
+        field.Name = "version";
+        field.Type = TType.I16;
+        field.ID = 2;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI16(Version);
         oprot.WriteFieldEnd();
       }
       oprot.WriteFieldStop();

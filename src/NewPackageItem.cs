@@ -1,0 +1,8 @@
+using UnityEngine;
+using com.think.messages;
+
+/// <summary>背包物品: the item that a package cell shows.</summary>
+public class NewPackageItem : MonoBehaviour
+{
+    public BagResponse Response { get; set; }
+}

@@ -1,0 +1,7 @@
+namespace com.think.data.cache
+{
+    public interface IUpdateItem
+    {
+        UpdateItemType GetUpdateItemType();
+    }
+}

@@ -1,0 +1,9 @@
+namespace com.think.data.cache
+{
+    public enum UpdateType
+    {
+        Add,
+        Remove,
+        Update,
+    }
+}

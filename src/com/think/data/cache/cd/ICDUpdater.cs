@@ -1,0 +1,7 @@
+namespace com.think.data.cache.cd
+{
+    /// <summary>A listener of the cooldowns.</summary>
+    public interface ICDUpdater : IUpdater
+    {
+    }
+}

@@ -1,0 +1,41 @@
+namespace com.think.data.cache.general
+{
+    /// <summary>武将属性: the attribute ids of the generals' updates.</summary>
+    public enum GeneralAttributeType : byte
+    {
+        power = 1,
+        magic = 2,
+        skill = 3,
+        maxHp = 4,
+        initiative = 5,
+        physicsAttack = 6,
+        physicsDefense = 7,
+        magicAttack = 8,
+        magicDefense = 9,
+        skillAttack = 10,
+        skillDefense = 11,
+        eviteRate = 12,
+        criticalHitRate = 13,
+        turnBackRate = 14,
+        name = 15,
+        level = 16,
+        category = 17,
+        exp = 18,
+        upgradeNeedExp = 19,
+        cell = 20,
+        star_lvl = 21,
+        attack_type = 22,
+        tacticsName = 23,
+        general_intro = 24,
+        category_intro = 25,
+        tactics_intro = 26,
+        recruit_price = 27,
+        prestige = 28,
+        category_id = 29,
+        general_fighting_capacity = 30,
+        hitRate = 31,
+        tenacityRate = 32,
+        destroyRate = 33,
+        investitureName = 34,
+    }
+}

@@ -1,0 +1,7 @@
+namespace com.think.data.cache.general
+{
+    /// <summary>A listener of GeneralManager.</summary>
+    public interface IGeneralUpdater : IUpdater
+    {
+    }
+}
