@@ -19,6 +19,7 @@ public abstract class GameTest
         PlayerPrefs.DeleteAll();
         PlayerPrefs.Save();
         Server.TakeRequests();
+        com.think.manager.dialog.DialogManager.instance.clear();
         GameInfo.instance.Publisher = "0";
         GameInfo.instance.LoginType = (int)LoginType.Default;
         GameInfo.instance.IsAgreement = false;

@@ -8,7 +8,7 @@ using Xunit;
 public class PlayerTests : GameTest
 {
     const string EnterGame = "{\"Player\":{\"User_id\":42,\"UserName\":\"关羽\",\"PlayerLevel\":3,\"Gold\":100,\"Money\":5," +
-        "\"Map_id\":2,\"Map_persent\":40,\"PlayerAttribute\":{},\"PlayerResources\":{\"Food\":7}}}";
+        "\"Map_id\":2,\"Map_persent\":40,\"PlayerAttribute\":{\"TfNum\":6,\"IsAttacked\":true,\"AttackedNum\":8,\"ExtraTokenNT\":4},\"PlayerResources\":{\"Food\":7}}}";
 
     static void Update(Property p, int value)
     {
@@ -28,6 +28,10 @@ public class PlayerTests : GameTest
         Assert.Equal(42, PlayerManager.instance.Player_UserId);
         Assert.Equal("关羽", PlayerManager.instance.GetProperty(Property.userName));
         Assert.Equal(7, PlayerManager.instance.GetProperty(Property.food));
+        Assert.Equal(true, PlayerManager.instance.GetProperty(Property.isAttacked));
+        Assert.Equal(false, PlayerManager.instance.GetProperty(Property.isGetSalary));
+        Assert.Equal(8, PlayerManager.instance.GetProperty(Property.attackedNum));
+        Assert.Equal((short)4, PlayerManager.instance.GetProperty(Property.extraTokenNT));
         Assert.Equal(3, PlayerManager.instance.PlayerLevel);
         Assert.Equal(0.4f, PlayerManager.instance.ConquerCurrentPresent);
         Assert.Equal(-1, PlayerManager.instance.ConquerAnimationMapId);
@@ -45,9 +49,8 @@ public class PlayerTests : GameTest
     public void NewLevelQueuesTheLevelUpDialog()
     {
         Run("reply 202 EnterGameResponse " + EnterGame);
-        Assert.False(PlayerManager.instance.GetProperty(Property.playerLevel) == null);
+        Run("reply 211 WarningResponse {\"Type\":2,\"WarningContent\":\"公告\"}", "tick 5.1");
         Update(Property.playerLevel, 5);
-        Run("reply 211 WarningResponse {\"Type\":2,\"WarningContent\":\"公告\"}");
         Assert.Equal(5, PlayerManager.instance.PlayerLevel);
         Assert.Equal("5", GameObject.Find("Notice").GetComponent<UILabel>().text);
     }

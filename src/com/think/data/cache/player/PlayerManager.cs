@@ -450,11 +450,11 @@ namespace com.think.data.cache.player
             SetProperty(Property.token, resp.Player.Token);
             SetProperty(Property.extraTokenZF, resp.Player.PlayerAttribute.ExtraTokenZF);
             SetProperty(Property.extraTokenGJ, resp.Player.PlayerAttribute.ExtraTokenGJ);
-            SetProperty(Property.extraTokenNT, resp.Player.PlayerAttribute.ExtraTokenGJ);
+            SetProperty(Property.extraTokenNT, resp.Player.PlayerAttribute.ExtraTokenNT);
             SetProperty(Property.extraTokenZZ, resp.Player.PlayerAttribute.ExtraTokenZZ);
             SetProperty(Property.maxTokenNum,  resp.Player.PlayerAttribute.MaxTokenNum);
-            SetProperty(Property.isAttacked, resp.Player.PlayerAttribute.TfNum);
-            SetProperty(Property.isGetSalary, resp.Player.PlayerAttribute.IsAttacked);
+            SetProperty(Property.isAttacked, resp.Player.PlayerAttribute.IsAttacked);
+            SetProperty(Property.isGetSalary, resp.Player.PlayerAttribute.IsGetSalary);
             SetProperty(Property.legionPerdayContriNum, resp.Player.PlayerAttribute.LegionPerdayContriNum);
             SetProperty(Property.legionContribution, resp.Player.PlayerAttribute.LegionContribution);
             SetProperty(Property.foceImposeNum, resp.Player.PlayerAttribute.FoceImposeNum);
@@ -472,7 +472,7 @@ namespace com.think.data.cache.player
             SetProperty(Property.officerId, resp.Player.PlayerResources.OfficerId);
             SetProperty(Property.prestige, resp.Player.PlayerResources.Prestige);
             SetProperty(Property.food, resp.Player.PlayerResources.Food);
-            SetProperty(Property.attackNum, resp.Player.PlayerAttribute.AttackedNum);
+            SetProperty(Property.attackedNum, resp.Player.PlayerAttribute.AttackedNum);
             SetProperty(Property.attackNum, resp.Player.PlayerAttribute.AttackNum);
             SetProperty(Property.campaignNum, resp.Player.PlayerAttribute.CampaignNum);
             // For a first role the real gold is kept in GameCache.cachedGold and gold shows 0.

@@ -1,0 +1,73 @@
+using System.Collections.Generic;
+using System.Reflection;
+using com.think.data.cache.cd;
+using com.think.data.cache.general;
+using com.think.data.cache.player;
+using com.think.data.function;
+using com.think.messages;
+using Xunit;
+
+public class ItemRuleTests : GameTest
+{
+    [Fact]
+    public void WordFilterRemovesListedWordsAfterReadTexts()
+    {
+        FieldInfo filter = typeof(TextFilterHelper).GetField("mTrieFilter", BindingFlags.NonPublic | BindingFlags.Static);
+        object loaded = filter.GetValue(null);
+        filter.SetValue(null, null);
+        Assert.Equal(string.Empty, TextFilterHelper.CheckText("你好"));
+        TextFilterHelper.ReadTexts();
+        Assert.Equal("你好!", TextFilterHelper.CheckText("你坏话好脏字!★"));
+        Assert.NotNull(loaded);
+    }
+
+    [Fact]
+    public void GeneralAttributeCopiesStatsAndExtraAttributesWin()
+    {
+        GeneralResponse general = new GeneralResponse();
+        general.BaseProp = new BasePropertyResponse();
+        general.BaseProp.Power = 50;
+        general.AdvProp = new AdvPropertyResponse();
+        general.Cell = 3;
+        UpdateGeneralAttributeResponse extra = new UpdateGeneralAttributeResponse();
+        extra.Attribute_id = 200;
+        extra.Attribute_value = 77;
+        general.AttributeList = new List<UpdateGeneralAttributeResponse> { extra };
+        GeneralAttribute attribute = new GeneralAttribute();
+        attribute.UpdateGeneralAttribyte(general);
+        Assert.Equal(255, general.Cell);
+
+        BagResponse first = new BagResponse();
+        first.Index = 1;
+        BagResponse other = new BagResponse();
+        other.Index = 2;
+        attribute.equipmentOnBody = null;
+        attribute.bagRes = first;
+        attribute.bagRes = other;
+        Assert.Equal(new[] { first }, attribute.equipmentOnBody);
+        Assert.Equal(GeneralAttributeType.power, attribute.GetPlayerAttributeType(200));
+    }
+
+    [Fact]
+    public void CooldownsAreTheSameByIdAndType()
+    {
+        CDTimeResponse a = new CDTimeResponse();
+        a.Id = 1;
+        a.Type = 2;
+        CDTimeResponse b = new CDTimeResponse();
+        b.Id = 1;
+        b.Type = 3;
+        CDTimeItem item = new CDTimeItem { Response = a };
+        Assert.Equal(0, item.CompareTo(new CDTimeItem { Response = a }));
+        Assert.Equal(-1, item.CompareTo(new CDTimeItem { Response = b }));
+        Assert.True(item.IsInCdList);
+    }
+
+    [Fact]
+    public void PresentsAreHundredthsAndFunctionTextLeavesOutIconAndLevel()
+    {
+        Assert.Equal(0.45f, new MapOccupyPresent { OldPresent = 45 }.getOldPresent());
+        FunctionItem function = new FunctionItem { Type = 1, Event = 2, SceneId = 60030, Icon = 9, LimitLevel = 30 };
+        Assert.Equal("FunctionItem:type=1 event=2 SceneId=60030 Notify=0 Desc= Reward=", function.ToString());
+    }
+}

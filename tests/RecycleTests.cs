@@ -1,0 +1,24 @@
+using com.think.messages;
+using com.think.ui.package2;
+using UnityEngine;
+using Xunit;
+
+public class RecycleTests : GameTest
+{
+    [Fact]
+    public void DroppingAnEquipmentTakesItOffAndHidesIt()
+    {
+        RecycleScript recycle = new GameObject("Recycle").AddComponent<RecycleScript>();
+        GameObject dropped = new GameObject("Item");
+        BagResponse bag = new BagResponse();
+        bag.GeneralID = 4;
+        bag.InstanceID = 77;
+        bag.Index = 2;
+        dropped.AddComponent<NewPackageItem>().Response = bag;
+        recycle.IsAutoDelItem = true;
+        recycle.OnDrop(dropped);
+        Run("tick 0.05");
+        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=0 General_id=4 Instance_id=77 Index=2" }, Sent());
+        Assert.True(dropped == null);
+    }
+}
