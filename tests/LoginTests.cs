@@ -18,6 +18,14 @@ public class LoginTests : GameTest
     }
 
     [Fact]
+    public void Publisher211HasNoRegistration()
+    {
+        GameInfo.instance.Publisher = "211";
+        Run("send StartGameScript OnReset");
+        Assert.Null(GameObject.Find("RegistrationObj"));
+    }
+
+    [Fact]
     public void LoginSendsOperationZero()
     {
         Run("input inputUserName alice", "input inputPassWord secret", "send StartGameScript OnLogin");
