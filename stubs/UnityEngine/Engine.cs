@@ -36,7 +36,6 @@ namespace UnityEngine
         {
             Time.deltaTime = Step;
             Time.time += Step;
-            Time.frameCount++;
             foreach (Scheduled s in invokes.ToArray())
             {
                 if (s.at > Time.time + 0.0001f || !invokes.Contains(s)) continue;
@@ -79,13 +78,11 @@ namespace UnityEngine
             toDestroy.Clear();
             invokes.Clear();
             Time.time = 0;
-            Time.frameCount = 0;
         }
 
         public static void LoadLevel(int level)
         {
-            foreach (GameObject go in roots.ToArray())
-                if (!go.keepOnLoad) DestroyNow(go);
+            foreach (GameObject go in roots.ToArray()) DestroyNow(go);
             Application.loadedLevel = level;
             Action loader;
             if (Levels.TryGetValue(level, out loader)) loader();
@@ -148,10 +145,6 @@ namespace UnityEngine
         internal static void Unschedule(MonoBehaviour target, string method)
         {
             invokes.RemoveAll(s => ReferenceEquals(s.target, target) && (method == null || s.method == method));
-        }
-        internal static bool IsScheduled(MonoBehaviour target, string method)
-        {
-            return invokes.Exists(s => ReferenceEquals(s.target, target) && s.method == method);
         }
 
         /// <summary>Awake and OnEnable of a newly added component, when its object is active.</summary>
@@ -303,7 +296,6 @@ namespace UnityEngine
             GameObject copy = new GameObject(go.name, false);
             copy.activeSelfValue = go.activeSelfValue;
             copy.placeholder = go.placeholder;
-            copy.tag = go.tag;
             copy.layer = go.layer;
             map[go] = copy;
             map[go.transform] = copy.transform;

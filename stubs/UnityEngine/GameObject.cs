@@ -11,10 +11,8 @@ namespace UnityEngine
         internal bool activeSelfValue = true;
         internal bool inScene = true;
         internal bool wasActive;
-        internal bool keepOnLoad;
         /// <summary>Placeholder depth (0 = prefab root), or -1 for objects the code made itself.</summary>
         internal int placeholder = -1;
-        public string tag = "Untagged";
         public int layer;
 
         public GameObject() : this("New Game Object") { }
@@ -37,7 +35,6 @@ namespace UnityEngine
         public Transform transform { get { return (Transform)components[0]; } }
         public GameObject gameObject { get { return this; } }
         public bool activeSelf { get { return activeSelfValue; } }
-        public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
         public bool activeInHierarchy
         {
             get
@@ -51,12 +48,6 @@ namespace UnityEngine
         public void SetActive(bool value)
         {
             activeSelfValue = value;
-            Engine.RefreshActive(this);
-        }
-        public void SetActiveRecursively(bool value)
-        {
-            activeSelfValue = value;
-            foreach (Transform c in transform.children) c.gameObject.SetActiveRecursively(value);
             Engine.RefreshActive(this);
         }
 
@@ -145,12 +136,6 @@ namespace UnityEngine
                 }
                 else if (go.name == name) return go;
             }
-            return null;
-        }
-        public static GameObject FindWithTag(string tag)
-        {
-            foreach (GameObject go in Engine.AllActive())
-                if (go.tag == tag) return go;
             return null;
         }
     }

@@ -17,7 +17,6 @@ namespace UnityEngine
         public static void Destroy(Object obj) { Engine.DestroyLater(obj); }
         public static void Destroy(Object obj, float t) { Engine.DestroyLater(obj); }
         public static void DestroyImmediate(Object obj) { Engine.DestroyNow(obj); }
-        public static void DontDestroyOnLoad(Object obj) { GameObject go = Engine.OwnerOf(obj); if (go != null) go.transform.root.gameObject.keepOnLoad = true; }
 
         public static Object Instantiate(Object original)
         {
@@ -60,7 +59,4 @@ namespace UnityEngine
 
     [AttributeUsage(AttributeTargets.Field)]
     public class SerializeField : Attribute { }
-
-    [AttributeUsage(AttributeTargets.Field)]
-    public class HideInInspector : Attribute { }
 }
