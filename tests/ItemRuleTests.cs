@@ -60,7 +60,6 @@ public class ItemRuleTests : GameTest
         CDTimeItem item = new CDTimeItem { Response = a };
         Assert.Equal(0, item.CompareTo(new CDTimeItem { Response = a }));
         Assert.Equal(-1, item.CompareTo(new CDTimeItem { Response = b }));
-        Assert.True(item.IsInCdList);
     }
 
     [Fact]

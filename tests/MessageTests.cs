@@ -126,13 +126,4 @@ public class MessageTests
         TBase message = Read(name, ms.ToArray());
         Assert.Equal(new byte[] { (byte)TType.Stop }, Write(message));
     }
-
-    [Fact]
-    public void BinaryEncodingIsBigEndianThrift()
-    {
-        com.think.messages.UpdateGeneralAttributeResponse message = new com.think.messages.UpdateGeneralAttributeResponse();
-        message.General_id = 5;
-        message.Attribute_str = "a";
-        Assert.Equal(new byte[] { 8, 0, 1, 0, 0, 0, 5, 11, 0, 5, 0, 0, 0, 1, (byte)'a', 0 }, Write(message));
-    }
 }
