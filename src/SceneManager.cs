@@ -41,23 +41,16 @@ public class SceneManager : ISceneManager
 
     public SceneViewer loadScene(int id)
     {
-        GameObject go = loadSceneObject(id);
-        return go == null ? null : go.GetComponent<SceneViewer>();
+        return loadScene<SceneViewer>(id);
     }
 
     public T loadScene<T>(int id) where T : Component
-    {
-        GameObject go = loadSceneObject(id);
-        return go == null ? null : go.GetComponent<T>();
-    }
-
-    private GameObject loadSceneObject(int id)
     {
         GameObject go;
         if (scenes.TryGetValue(id, out go) && go != null)
         {
             Utils.SetActive(go, true);
-            return go;
+            return go.GetComponent<T>();
         }
         GameObject prefab = PrefabComponentManager.instance.GetPrefabComponent(id);
         if (prefab == null)
@@ -71,17 +64,12 @@ public class SceneManager : ISceneManager
             viewer.SceneId = id;
         }
         scenes[id] = go;
-        return go;
+        return go.GetComponent<T>();
     }
 
     public SceneViewer getSceneViewer(int id)
     {
-        GameObject go;
-        if (scenes.TryGetValue(id, out go) && go != null)
-        {
-            return go.GetComponent<SceneViewer>();
-        }
-        return null;
+        return getSceneViewer<SceneViewer>(id);
     }
 
     public T getSceneViewer<T>(int id) where T : Component

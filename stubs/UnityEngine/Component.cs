@@ -38,7 +38,7 @@ namespace UnityEngine
             {
                 if (mEnabled == value) return;
                 mEnabled = value;
-                if (owner != null && owner.activeInHierarchy && awoken) Engine.Call(this, value ? "OnEnable" : "OnDisable", null, false);
+                if (owner != null && owner.activeInHierarchy && awoken) Engine.Call(this, value ? "OnEnable" : "OnDisable", null);
             }
         }
     }

@@ -40,7 +40,7 @@ namespace UnityEngine
             {
                 if (s.at > Time.time + 0.0001f || !invokes.Contains(s)) continue;
                 if (s.repeat >= 0) s.at += Math.Max(s.repeat, Step); else invokes.Remove(s);
-                if (s.target != null) Call(s.target, s.method, null, false);
+                if (s.target != null) Call(s.target, s.method, null);
                 else invokes.Remove(s);
             }
             foreach (GameObject go in AllActive())
@@ -52,9 +52,9 @@ namespace UnityEngine
                     if (!b.started)
                     {
                         b.started = true;
-                        Call(b, "Start", null, false);
+                        Call(b, "Start", null);
                     }
-                    Call(b, "Update", null, false);
+                    Call(b, "Update", null);
                 }
             }
             EndOfFrame();
@@ -119,23 +119,24 @@ namespace UnityEngine
             if (go == null)
             {
                 Component c = (Component)o;
-                if (c is Behaviour && c.awoken && c.gameObject.activeInHierarchy && ((Behaviour)c).enabled) Call(c, "OnDisable", null, false);
-                if (c.awoken) Call(c, "OnDestroy", null, false);
-                c.destroyed = true;
+                Retire(c, c.gameObject.activeInHierarchy);
                 c.gameObject.components.Remove(c);
                 return;
             }
             bool active = go.activeInHierarchy;
             foreach (Transform t in go.transform.children.ToArray()) DestroyNow(t.gameObject);
-            foreach (Component c in go.components.ToArray())
-            {
-                if (c is Behaviour && c.awoken && active && ((Behaviour)c).enabled) Call(c, "OnDisable", null, false);
-                if (c.awoken) Call(c, "OnDestroy", null, false);
-                c.destroyed = true;
-            }
+            foreach (Component c in go.components.ToArray()) Retire(c, active);
             if (go.transform.parent != null) go.transform.parent.children.Remove(go.transform);
             roots.Remove(go);
             go.destroyed = true;
+        }
+
+        /// <summary>OnDisable (when it was enabled on an active object) and OnDestroy of a destroyed component.</summary>
+        static void Retire(Component c, bool active)
+        {
+            if (c is Behaviour && c.awoken && active && ((Behaviour)c).enabled) Call(c, "OnDisable", null);
+            if (c.awoken) Call(c, "OnDestroy", null);
+            c.destroyed = true;
         }
 
         internal static void Schedule(MonoBehaviour target, string method, float delay, float repeat)
@@ -152,8 +153,8 @@ namespace UnityEngine
         {
             if (!c.gameObject.activeInHierarchy || c.awoken) return;
             c.awoken = true;
-            Call(c, "Awake", null, false);
-            if (c is Behaviour && ((Behaviour)c).enabled && !c.destroyed) Call(c, "OnEnable", null, false);
+            Call(c, "Awake", null);
+            if (c is Behaviour && ((Behaviour)c).enabled && !c.destroyed) Call(c, "OnEnable", null);
         }
 
         /// <summary>Sends Awake/OnEnable or OnDisable through a subtree whose activity changed.</summary>
@@ -169,9 +170,9 @@ namespace UnityEngine
                     if (now)
                     {
                         if (!c.awoken) { Wake(c); continue; }
-                        if (((Behaviour)c).enabled) Call(c, "OnEnable", null, false);
+                        if (((Behaviour)c).enabled) Call(c, "OnEnable", null);
                     }
-                    else if (c.awoken && ((Behaviour)c).enabled) Call(c, "OnDisable", null, false);
+                    else if (c.awoken && ((Behaviour)c).enabled) Call(c, "OnDisable", null);
                 }
             }
             foreach (Transform t in go.transform.children.ToArray()) RefreshActive(t.gameObject);
@@ -181,7 +182,7 @@ namespace UnityEngine
         /// Calls a method by name, public or not, with no or one argument, as Unity's messages do.
         /// Returns false when the component has no such method.
         /// </summary>
-        internal static bool Call(Component c, string method, object value, bool withValue)
+        internal static bool Call(Component c, string method, object value)
         {
             for (Type t = c.GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
             {
@@ -191,7 +192,6 @@ namespace UnityEngine
                     ParameterInfo[] ps = m.GetParameters();
                     if (ps.Length > 1) continue;
                     object[] args = ps.Length == 0 ? new object[0] : new object[] { Convert(value, ps[0].ParameterType) };
-                    if (ps.Length == 1 && !withValue && value == null && ps[0].ParameterType.IsValueType) args[0] = Activator.CreateInstance(ps[0].ParameterType);
                     try
                     {
                         object r = m.Invoke(c, args);

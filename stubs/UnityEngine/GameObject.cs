@@ -110,7 +110,7 @@ namespace UnityEngine
         {
             bool received = false;
             foreach (Component c in components.ToArray())
-                if (c is MonoBehaviour && Engine.Call(c, methodName, value, true)) received = true;
+                if (c is MonoBehaviour && Engine.Call(c, methodName, value)) received = true;
             if (!received && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver on " + name);
         }
@@ -124,18 +124,11 @@ namespace UnityEngine
             foreach (Transform t in transform.children.ToArray()) t.gameObject.BroadcastMessage(methodName, value, options);
         }
 
-        /// <summary>An active object by name, or by a path of names separated by '/'.</summary>
+        /// <summary>The first active object of that name.</summary>
         public static GameObject Find(string name)
         {
             foreach (GameObject go in Engine.AllActive())
-            {
-                if (name.Contains("/"))
-                {
-                    if (go.transform.parent == null && go.transform.Find(name.Substring(name.IndexOf('/') + 1)) is Transform t
-                        && name.StartsWith(go.name + "/") && t.gameObject.activeInHierarchy) return t.gameObject;
-                }
-                else if (go.name == name) return go;
-            }
+                if (go.name == name) return go;
             return null;
         }
     }
