@@ -37,10 +37,12 @@ public class DialogTests : GameTest
     public void NoticesGoToTheNoticeView()
     {
         Run("reply 211 WarningResponse {\"Type\":2,\"WarningContent\":\"公告一\"}",
-            "reply 211 WarningResponse {\"Type\":7,\"WarningContent\":\"走马灯\"}");
+            "reply 211 WarningResponse {\"Type\":2,\"WarningContent\":\"公告二\"}");
         Assert.Null(Shown());
         Assert.Equal("公告一", GameObject.Find("Notice").GetComponent<UILabel>().text);
         Run("tick 5.1");
+        Assert.Equal("公告二", GameObject.Find("Notice").GetComponent<UILabel>().text);
+        Run("reply 211 WarningResponse {\"Type\":7,\"WarningContent\":\"走马灯\"}");
         Assert.Equal("走马灯", GameObject.Find("Notice").GetComponent<UILabel>().text);
     }
 }
