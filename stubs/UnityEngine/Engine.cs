@@ -286,8 +286,7 @@ namespace UnityEngine
             }
             copy.inScene = true;
             AddRoot(copy);
-            SetWasActive(copy);
-            WakeTree(copy);
+            RefreshActive(copy);
             return copy;
         }
 
@@ -313,19 +312,6 @@ namespace UnityEngine
             }
             foreach (Transform t in go.transform.children) CloneTree(t.gameObject, copy, map);
             return copy;
-        }
-
-        static void SetWasActive(GameObject go)
-        {
-            go.wasActive = go.activeInHierarchy;
-            foreach (Transform t in go.transform.children) SetWasActive(t.gameObject);
-        }
-
-        static void WakeTree(GameObject go)
-        {
-            if (!go.activeInHierarchy) return;
-            foreach (Component c in go.components.ToArray()) if (!(c is Transform)) Wake(c);
-            foreach (Transform t in go.transform.children.ToArray()) WakeTree(t.gameObject);
         }
 
         static object CopyValue(object v, Dictionary<Object, Object> map)
