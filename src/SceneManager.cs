@@ -19,6 +19,9 @@ public class SceneManager : ISceneManager
     /// <summary>A dialog waits for the loading to end.</summary>
     public bool IsCallbackDialogManagerByLoaded;
 
+    /// <summary>Calls OnUpdate of each registered ISecondUpdate once a second.</summary>
+    public SecondUpdater SecondUpdater = new SecondUpdater();
+
     private Dictionary<int, GameObject> scenes = new Dictionary<int, GameObject>();
     private UILabel tips;
     private GameObject lockScene;
@@ -37,6 +40,12 @@ public class SceneManager : ISceneManager
         noticeView.labelContent = new GameObject("Notice").AddComponent<UILabel>();
         noticeView.labelContent.transform.parent = noticeView.transform;
         noticeView.labelContent.gameObject.SetActive(false);
+        InvokeRepeating("OnSecond", 1f, 1f);
+    }
+
+    void OnSecond()
+    {
+        SecondUpdater.OnUpdate();
     }
 
     public SceneViewer loadScene(int id)

@@ -24,4 +24,55 @@ public class Utils
             go.SetActive(state);
         }
     }
+
+    public static bool IsActive(GameObject go)
+    {
+        return go != null && go.activeSelf;
+    }
+
+    /// <summary>Replaces key by value in text.</summary>
+    public static string replace(string text, string key, string value)
+    {
+        return text.Replace(key, value);
+    }
+
+    /// <summary>Replaces each key by the value at its index.</summary>
+    public static string replace(string text, string[] keys, string[] values)
+    {
+        for (int i = 0; i < keys.Length; i++)
+        {
+            text = text.Replace(keys[i], values[i]);
+        }
+        return text;
+    }
+
+    /// <summary>Seconds as "HH:MM:SS".</summary>
+    public static string GetDurationTimeString(long seconds)
+    {
+        if (seconds < 0)
+        {
+            seconds = 0;
+        }
+        return string.Format("{0:D2}:{1:D2}:{2:D2}", seconds / 3600, seconds / 60 % 60, seconds % 60);
+    }
+
+    private static readonly System.Random random = new System.Random();
+
+    /// <summary>A random number from min to max, both included.</summary>
+    public static int GetRand(int min, int max)
+    {
+        return random.Next(min, max + 1);
+    }
+
+    /// <summary>A texture from Resources; missing art is a blank placeholder named after its path.</summary>
+    public static Texture LoadTextureAsResource(string path)
+    {
+        Texture texture = Resources.Load(path) as Texture;
+        if (texture == null)
+        {
+            texture = new Texture2D();
+            texture.name = path;
+        }
+        return texture;
+    }
 }

@@ -1,23 +1,173 @@
 // Stand-in for NGUI's widgets (not NGUI itself): they hold what the code sets and draw nothing.
 using UnityEngine;
 
-public class UIWidget : MonoBehaviour
+public enum UIWidgetPivot { TopLeft, Top, TopRight, Left, Center, Right, BottomLeft, Bottom, BottomRight }
+
+public partial class UIWidget : MonoBehaviour
 {
     public Color color = Color.white;
     public float alpha { get { return color.a; } set { color.a = value; } }
+    public int depth;
+    public UIWidgetPivot pivot = UIWidgetPivot.Center;
+    public virtual void MakePixelPerfect() { }
 }
 
-public class UILabel : UIWidget
+public partial class UILabel : UIWidget
 {
     public string text = "";
+    public int lineWidth;
+    public int maxLineCount;
 }
 
-public class UISprite : UIWidget
+public partial class UISprite : UIWidget
 {
     public string spriteName = "";
+    public float fillAmount = 1f;
 }
 
-public class UIInput : MonoBehaviour
+public partial class UISlicedSprite : UISprite { }
+
+public partial class UITexture : UIWidget
+{
+    public Texture mainTexture;
+    public Material material;
+}
+
+public partial class UIInput : MonoBehaviour
 {
     public string text = "";
+}
+
+/// <summary>The check box: isChecked tells eventReceiver's functionName of each change.</summary>
+public partial class UICheckbox : MonoBehaviour
+{
+    public GameObject eventReceiver;
+    public string functionName = "OnActivate";
+    public bool startsChecked;
+    public bool optionCanBeNone;
+    public Transform radioButtonRoot;
+    bool mChecked;
+    public bool isChecked
+    {
+        get { return mChecked; }
+        set
+        {
+            if (mChecked == value) return;
+            mChecked = value;
+            if (eventReceiver != null && !string.IsNullOrEmpty(functionName))
+                eventReceiver.SendMessage(functionName, value, SendMessageOptions.DontRequireReceiver);
+        }
+    }
+}
+
+public partial class UISlider : MonoBehaviour
+{
+    public float sliderValue;
+    public Transform foreground;
+    public int numberOfSteps;
+}
+
+/// <summary>UIGrid and UITable: Reposition orders the active children by name.</summary>
+public partial class UIGrid : MonoBehaviour
+{
+    public bool repositionNow;
+    public bool sorted;
+    public bool hideInactive = true;
+    public float cellWidth = 200f;
+    public float cellHeight = 200f;
+    public int maxPerLine;
+    public void Reposition() { UITable.Order(transform); repositionNow = false; }
+}
+
+public partial class UITable : MonoBehaviour
+{
+    public bool repositionNow;
+    public bool sorted;
+    public int columns;
+    public void Reposition() { Order(transform); repositionNow = false; }
+
+    internal static void Order(Transform t)
+    {
+        System.Collections.Generic.List<Transform> list = new System.Collections.Generic.List<Transform>();
+        foreach (Transform c in t) if (c.gameObject.activeSelf) list.Add(c);
+        list.Sort((a, b) => string.CompareOrdinal(a.name, b.name));
+        foreach (Transform c in list) c.SetParent(t);
+    }
+}
+
+
+public class UIDrawCall
+{
+    public enum Clipping { None, HardClip, AlphaClip, SoftClip }
+}
+
+public partial class UIPanel : MonoBehaviour
+{
+    public Vector4 clipRange;
+    public UIDrawCall.Clipping clipping;
+    public float alpha = 1f;
+    public void Refresh() { }
+}
+
+public partial class UIDraggablePanel : MonoBehaviour
+{
+    public Vector3 scale = Vector3.one;
+    public bool restrictWithinPanel = true;
+    public bool repositionClipping;
+    public void ResetPosition() { }
+    public void MoveRelative(Vector3 relative) { transform.localPosition = transform.localPosition + relative; }
+    public void SetDragAmount(float x, float y, bool updateScrollbars) { }
+    public void UpdateScrollbars(bool recalculateBounds) { }
+}
+
+public partial class UIDragPanelContents : MonoBehaviour
+{
+    public UIDraggablePanel draggablePanel;
+}
+
+public partial class UIRoot : MonoBehaviour
+{
+    public int manualHeight = 640;
+}
+
+public partial class UICamera : MonoBehaviour
+{
+    public static RaycastHit lastHit;
+}
+
+
+/// <summary>The event listener: the delegates a tap calls; nothing taps here but the host's send.</summary>
+public partial class UIEventListener : MonoBehaviour
+{
+    public delegate void VoidDelegate(GameObject go);
+    public delegate void BoolDelegate(GameObject go, bool state);
+    public VoidDelegate onClick;
+    public BoolDelegate onPress;
+    void OnClick() { if (onClick != null) onClick(gameObject); }
+    void OnPress(bool pressed) { if (onPress != null) onPress(gameObject, pressed); }
+    public static UIEventListener Get(GameObject go)
+    {
+        UIEventListener l = go.GetComponent<UIEventListener>();
+        return l != null ? l : go.AddComponent<UIEventListener>();
+    }
+}
+
+public static class NGUITools
+{
+    public static void SetActive(GameObject go, bool state) { if (go != null) go.SetActive(state); }
+    public static BoxCollider AddWidgetCollider(GameObject go)
+    {
+        BoxCollider c = go.GetComponent<BoxCollider>();
+        return c != null ? c : go.AddComponent<BoxCollider>();
+    }
+    public static Camera FindCameraForLayer(int layer) { return Object.FindObjectOfType<Camera>(); }
+    public static T FindInParents<T>(GameObject go) where T : Component
+    {
+        for (Transform t = go == null ? null : go.transform; t != null; t = t.parent)
+        {
+            T[] found = t.gameObject.GetComponents<T>();
+            if (found.Length > 0) return found[0];
+        }
+        return null;
+    }
 }

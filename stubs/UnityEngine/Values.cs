@@ -24,7 +24,11 @@ namespace UnityEngine
     {
         public float x, y, z, w;
         public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
+        /// <summary>The Euler angles the rotation was made from (held, not computed).</summary>
+        public Vector3 eulerAngles;
         public static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
+        public static Quaternion Euler(Vector3 euler) { Quaternion q = identity; q.eulerAngles = euler; return q; }
+        public static Quaternion Euler(float x, float y, float z) { return Euler(new Vector3(x, y, z)); }
     }
 
     public struct Color
@@ -48,5 +52,6 @@ namespace UnityEngine
     {
         public static float Abs(float f) { return Math.Abs(f); }
         public static int FloorToInt(float f) { return (int)Math.Floor(f); }
+        public static float Clamp01(float f) { return f < 0f ? 0f : f > 1f ? 1f : f; }
     }
 }

@@ -1,0 +1,83 @@
+// Stand-in for the Unity engine (not Unity itself): the asset and physics types, holding their values
+// and doing nothing else.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public struct Vector2
+    {
+        public float x, y;
+        public Vector2(float x, float y) { this.x = x; this.y = y; }
+        public static Vector2 zero { get { return new Vector2(0, 0); } }
+        public static float Distance(Vector2 a, Vector2 b) { return (float)Math.Sqrt((a.x - b.x) * (a.x - b.x) + (a.y - b.y) * (a.y - b.y)); }
+        public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
+        public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
+    }
+
+    public struct Vector4
+    {
+        public float x, y, z, w;
+        public Vector4(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
+    }
+
+    public struct Rect
+    {
+        public float x, y, width, height;
+        public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
+    }
+
+    public struct RaycastHit
+    {
+        public Collider collider;
+    }
+
+    public class Texture : Object { }
+    public class Texture2D : Texture { }
+    public class Shader : Object
+    {
+        public static Shader Find(string name) { return new Shader { name = name }; }
+    }
+    public class Material : Object
+    {
+        public Shader shader;
+        public Texture mainTexture;
+        public Color color = Color.white;
+        public Material(Shader shader) { this.shader = shader; }
+        public Material(Material source) { shader = source.shader; mainTexture = source.mainTexture; color = source.color; }
+    }
+
+    public class Collider : Component
+    {
+        public bool enabled = true;
+    }
+    public class BoxCollider : Collider
+    {
+        public Vector3 center;
+        public Vector3 size;
+    }
+
+    public class Camera : Behaviour
+    {
+        public Rect pixelRect = new Rect(0, 0, Screen.width, Screen.height);
+    }
+
+    public struct Keyframe
+    {
+        public float time, value;
+        public Keyframe(float time, float value) { this.time = time; this.value = value; }
+    }
+
+    public class AnimationCurve
+    {
+        public readonly List<Keyframe> keys = new List<Keyframe>();
+        public int AddKey(Keyframe key) { keys.Add(key); return keys.Count - 1; }
+    }
+
+    public class AnimationClip : Object
+    {
+        /// <summary>The curves set on the clip, by property name.</summary>
+        public readonly Dictionary<string, AnimationCurve> curves = new Dictionary<string, AnimationCurve>();
+        public void SetCurve(string relativePath, Type type, string propertyName, AnimationCurve curve) { curves[propertyName] = curve; }
+    }
+}
