@@ -43,4 +43,13 @@ public class RequestFactory
         request.Index = index;
         QueueCache.instance.sendRequest(new RequestWrapper(PACKAGE_OPERATION, request), true);
     }
+
+    public const short YEEPAY_REQUEST = 650;
+
+    public static void sendYeePayRequest(YeepayRequest.OperationType type)
+    {
+        YeepayRequest request = new YeepayRequest();
+        request.Operation = (byte)type;
+        QueueCache.instance.sendRequest(new RequestWrapper(YEEPAY_REQUEST, request), true);
+    }
 }

@@ -131,4 +131,10 @@ public class SceneManager : ISceneManager
     {
         Utils.SetActive(lockScene, false);
     }
+
+    /// <summary>充值: opens the pay screen with that pay method chosen.</summary>
+    public void Recharge(int index)
+    {
+        loadScene<PayViewer>(91300).PayIndex = index;
+    }
 }

@@ -13,4 +13,16 @@ public static class AndroidGameSdk
     {
         LoginCalls++;
     }
+
+    public static int PayCalls;
+    /// <summary>The price of the last payment asked for.</summary>
+    public static int PayPrice;
+
+    /// <summary>A payment: counted, never made.</summary>
+    public static void pay(int price)
+    {
+        PayCalls++;
+        PayPrice = price;
+        UnityEngine.Debug.Log("billing stand-in: payment of " + price + " not made");
+    }
 }

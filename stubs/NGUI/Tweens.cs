@@ -158,16 +158,18 @@ public partial class UIButtonTween : MonoBehaviour
     public GameObject eventReceiver;
     public string callWhenFinished;
     public bool includeChildren;
+    public AnimationOrTween.Direction playDirection = AnimationOrTween.Direction.Forward;
 
     public void Play(bool forward)
     {
         GameObject go = tweenTarget != null ? tweenTarget : gameObject;
+        if (playDirection == AnimationOrTween.Direction.Reverse) forward = !forward;
         UITweener[] tweens = includeChildren ? go.GetComponentsInChildren<UITweener>() : go.GetComponents<UITweener>();
         foreach (UITweener t in tweens)
         {
             if (t.tweenGroup != tweenGroup) continue;
             if (eventReceiver != null) { t.eventReceiver = eventReceiver; t.callWhenFinished = callWhenFinished; }
-            t.Play(forward);
+            if (playDirection == AnimationOrTween.Direction.Toggle) t.Toggle(); else t.Play(forward);
         }
     }
 }

@@ -128,6 +128,8 @@ public partial class UIDragPanelContents : MonoBehaviour
 public partial class UIRoot : MonoBehaviour
 {
     public int manualHeight = 640;
+    public int activeHeight { get { return manualHeight; } }
+    public float pixelSizeAdjustment { get { return (float)manualHeight / Screen.height; } }
 }
 
 public partial class UICamera : MonoBehaviour

@@ -72,6 +72,7 @@ namespace UnityEngine
     {
         public readonly List<Keyframe> keys = new List<Keyframe>();
         public int AddKey(Keyframe key) { keys.Add(key); return keys.Count - 1; }
+        public void SmoothTangents(int index, float weight) { }
     }
 
     public class AnimationClip : Object
@@ -79,5 +80,33 @@ namespace UnityEngine
         /// <summary>The curves set on the clip, by property name.</summary>
         public readonly Dictionary<string, AnimationCurve> curves = new Dictionary<string, AnimationCurve>();
         public void SetCurve(string relativePath, Type type, string propertyName, AnimationCurve curve) { curves[propertyName] = curve; }
+        /// <summary>The time of the last key of its curves.</summary>
+        public float length
+        {
+            get
+            {
+                float l = 0;
+                foreach (AnimationCurve c in curves.Values) foreach (Keyframe k in c.keys) l = Math.Max(l, k.time);
+                return l;
+            }
+        }
+    }
+
+    public class AnimationState
+    {
+        public AnimationClip clip;
+        public float time;
+        public float speed = 1f;
+    }
+
+    /// <summary>Holds its clips by name; CrossFade only records the clip playing.</summary>
+    public class Animation : Behaviour
+    {
+        readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
+        string playing;
+        public void AddClip(AnimationClip clip, string newName) { states[newName] = new AnimationState { clip = clip }; }
+        public AnimationState this[string name] { get { AnimationState s; states.TryGetValue(name, out s); return s; } }
+        public void CrossFade(string animation) { playing = animation; }
+        public bool IsPlaying(string name) { return playing == name; }
     }
 }

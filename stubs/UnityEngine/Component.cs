@@ -25,6 +25,9 @@ namespace UnityEngine
         public void SendMessage(string methodName, object value) { owner.SendMessage(methodName, value); }
         public void SendMessage(string methodName, object value, SendMessageOptions options) { owner.SendMessage(methodName, value, options); }
         public void BroadcastMessage(string methodName, object value, SendMessageOptions options) { owner.BroadcastMessage(methodName, value, options); }
+        /// <summary>The object's collider or animation, if it has one (none is added to a placeholder).</summary>
+        public Collider collider { get { Collider[] all = owner.GetComponents<Collider>(); return all.Length > 0 ? all[0] : null; } }
+        public Animation animation { get { Animation[] all = owner.GetComponents<Animation>(); return all.Length > 0 ? all[0] : null; } }
     }
 
     public class Behaviour : Component
@@ -101,5 +104,6 @@ namespace UnityEngine
         }
         public Transform FindChild(string path) { return Find(path); }
         public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
+        public int GetChildCount() { return children.Count; }
     }
 }

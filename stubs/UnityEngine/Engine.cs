@@ -309,6 +309,7 @@ namespace UnityEngine
                 cc.gameObject = copy;
                 copy.components.Add(cc);
                 map[c] = cc;
+                if (c is Behaviour) ((Behaviour)cc).enabled = ((Behaviour)c).enabled;
             }
             foreach (Transform t in go.transform.children) CloneTree(t.gameObject, copy, map);
             return copy;

@@ -30,6 +30,16 @@ namespace UnityEngine
                 return dir;
             }
         }
+        /// <summary>The game's data folder: "Assets" under persistentDataPath.</summary>
+        public static string dataPath
+        {
+            get
+            {
+                string dir = Path.Combine(persistentDataPath, "Assets");
+                Directory.CreateDirectory(dir);
+                return dir;
+            }
+        }
     }
 
     public static class PlayerPrefs
@@ -148,6 +158,7 @@ namespace UnityEngine
         public static void Log(object message) { Console.Error.WriteLine(message); }
         public static void LogError(object message) { Console.Error.WriteLine("error: " + message); }
         public static void LogException(Exception e) { Console.Error.WriteLine("exception: " + e); }
+        public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
     }
 
     public static class Screen

@@ -78,6 +78,26 @@ namespace com.think.io
 				// 警告
 				DialogManager.instance.Warning = (WarningResponse)QueueCache.instance.GetResponse (211);
 				break;
+			case 651:
+				// 充值记录
+				PayRecordListResponse payRecordList = (PayRecordListResponse)QueueCache.instance.GetResponse (651);
+				PayLogViewer payLogViewer = SceneManager.Instance.getSceneViewer<PayLogViewer> (91302);
+				if (payLogViewer != null) {
+					payLogViewer.Response = payRecordList;
+				}
+				break;
+			case 652:
+				// 系统公告
+				SceneManager.Instance.loadScene<AnnouncementViewer> (91303).Response = (SystemAnnouncesResponse)QueueCache.instance.GetResponse (652);
+				break;
+			case 653:
+				// 公告列表
+				com.think.data.activity.AnnouncementManager.instance.Response = (AnnouncementListResponse)QueueCache.instance.GetResponse (653);
+				AnnouncementViewer2 announcementListViewer = SceneManager.Instance.getSceneViewer<AnnouncementViewer2> (91304);
+				if (announcementListViewer != null) {
+					announcementListViewer.Refresh ();
+				}
+				break;
 			}
 		}
 
