@@ -79,7 +79,7 @@ public class BattleCrossFightTableViewScript : SceneViewer{
 					loseNum1.text = Convert.ToString(response.KonckoutMatch[1].Fail_num);
 					if(response.KonckoutMatch[1].Promoted != null)
 					{
-						labelLowest2.text = response.KonckoutMatch[1].Require_num + response.KonckoutMatch[0].Promoted;
+						labelLowest2.text = response.KonckoutMatch[1].Require_num + response.KonckoutMatch[1].Promoted;
 					}
 				}
 				if(response.KonckoutMatch[2].Win_num>0 || response.KonckoutMatch[2].Fail_num>0)

@@ -12,4 +12,8 @@ public class GameCache
     /// <summary>新建角色: the first entry with a new role.</summary>
     public static bool IsFirstRole;
     public static int cachedGold;
+    /// <summary>主城: the buildings.</summary>
+    public static PlayerCityResponse playerCities;
+    /// <summary>The fight result waits while a replay is asked.</summary>
+    public static bool IsLockFightResult;
 }

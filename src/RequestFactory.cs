@@ -7,6 +7,10 @@ public class RequestFactory
     public const short LOGIN_REQUEST = 101;
     public const short SERVER_REQUEST = 102;
     public const short PACKAGE_OPERATION = 103;
+    public const short KINGS_FIGHT = 550;
+    public const short NEW_CROSS_SERVER_KINGS_FIGHT = 551;
+    public const short INQUIRES_FIGHT = 552;
+    public const short DRUM = 553;
 
     public static void GetLoginRequest(byte operation, string account, string password, string newPassword, int channelId, string token)
     {
@@ -42,5 +46,56 @@ public class RequestFactory
         request.Instance_id = instanceId;
         request.Index = index;
         QueueCache.instance.sendRequest(new RequestWrapper(PACKAGE_OPERATION, request), true);
+    }
+
+    public static void SendKingsFightRequest(byte type, int fightId, int userId, int page, byte kingsFightType)
+    {
+        KingsFightRequest request = new KingsFightRequest();
+        request.Type = type;
+        request.Fight_id = fightId;
+        request.User_id = userId;
+        request.Page = page;
+        request.Kings_fight_type = kingsFightType;
+        QueueCache.instance.sendRequest(new RequestWrapper(KINGS_FIGHT, request), true);
+    }
+
+    public static void SendNewCrossServerKingsFightRequest(byte type, int id, int warZone, int fightId, int againstId, string content)
+    {
+        NewCrossServerKingsFightRequest request = new NewCrossServerKingsFightRequest();
+        request.Type = type;
+        request.Id = id;
+        request.War_zone = warZone;
+        request.Fight_id = fightId;
+        request.Against_id = againstId;
+        if (content != null)
+        {
+            request.Content = content;
+        }
+        QueueCache.instance.sendRequest(new RequestWrapper(NEW_CROSS_SERVER_KINGS_FIGHT, request), true);
+    }
+
+    /// <summary>A pairing of the bracket: its war zone and pairing id.</summary>
+    public static void SendNewCrossServerKingsFightRequest16(byte type, int warZone, int againstId)
+    {
+        NewCrossServerKingsFightRequest request = new NewCrossServerKingsFightRequest();
+        request.Type = type;
+        request.War_zone = warZone;
+        request.Against_id = againstId;
+        QueueCache.instance.sendRequest(new RequestWrapper(NEW_CROSS_SERVER_KINGS_FIGHT, request), true);
+    }
+
+    public static void sendInquiresFightRequest(int fightId, byte type)
+    {
+        InquiresFightRequest request = new InquiresFightRequest();
+        request.Fight_id = fightId;
+        request.Type = type;
+        QueueCache.instance.sendRequest(new RequestWrapper(INQUIRES_FIGHT, request), true);
+    }
+
+    public static void SendDrumRequest(byte type)
+    {
+        DrumRequest request = new DrumRequest();
+        request.Type = type;
+        QueueCache.instance.sendRequest(new RequestWrapper(DRUM, request), true);
     }
 }

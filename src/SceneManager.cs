@@ -131,4 +131,12 @@ public class SceneManager : ISceneManager
     {
         Utils.SetActive(lockScene, false);
     }
+
+    public const int RECHARGE_SCENE = 91109;
+
+    /// <summary>充值: opens the recharge scene.</summary>
+    public void Recharge(int type)
+    {
+        loadScene(RECHARGE_SCENE);
+    }
 }

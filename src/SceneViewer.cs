@@ -28,4 +28,15 @@ public class SceneViewer : MonoBehaviour
     {
         SceneManager.RemoveScene(SceneId);
     }
+
+    public void OnClose()
+    {
+        OnBack();
+    }
+
+    /// <summary>提示: the tip prefab under parent, showing text.</summary>
+    public void AddViewTip2(int prefabId, GameObject parent, string text)
+    {
+        Utils.getInst(parent, com.think.data.prefab.PrefabComponentManager.instance.GetPrefabComponent(prefabId)).GetComponent<UILabel>().text = text;
+    }
 }

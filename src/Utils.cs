@@ -75,4 +75,16 @@ public class Utils
         }
         return texture;
     }
+
+    /// <summary>订单号: the goods id, the time and a random part.</summary>
+    public static string createTradeNo(int goodsId)
+    {
+        return goodsId + System.DateTime.Now.ToString("yyyyMMddHHmmss") + GetRand(1000, 9999);
+    }
+
+    /// <summary>An amount as text, in 万 from 100000 on.</summary>
+    public static string convertData(long value)
+    {
+        return value < 100000 ? value.ToString() : value / 10000 + "万";
+    }
 }

@@ -13,4 +13,12 @@ public static class AndroidGameSdk
     {
         LoginCalls++;
     }
+
+    public static int PayCalls;
+
+    /// <summary>A purchase: counted, never paid.</summary>
+    public static void pay(int amount, string tradeNo, int payType)
+    {
+        PayCalls++;
+    }
 }

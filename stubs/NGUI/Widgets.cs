@@ -118,6 +118,7 @@ public partial class UIDraggablePanel : MonoBehaviour
     public void MoveRelative(Vector3 relative) { transform.localPosition = transform.localPosition + relative; }
     public void SetDragAmount(float x, float y, bool updateScrollbars) { }
     public void UpdateScrollbars(bool recalculateBounds) { }
+    public UIPanel panel { get { return GetComponent<UIPanel>(); } }
 }
 
 public partial class UIDragPanelContents : MonoBehaviour

@@ -80,4 +80,10 @@ namespace UnityEngine
         public readonly Dictionary<string, AnimationCurve> curves = new Dictionary<string, AnimationCurve>();
         public void SetCurve(string relativePath, Type type, string propertyName, AnimationCurve curve) { curves[propertyName] = curve; }
     }
+
+    public class Renderer : Component
+    {
+        public Material material;
+    }
+    public class SkinnedMeshRenderer : Renderer { }
 }

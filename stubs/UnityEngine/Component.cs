@@ -85,7 +85,12 @@ namespace UnityEngine
         }
         public Transform root { get { return parentValue == null ? this : parentValue.root; } }
         public int childCount { get { return children.Count; } }
-        public Transform GetChild(int index) { return children[index]; }
+        /// <summary>A placeholder's children that the code reaches by index are blank placeholders.</summary>
+        public Transform GetChild(int index)
+        {
+            while (owner.placeholder >= 0 && children.Count <= index) Engine.Blank(owner, "child" + children.Count, typeof(GameObject), owner.placeholder);
+            return children[index];
+        }
         public Transform Find(string path)
         {
             Transform t = this;

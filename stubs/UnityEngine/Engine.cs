@@ -222,7 +222,7 @@ namespace UnityEngine
 
         /// <summary>
         /// Gives each empty GameObject or Component field that Unity would fill from the prefab a
-        /// blank child placeholder (arrays get 12 of them), down to three levels.
+        /// blank child placeholder (arrays and lists get 12 of them), down to three levels.
         /// </summary>
         internal static void FillPlaceholder(Component c, int depth)
         {
@@ -237,6 +237,13 @@ namespace UnityEngine
                     for (int i = 0; i < 12; i++) arr.SetValue(Blank(c.gameObject, f.Name + i, ft.GetElementType(), depth), i);
                     f.SetValue(c, arr);
                 }
+                else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && IsObjectType(ft.GetGenericArguments()[0]))
+                {
+                    if (f.GetValue(c) is IList existing && existing.Count > 0) continue;
+                    IList list = (IList)Activator.CreateInstance(ft);
+                    for (int i = 0; i < 12; i++) list.Add(Blank(c.gameObject, f.Name + i, ft.GetGenericArguments()[0], depth));
+                    f.SetValue(c, list);
+                }
                 else if (IsObjectType(ft) && ReferenceEquals(f.GetValue(c), null))
                 {
                     f.SetValue(c, Blank(c.gameObject, f.Name, ft, depth));
@@ -249,7 +256,7 @@ namespace UnityEngine
             return t == typeof(GameObject) || (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract);
         }
 
-        static Object Blank(GameObject parent, string name, Type type, int depth)
+        internal static Object Blank(GameObject parent, string name, Type type, int depth)
         {
             GameObject child = new GameObject(name, false);
             child.placeholder = depth + 1;

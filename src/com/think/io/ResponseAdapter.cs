@@ -78,6 +78,62 @@ namespace com.think.io
 				// 警告
 				DialogManager.instance.Warning = (WarningResponse)QueueCache.instance.GetResponse (211);
 				break;
+			case 560:
+				// 争霸膜拜
+				KingsMoBaiResponse moBai = (KingsMoBaiResponse)QueueCache.instance.GetResponse (560);
+				KingChampionViewScript champion = SceneManager.Instance.getSceneViewer<KingChampionViewScript> (91100);
+				if (champion != null) {
+					champion.SetMbInfo (moBai, "争霸冠军");
+				}
+				break;
+			case 561:
+				// 争霸: past kings or fights
+				KingsFightResponse kingsFight = (KingsFightResponse)QueueCache.instance.GetResponse (561);
+				KingHistoryViewScript history = SceneManager.Instance.getSceneViewer<KingHistoryViewScript> (60114);
+				if (history != null) {
+					history.Response = kingsFight;
+				}
+				KingFightLogListScript fightLogs = SceneManager.Instance.getSceneViewer<KingFightLogListScript> (91102);
+				if (fightLogs != null && kingsFight.FightLogList != null) {
+					fightLogs.FightLogList = kingsFight.FightLogList;
+				}
+				break;
+			case 562:
+				// 跨服争霸对阵: shows the bracket again
+				SceneManager.Instance.loadScene<BattleCrossFightTableViewScript> (60912).Response = (NewCrossServerKingsFightTableListResponse)QueueCache.instance.GetResponse (562);
+				break;
+			case 563:
+				// 跨服争霸奖杯
+				NewCrossServerKingsTrophyListResponse trophies = (NewCrossServerKingsTrophyListResponse)QueueCache.instance.GetResponse (563);
+				BattleCrossFightLogViewScript trophyView = SceneManager.Instance.getSceneViewer<BattleCrossFightLogViewScript> (91101);
+				if (trophyView != null) {
+					trophyView.TrophyList = trophies.TrophyList;
+				}
+				break;
+			case 564:
+				// 跨服个人战绩
+				NewCrossServerKingsFightLogListResponse selfLogs = (NewCrossServerKingsFightLogListResponse)QueueCache.instance.GetResponse (564);
+				BattleCrossRecordSelfScript record = SceneManager.Instance.getSceneViewer<BattleCrossRecordSelfScript> (60913);
+				if (record != null) {
+					record.TopLog = selfLogs.ListFightLog;
+				}
+				break;
+			case 565:
+				// 主城
+				GameCache.playerCities = (PlayerCityResponse)QueueCache.instance.GetResponse (565);
+				BuildingsViewScript city = SceneManager.Instance.getSceneViewer<BuildingsViewScript> (91107);
+				if (city != null) {
+					city.Response = GameCache.playerCities;
+				}
+				break;
+			case 566:
+				// 建筑更新
+				ConstructResponse construct = (ConstructResponse)QueueCache.instance.GetResponse (566);
+				BuildingsViewScript buildings = SceneManager.Instance.getSceneViewer<BuildingsViewScript> (91107);
+				if (buildings != null) {
+					buildings.SingleBuilding = construct;
+				}
+				break;
 			}
 		}
 

@@ -8,6 +8,7 @@ namespace com.think.messages {
       public bool icon;
       public bool userName;
       public bool flower_num;
+      public bool fighting_capacity;
     }
     
     private int _user_id;
@@ -51,6 +52,17 @@ namespace com.think.messages {
       set {
         __isset.flower_num = true;
         this._flower_num = value;
+      }
+    }
+    
+    private int _fighting_capacity;
+    public int Fighting_capacity {
+      get {
+        return _fighting_capacity;
+      }
+      set {
+        __isset.fighting_capacity = true;
+        this._fighting_capacity = value;
       }
     }
     
@@ -105,6 +117,13 @@ namespace com.think.messages {
               Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
             }
             break;
+          case 5:
+            if (field.Type == Thrift.Protocol.TType.I32) {
+              Fighting_capacity = iprot.ReadI32();
+            } else { 
+              Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
           // Unknown field IDs are skipped so that messages with extra fields still read.
           default: 
             Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
@@ -154,6 +173,14 @@ namespace com.think.messages {
         oprot.WriteI32(Flower_num);
         oprot.WriteFieldEnd();
       }
+      if (__isset.fighting_capacity) {
+        field.Name = "fighting_capacity";
+        field.Type = Thrift.Protocol.TType.I32;
+        field.ID = 5;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI32(Fighting_capacity);
+        oprot.WriteFieldEnd();
+      }
       // The stop marker ends the reader's field loop; without it, reading runs past the struct.
       oprot.WriteFieldStop();
       oprot.WriteStructEnd();
@@ -172,6 +199,8 @@ namespace com.think.messages {
       __sb.Append(UserName);
       __sb.Append(",Flower_num: ");
       __sb.Append(Flower_num);
+      __sb.Append(",Fighting_capacity: ");
+      __sb.Append(Fighting_capacity);
       __sb.Append(")");
       return __sb.ToString();
     }

@@ -1,0 +1,4 @@
+/// <summary>主界面.</summary>
+public class MainViewScript : SceneViewer
+{
+}

@@ -1,0 +1,5 @@
+/// <summary>玩家详情: whether the follow button is hidden.</summary>
+public class PlayerDetailInfo
+{
+    public static bool isHideGuanZhu;
+}
