@@ -12,4 +12,8 @@ public class GameCache
     /// <summary>新建角色: the first entry with a new role.</summary>
     public static bool IsFirstRole;
     public static int cachedGold;
+    /// <summary>远征: the expedition scene is open.</summary>
+    public static bool IsYuanZhen;
+    /// <summary>The world map is open.</summary>
+    public static bool IsWorldMap;
 }

@@ -43,4 +43,15 @@ public class RequestFactory
         request.Index = index;
         QueueCache.instance.sendRequest(new RequestWrapper(PACKAGE_OPERATION, request), true);
     }
+
+    public const short QUEST_REQUEST = 600;
+    public const short AWARD_MENU_REQUEST = 601;
+    public const short OPRATION_REQUEST = 602;
+
+    public static void SendOprationRequest(int id)
+    {
+        OprationRequest request = new OprationRequest();
+        request.Id = id;
+        QueueCache.instance.sendRequest(new RequestWrapper(OPRATION_REQUEST, request), true);
+    }
 }

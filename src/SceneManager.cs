@@ -131,4 +131,53 @@ public class SceneManager : ISceneManager
     {
         Utils.SetActive(lockScene, false);
     }
+
+    private Dictionary<int, GameObject> highLights = new Dictionary<int, GameObject>();
+    private Dictionary<int, float> highLightEnds = new Dictionary<int, float>();
+
+    /// <summary>高亮: marks parent with highlight id (type 1 rect, 2 scaled rect, 3 circle); a time above 0 closes it after that many seconds.</summary>
+    public void createHighLight(int id, Transform parent, byte type, byte boundsType, float time)
+    {
+        closeHightLight(id);
+        GameObject go = Utils.getInst(parent.gameObject, (GameObject)Resources.Load("Prefabs/guide/HightLight"));
+        go.name = "HightLight " + id;
+        highLights[id] = go;
+        if (time > 0)
+        {
+            highLightEnds[id] = Time.time + time;
+            Invoke("closeEndedHighLights", time);
+        }
+    }
+
+    public void closeHightLight(int id)
+    {
+        GameObject go;
+        if (highLights.TryGetValue(id, out go))
+        {
+            highLights.Remove(id);
+            highLightEnds.Remove(id);
+            if (go != null)
+            {
+                Utils.SetActive(go, false);
+                Destroy(go);
+            }
+        }
+    }
+
+    void closeEndedHighLights()
+    {
+        foreach (int id in new List<int>(highLightEnds.Keys))
+        {
+            if (highLightEnds[id] <= Time.time)
+            {
+                closeHightLight(id);
+            }
+        }
+    }
+
+    /// <summary>任务指引: opens the screen whose scene id the guide names.</summary>
+    public void GetTaskGuide(string uid)
+    {
+        loadScene(int.Parse(uid));
+    }
 }

@@ -37,5 +37,12 @@ public class UIButtonEventScript : MonoBehaviour
         {
             receiver.SendMessage(functionName, keyEvent, SendMessageOptions.DontRequireReceiver);
         }
+        if (isEnable && Notify != null)
+        {
+            Notify.CallbackNotify();
+        }
     }
+
+    /// <summary>The guide node told of each tap.</summary>
+    public com.think.manager.clientevent.iGuideNotify Notify;
 }

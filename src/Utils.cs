@@ -75,4 +75,28 @@ public class Utils
         }
         return texture;
     }
+
+    /// <summary>Instantiates the prefab as an active child of parent with that scale, position and rotation.</summary>
+    public static GameObject getInst(GameObject parent, Object prefab, Vector3 scale, Vector3 position, Quaternion rotation)
+    {
+        GameObject go = getInst(parent, (GameObject)prefab);
+        go.transform.localScale = scale;
+        go.transform.localPosition = position;
+        go.transform.localRotation = rotation;
+        return go;
+    }
+
+    /// <summary>The first T on t or its parents, looking up at most depth levels.</summary>
+    public static T findParent<T>(Transform t, int depth) where T : Component
+    {
+        for (int i = 0; t != null && i <= depth; i++, t = t.parent)
+        {
+            T[] found = t.GetComponents<T>();
+            if (found.Length > 0)
+            {
+                return found[0];
+            }
+        }
+        return null;
+    }
 }

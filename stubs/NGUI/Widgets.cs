@@ -46,6 +46,8 @@ public partial class UICheckbox : MonoBehaviour
     public bool startsChecked;
     public bool optionCanBeNone;
     public Transform radioButtonRoot;
+    /// <summary>The guide node told of taps (the game's FunctionNotify).</summary>
+    public MonoBehaviour Notify;
     bool mChecked;
     public bool isChecked
     {
@@ -118,11 +120,14 @@ public partial class UIDraggablePanel : MonoBehaviour
     public void MoveRelative(Vector3 relative) { transform.localPosition = transform.localPosition + relative; }
     public void SetDragAmount(float x, float y, bool updateScrollbars) { }
     public void UpdateScrollbars(bool recalculateBounds) { }
+    public void MoveAbsolute(Vector3 absolute) { MoveRelative(absolute); }
 }
 
 public partial class UIDragPanelContents : MonoBehaviour
 {
     public UIDraggablePanel draggablePanel;
+    /// <summary>The guide node told of taps (the game's FunctionNotify).</summary>
+    public MonoBehaviour Notify;
 }
 
 public partial class UIRoot : MonoBehaviour

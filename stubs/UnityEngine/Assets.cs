@@ -60,6 +60,7 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public Rect pixelRect = new Rect(0, 0, Screen.width, Screen.height);
+        public Vector3 WorldToScreenPoint(Vector3 position) { return position; }
     }
 
     public struct Keyframe

@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using UnityEngine;
+using com.think.data.global;
+using com.think.messages;
 
 namespace com.think.manager.guide
 {
@@ -16,6 +19,80 @@ namespace com.think.manager.guide
         public void setTask(int questId, byte questState)
         {
             tasks[questId] = questState;
+        }
+
+        private Dictionary<int, GuideNotify> nodes = new Dictionary<int, GuideNotify>();
+        private Dictionary<int, GuideItem> steps = new Dictionary<int, GuideItem>();
+
+        /// <summary>Keeps the node by its function id and shows it the step waiting for it.</summary>
+        public void regist(GuideNotify node)
+        {
+            nodes[node.getFunctionId()] = node;
+            node.regist();
+            checkNotify(node);
+        }
+
+        public void unregist(GuideNotify node)
+        {
+            GuideNotify kept;
+            if (nodes.TryGetValue(node.getFunctionId(), out kept) && kept == node)
+            {
+                nodes.Remove(node.getFunctionId());
+            }
+            node.unregist();
+        }
+
+        public void checkNotify(GuideNotify node)
+        {
+            GuideItem item;
+            if (steps.TryGetValue(node.getFunctionId(), out item))
+            {
+                node.setGuideItem(item);
+            }
+        }
+
+        /// <summary>A guide step from the server, for the node of its function id.</summary>
+        public OprationResponse Response
+        {
+            set
+            {
+                GuideItem item = new GuideItem();
+                item.Id = value.Id;
+                item.FunctionId = value.Function_id;
+                item.Type = value.Type;
+                item.Postion = value.Postion;
+                item.Uid = value.Uid;
+                steps[item.FunctionId] = item;
+                GuideNotify node;
+                if (nodes.TryGetValue(item.FunctionId, out node) && node.getFunctionId() == item.FunctionId)
+                {
+                    node.setGuideItem(item);
+                }
+            }
+        }
+
+        /// <summary>The step is done: it is dropped and the server is told.</summary>
+        public void handleGuide(int id)
+        {
+            foreach (GuideItem item in steps.Values)
+            {
+                if (item.Id == id)
+                {
+                    steps.Remove(item.FunctionId);
+                    break;
+                }
+            }
+            RequestFactory.SendOprationRequest(id);
+        }
+
+        /// <summary>Hands the step waiting for functionId to receiver's method, for a guide shown outside the nodes.</summary>
+        public void activeGuideFromOutside(int functionId, GameObject receiver, string method)
+        {
+            GuideItem item;
+            if (steps.TryGetValue(functionId, out item))
+            {
+                receiver.SendMessage(method, item, SendMessageOptions.DontRequireReceiver);
+            }
         }
     }
 }
