@@ -13,4 +13,23 @@ public class Color_
             default: return Color.red;
         }
     }
+
+    /// <summary>冷却颜色: 0 green (free), other red (busy).</summary>
+    public static Color GetCdColor(byte color)
+    {
+        return color == 0 ? Color.green : Color.red;
+    }
+
+    /// <summary>品质颜色: 1 green, 2 blue, 3 purple, 4 orange, other white.</summary>
+    public static Color GetTraitColor(byte trait)
+    {
+        switch (trait)
+        {
+            case 1: return Color.green;
+            case 2: return new Color(0, 0.5f, 1);
+            case 3: return new Color(0.7f, 0.2f, 1);
+            case 4: return new Color(1, 0.5f, 0);
+            default: return Color.white;
+        }
+    }
 }

@@ -78,6 +78,14 @@ namespace com.think.io
 				// 警告
 				DialogManager.instance.Warning = (WarningResponse)QueueCache.instance.GetResponse (211);
 				break;
+			case 360:
+				// 冷却列表
+				com.think.data.cache.cd.CDTimeManager.instance.InitCDTimeList (((PlayerCDTime)QueueCache.instance.GetResponse (360)).CdTimeList);
+				break;
+			case 361:
+				// 冷却更新
+				com.think.data.cache.cd.CDTimeManager.instance.UpdateCDTimeResponse ((CDTimeResponse)QueueCache.instance.GetResponse (361));
+				break;
 			}
 		}
 
