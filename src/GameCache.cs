@@ -16,4 +16,8 @@ public class GameCache
     public static bool IsYuanZhen;
     /// <summary>The world map is open.</summary>
     public static bool IsWorldMap;
+    /// <summary>The general to select when a general list is built (0: the first).</summary>
+    public static int upgradeGeneralId;
+    /// <summary>The item that the refining screen opens with.</summary>
+    public static int upgradeItemId;
 }

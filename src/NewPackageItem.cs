@@ -5,4 +5,5 @@ using com.think.messages;
 public class NewPackageItem : MonoBehaviour
 {
     public BagResponse Response { get; set; }
+    public GameObject MParnt { get; set; }
 }

@@ -434,7 +434,7 @@ public class NewPackageViewer : SceneViewer, IUpdater, IPackageUpdater
         }
         else
         {
-            DialogManager.instance.OpenMessage("职业不符,请选择合适武器");
+            DialogManager.instance.OpenMessage("职业不符,请选择合适武器", null);
             return false;
         }
     }

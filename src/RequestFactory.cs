@@ -54,4 +54,36 @@ public class RequestFactory
         request.Id = id;
         QueueCache.instance.sendRequest(new RequestWrapper(OPRATION_REQUEST, request), true);
     }
+
+    public const short GENERALS_OPERATION = 300;
+    public const short SPECIAL_EQUIPMENT_REQUEST = 301;
+
+    public static void GetPackageOperation(byte type, int generalId, int instanceId, short index, short num = -1)
+    {
+        PackageOperationRequest request = new PackageOperationRequest();
+        request.OperationType = type;
+        request.General_id = generalId;
+        request.Instance_id = instanceId;
+        request.Index = index;
+        request.Num = num;
+        QueueCache.instance.sendRequest(new RequestWrapper(PACKAGE_OPERATION, request), true);
+    }
+
+    /// <summary>Builds the generals-operation request; the caller sends it.</summary>
+    public static void GetGeneralsOperation(out RequestWrapper request, int generalId, bool hasOwnership)
+    {
+        GeneralsOperationRequest message = new GeneralsOperationRequest();
+        message.General_id = generalId;
+        message.HasOwnership = hasOwnership;
+        request = new RequestWrapper(GENERALS_OPERATION, message);
+    }
+
+    public static void SendSpecialEquipmentRequest(byte operation, int generalId, int itemId)
+    {
+        SpecialEquipmentRequest request = new SpecialEquipmentRequest();
+        request.Operation = operation;
+        request.General_id = generalId;
+        request.Item_id = itemId;
+        QueueCache.instance.sendRequest(new RequestWrapper(SPECIAL_EQUIPMENT_REQUEST, request), true);
+    }
 }

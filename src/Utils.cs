@@ -99,4 +99,10 @@ public class Utils
         }
         return null;
     }
+
+    /// <summary>A sum for display: from 100000 on in 万 (rounded down), else as it is.</summary>
+    public static string dataConversion(long value)
+    {
+        return value >= 100000 ? value / 10000 + "万" : value.ToString();
+    }
 }

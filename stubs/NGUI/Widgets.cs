@@ -176,3 +176,15 @@ public static class NGUITools
         return null;
     }
 }
+
+public partial class UIGrid
+{
+    public static int SortByName(Transform a, Transform b) { return string.CompareOrdinal(a.name, b.name); }
+}
+
+/// <summary>NGUI's drag-and-drop root: dragged items are moved under it.</summary>
+public class DragDropRoot : MonoBehaviour
+{
+    public static Transform root;
+    void Awake() { root = transform; }
+}

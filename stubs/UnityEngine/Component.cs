@@ -26,6 +26,7 @@ namespace UnityEngine
         public void SendMessage(string methodName, object value, SendMessageOptions options) { owner.SendMessage(methodName, value, options); }
         public void BroadcastMessage(string methodName, object value, SendMessageOptions options) { owner.BroadcastMessage(methodName, value, options); }
         public Collider collider { get { Collider[] c = owner.GetComponents<Collider>(); return c.Length > 0 ? c[0] : null; } }
+        public void BroadcastMessage(string methodName, SendMessageOptions options) { owner.BroadcastMessage(methodName, null, options); }
     }
 
     public class Behaviour : Component
@@ -87,6 +88,7 @@ namespace UnityEngine
         public Transform root { get { return parentValue == null ? this : parentValue.root; } }
         public int childCount { get { return children.Count; } }
         public Transform GetChild(int index) { return children[index]; }
+        public int GetChildCount() { return children.Count; }
         public Transform Find(string path)
         {
             Transform t = this;

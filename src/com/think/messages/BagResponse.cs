@@ -17,6 +17,10 @@ namespace com.think.messages {
       public bool index;
       public bool generalID;
       public bool instanceID;
+      public bool nums;
+      public bool type;
+      public bool itemDetail;
+      public bool itemId;
     }
 
     private short _index;
@@ -52,6 +56,50 @@ namespace com.think.messages {
       }
     }
 
+    private short _nums;
+    public short Nums {
+      get {
+        return _nums;
+      }
+      set {
+        __isset.nums = true;
+        this._nums = value;
+      }
+    }
+
+    private byte _type;
+    public byte Type {
+      get {
+        return _type;
+      }
+      set {
+        __isset.type = true;
+        this._type = value;
+      }
+    }
+
+    private ItemDetailResponse _itemDetail;
+    public ItemDetailResponse ItemDetail {
+      get {
+        return _itemDetail;
+      }
+      set {
+        __isset.itemDetail = true;
+        this._itemDetail = value;
+      }
+    }
+
+    private int _itemId;
+    public int ItemId {
+      get {
+        return _itemId;
+      }
+      set {
+        __isset.itemId = true;
+        this._itemId = value;
+      }
+    }
+
     public void Read (TProtocol iprot)
     {
       TField field;
@@ -81,6 +129,35 @@ namespace com.think.messages {
           case 3:
             if (field.Type == TType.I32) {
               InstanceID = iprot.ReadI32();
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 4:
+            if (field.Type == TType.I16) {
+              Nums = iprot.ReadI16();
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 5:
+            if (field.Type == TType.Byte) {
+              Type = iprot.ReadByte();
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 6:
+            if (field.Type == TType.Struct) {
+              ItemDetail = new ItemDetailResponse();
+              ItemDetail.Read(iprot);
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 7:
+            if (field.Type == TType.I32) {
+              ItemId = iprot.ReadI32();
             } else { 
               TProtocolUtil.Skip(iprot, field.Type);
             }
@@ -120,6 +197,38 @@ namespace com.think.messages {
         field.ID = 3;
         oprot.WriteFieldBegin(field);
         oprot.WriteI32(InstanceID);
+        oprot.WriteFieldEnd();
+      }
+      if (__isset.nums) {
+        field.Name = "nums";
+        field.Type = TType.I16;
+        field.ID = 4;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI16(Nums);
+        oprot.WriteFieldEnd();
+      }
+      if (__isset.type) {
+        field.Name = "type";
+        field.Type = TType.Byte;
+        field.ID = 5;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteByte(Type);
+        oprot.WriteFieldEnd();
+      }
+      if (ItemDetail != null && __isset.itemDetail) {
+        field.Name = "itemDetail";
+        field.Type = TType.Struct;
+        field.ID = 6;
+        oprot.WriteFieldBegin(field);
+        ItemDetail.Write(oprot);
+        oprot.WriteFieldEnd();
+      }
+      if (__isset.itemId) {
+        field.Name = "itemId";
+        field.Type = TType.I32;
+        field.ID = 7;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI32(ItemId);
         oprot.WriteFieldEnd();
       }
       oprot.WriteFieldStop();

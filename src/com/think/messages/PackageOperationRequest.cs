@@ -9,6 +9,7 @@ namespace com.think.messages {
     private int _general_id;
     private int _instance_id;
     private short _index;
+    private short _num;
 
     public byte OperationType {
       get {
@@ -50,12 +51,23 @@ namespace com.think.messages {
       }
     }
 
+    public short Num {
+      get {
+        return _num;
+      }
+      set {
+        __isset.num = true;
+        this._num = value;
+      }
+    }
+
     [System.Serializable]
     public struct Isset {
       public bool operationType;
       public bool general_id;
       public bool instance_id;
       public bool index;
+      public bool num;
     }
     public Isset __isset;
 
@@ -94,6 +106,13 @@ namespace com.think.messages {
           case 4:
             if (field.Type == Thrift.Protocol.TType.I16) {
               Index = iprot.ReadI16();
+            } else { 
+              Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 5:
+            if (field.Type == Thrift.Protocol.TType.I16) {
+              Num = iprot.ReadI16();
             } else { 
               Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
             }
@@ -141,6 +160,14 @@ namespace com.think.messages {
         field.ID = 4;
         oprot.WriteFieldBegin(field);
         oprot.WriteI16(Index);
+        oprot.WriteFieldEnd();
+      }
+      if (__isset.num) {
+        field.Name = "num";
+        field.Type = Thrift.Protocol.TType.I16;
+        field.ID = 5;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI16(Num);
         oprot.WriteFieldEnd();
       }
       oprot.WriteFieldStop();

@@ -7,7 +7,9 @@ namespace com.think.messages {
 
     public enum OperationType : byte
     {
-      TAKEOFF,
+      TAKEOFF = 3,
+      USE = 4,
+      UPDATE = 2,
     }
 
   }

@@ -4,5 +4,11 @@ namespace com.think.ui.package2
     public enum OperationType
     {
         Event_Off,
+        Event_Use,
+        Event_Up,
+        Event_Close,
+        Event_All,
+        Event_Equip,
+        Event_Treasure,
     }
 }

@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using LitJson;
+using UnityEngine;
+
+namespace com.think.data.rule
+{
+    /// <summary>The game's rule tables, read from Resources/json.</summary>
+    public class RuleManager
+    {
+        public static readonly RuleManager instance = new RuleManager();
+
+        /// <summary>快速购买: the item offered for an empty body cell, by body part (100: weapon of soldier types 5 and 6).</summary>
+        public Dictionary<int, AutoBuyItem> autoBuyItemMap = new Dictionary<int, AutoBuyItem>();
+
+        private RuleManager()
+        {
+            TextAsset text = Resources.Load("json/AutoBuyItem") as TextAsset;
+            foreach (AutoBuyItem item in JsonMapper.ToObject<List<AutoBuyItem>>(text.text))
+            {
+                autoBuyItemMap[item.index] = item;
+            }
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using Thrift.Protocol;
+namespace com.think.messages {
+  /// <summary>
+  /// 武将操作请求: the operation on a general, with whether the player owns it.
+  /// </summary>
+  [Serializable]
+  public class GeneralsOperationRequest : TBase
+  {
+
+    public GeneralsOperationRequest() {
+    }
+
+    public int General_id { get; set; }
+    public bool HasOwnership { get; set; }
+
+    public void Read (TProtocol iprot)
+    {
+      TField field;
+      iprot.ReadStructBegin();
+      while (true)
+      {
+        field = iprot.ReadFieldBegin();
+        if (field.Type == TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          default: 
+            TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(TProtocol oprot) {
+      TStruct struc = new TStruct("GeneralsOperationRequest");
+      oprot.WriteStructBegin(struc);
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+  }
+}

@@ -1,0 +1,8 @@
+namespace com.think.messages
+{
+    public enum GoodsType
+    {
+        GT_COMMEN = 1,
+        GT_SINGLE = 3,
+    }
+}

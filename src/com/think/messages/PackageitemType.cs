@@ -1,0 +1,7 @@
+namespace com.think.messages
+{
+    public enum PackageitemType
+    {
+        PIT_EQUIP = 1,
+    }
+}
