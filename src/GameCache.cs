@@ -16,4 +16,12 @@ public class GameCache
     public static PlayerCityResponse playerCities;
     /// <summary>The fight result waits while a replay is asked.</summary>
     public static bool IsLockFightResult;
+    /// <summary>远征: the expedition scene is open.</summary>
+    public static bool IsYuanZhen;
+    /// <summary>The world map is open.</summary>
+    public static bool IsWorldMap;
+    /// <summary>The general to select when a general list is built (0: the first).</summary>
+    public static int upgradeGeneralId;
+    /// <summary>The item that the refining screen opens with.</summary>
+    public static int upgradeItemId;
 }

@@ -48,6 +48,49 @@ public class RequestFactory
         QueueCache.instance.sendRequest(new RequestWrapper(PACKAGE_OPERATION, request), true);
     }
 
+    public const short QUEST_REQUEST = 600;
+    public const short AWARD_MENU_REQUEST = 601;
+    public const short OPRATION_REQUEST = 602;
+
+    public static void SendOprationRequest(int id)
+    {
+        OprationRequest request = new OprationRequest();
+        request.Id = id;
+        QueueCache.instance.sendRequest(new RequestWrapper(OPRATION_REQUEST, request), true);
+    }
+
+    public const short GENERALS_OPERATION = 300;
+    public const short SPECIAL_EQUIPMENT_REQUEST = 301;
+
+    public static void GetPackageOperation(byte type, int generalId, int instanceId, short index, short num = -1)
+    {
+        PackageOperationRequest request = new PackageOperationRequest();
+        request.OperationType = type;
+        request.General_id = generalId;
+        request.Instance_id = instanceId;
+        request.Index = index;
+        request.Num = num;
+        QueueCache.instance.sendRequest(new RequestWrapper(PACKAGE_OPERATION, request), true);
+    }
+
+    /// <summary>Builds the generals-operation request; the caller sends it.</summary>
+    public static void GetGeneralsOperation(out RequestWrapper request, int generalId, bool hasOwnership)
+    {
+        GeneralsOperationRequest message = new GeneralsOperationRequest();
+        message.General_id = generalId;
+        message.HasOwnership = hasOwnership;
+        request = new RequestWrapper(GENERALS_OPERATION, message);
+    }
+
+    public static void SendSpecialEquipmentRequest(byte operation, int generalId, int itemId)
+    {
+        SpecialEquipmentRequest request = new SpecialEquipmentRequest();
+        request.Operation = operation;
+        request.General_id = generalId;
+        request.Item_id = itemId;
+        QueueCache.instance.sendRequest(new RequestWrapper(SPECIAL_EQUIPMENT_REQUEST, request), true);
+    }
+
     public static void SendKingsFightRequest(byte type, int fightId, int userId, int page, byte kingsFightType)
     {
         KingsFightRequest request = new KingsFightRequest();

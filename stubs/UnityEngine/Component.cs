@@ -25,6 +25,8 @@ namespace UnityEngine
         public void SendMessage(string methodName, object value) { owner.SendMessage(methodName, value); }
         public void SendMessage(string methodName, object value, SendMessageOptions options) { owner.SendMessage(methodName, value, options); }
         public void BroadcastMessage(string methodName, object value, SendMessageOptions options) { owner.BroadcastMessage(methodName, value, options); }
+        public Collider collider { get { Collider[] c = owner.GetComponents<Collider>(); return c.Length > 0 ? c[0] : null; } }
+        public void BroadcastMessage(string methodName, SendMessageOptions options) { owner.BroadcastMessage(methodName, null, options); }
     }
 
     public class Behaviour : Component
@@ -91,6 +93,7 @@ namespace UnityEngine
             while (owner.placeholder >= 0 && children.Count <= index) Engine.Blank(owner, "child" + children.Count, typeof(GameObject), owner.placeholder);
             return children[index];
         }
+        public int GetChildCount() { return children.Count; }
         public Transform Find(string path)
         {
             Transform t = this;

@@ -78,6 +78,14 @@ namespace com.think.io
 				// 警告
 				DialogManager.instance.Warning = (WarningResponse)QueueCache.instance.GetResponse (211);
 				break;
+			case 360:
+				// 冷却列表
+				com.think.data.cache.cd.CDTimeManager.instance.InitCDTimeList (((PlayerCDTime)QueueCache.instance.GetResponse (360)).CdTimeList);
+				break;
+			case 361:
+				// 冷却更新
+				com.think.data.cache.cd.CDTimeManager.instance.UpdateCDTimeResponse ((CDTimeResponse)QueueCache.instance.GetResponse (361));
+				break;
 			case 560:
 				// 争霸膜拜
 				KingsMoBaiResponse moBai = (KingsMoBaiResponse)QueueCache.instance.GetResponse (560);
@@ -132,6 +140,14 @@ namespace com.think.io
 				BuildingsViewScript buildings = SceneManager.Instance.getSceneViewer<BuildingsViewScript> (91107);
 				if (buildings != null) {
 					buildings.SingleBuilding = construct;
+				}
+				break;
+			case 567:
+				// 战鼓
+				FightDrumAllResponse drum = (FightDrumAllResponse)QueueCache.instance.GetResponse (567);
+				FightdrumView drumView = SceneManager.Instance.getSceneViewer<FightdrumView> (91106);
+				if (drumView != null) {
+					drumView.ServerRespones (drum);
 				}
 				break;
 			}
