@@ -19,7 +19,7 @@ namespace UnityEngine
 
         static readonly List<GameObject> roots = new List<GameObject>();
         static readonly List<Object> toDestroy = new List<Object>();
-        class Scheduled { public MonoBehaviour target; public string method; public float at; public float repeat; }
+        class Scheduled { public MonoBehaviour target; public string method; public float at; public float repeat; public Object destroy; }
         static readonly List<Scheduled> invokes = new List<Scheduled>();
 
         public static IList<GameObject> Roots { get { return roots.AsReadOnly(); } }
@@ -40,7 +40,8 @@ namespace UnityEngine
             {
                 if (s.at > Time.time + 0.0001f || !invokes.Contains(s)) continue;
                 if (s.repeat >= 0) s.at += Math.Max(s.repeat, Step); else invokes.Remove(s);
-                if (s.target != null) Call(s.target, s.method, null);
+                if (!ReferenceEquals(s.destroy, null)) DestroyLater(s.destroy);
+                else if (s.target != null) Call(s.target, s.method, null);
                 else invokes.Remove(s);
             }
             foreach (GameObject go in AllActive())
@@ -142,6 +143,10 @@ namespace UnityEngine
         internal static void Schedule(MonoBehaviour target, string method, float delay, float repeat)
         {
             invokes.Add(new Scheduled { target = target, method = method, at = Time.time + delay, repeat = repeat });
+        }
+        internal static void DestroyAfter(Object o, float delay)
+        {
+            invokes.Add(new Scheduled { destroy = o, at = Time.time + delay, repeat = -1f });
         }
         internal static void Unschedule(MonoBehaviour target, string method)
         {
