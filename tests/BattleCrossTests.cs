@@ -81,6 +81,8 @@ public class BattleCrossTests : GameTest
         Assert.Equal(new[] { 1, 2 }, new[] { rows[0].Response.Fight_id, rows[1].Response.Fight_id });
         Assert.Equal(31, KingFightLogItem.kingLongId);
         Assert.Same(table, rows[1].MParent);
+        Run("send BattleCrossFightTableViewScript ShowKing");
+        Assert.Equal(31L, SceneManager.Instance.getSceneViewer<PlayerViewer>(60085).UserIDLong);
     }
 
     [Fact]

@@ -11,22 +11,7 @@ namespace com.think.messages {
     public DrumRequest() {
     }
 
-    public Isset __isset;
-    [Serializable]
-    public struct Isset {
-      public bool type;
-    }
-
-    private byte _type;
-    public byte Type {
-      get {
-        return _type;
-      }
-      set {
-        __isset.type = true;
-        this._type = value;
-      }
-    }
+    public byte Type { get; set; }
 
     public void Read (TProtocol iprot)
     {
@@ -40,13 +25,6 @@ namespace com.think.messages {
         }
         switch (field.ID)
         {
-          case 1:
-            if (field.Type == TType.Byte) {
-              Type = iprot.ReadByte();
-            } else { 
-              TProtocolUtil.Skip(iprot, field.Type);
-            }
-            break;
           default: 
             TProtocolUtil.Skip(iprot, field.Type);
             break;
@@ -59,15 +37,6 @@ namespace com.think.messages {
     public void Write(TProtocol oprot) {
       TStruct struc = new TStruct("DrumRequest");
       oprot.WriteStructBegin(struc);
-      TField field = new TField();
-      if (__isset.type) {
-        field.Name = "type";
-        field.Type = TType.Byte;
-        field.ID = 1;
-        oprot.WriteFieldBegin(field);
-        oprot.WriteByte(Type);
-        oprot.WriteFieldEnd();
-      }
       oprot.WriteFieldStop();
       oprot.WriteStructEnd();
     }

@@ -12,22 +12,7 @@ namespace com.think.messages {
     public NewCrossServerKingsTrophyListResponse() {
     }
 
-    public Isset __isset;
-    [Serializable]
-    public struct Isset {
-      public bool trophyList;
-    }
-
-    private List<NewCrossServerKingsTrophyResponse> _trophyList;
-    public List<NewCrossServerKingsTrophyResponse> TrophyList {
-      get {
-        return _trophyList;
-      }
-      set {
-        __isset.trophyList = true;
-        this._trophyList = value;
-      }
-    }
+    public List<NewCrossServerKingsTrophyResponse> TrophyList { get; set; }
 
     public void Read (TProtocol iprot)
     {
@@ -41,24 +26,6 @@ namespace com.think.messages {
         }
         switch (field.ID)
         {
-          case 1:
-            if (field.Type == TType.List) {
-              {
-                TrophyList = new List<NewCrossServerKingsTrophyResponse>();
-                TList _list0 = iprot.ReadListBegin();
-                for( int _i1 = 0; _i1 < _list0.Count; ++_i1)
-                {
-                  NewCrossServerKingsTrophyResponse _elem2 = new NewCrossServerKingsTrophyResponse();
-                  _elem2 = new NewCrossServerKingsTrophyResponse();
-                  _elem2.Read(iprot);
-                  TrophyList.Add(_elem2);
-                }
-                iprot.ReadListEnd();
-              }
-            } else { 
-              TProtocolUtil.Skip(iprot, field.Type);
-            }
-            break;
           default: 
             TProtocolUtil.Skip(iprot, field.Type);
             break;
@@ -71,22 +38,6 @@ namespace com.think.messages {
     public void Write(TProtocol oprot) {
       TStruct struc = new TStruct("NewCrossServerKingsTrophyListResponse");
       oprot.WriteStructBegin(struc);
-      TField field = new TField();
-      if (TrophyList != null && __isset.trophyList) {
-        field.Name = "trophyList";
-        field.Type = TType.List;
-        field.ID = 1;
-        oprot.WriteFieldBegin(field);
-        {
-          oprot.WriteListBegin(new TList(TType.Struct, TrophyList.Count));
-          foreach (NewCrossServerKingsTrophyResponse _iter3 in TrophyList)
-          {
-            _iter3.Write(oprot);
-          }
-          oprot.WriteListEnd();
-        }
-        oprot.WriteFieldEnd();
-      }
       oprot.WriteFieldStop();
       oprot.WriteStructEnd();
     }

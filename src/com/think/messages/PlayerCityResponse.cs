@@ -12,22 +12,7 @@ namespace com.think.messages {
     public PlayerCityResponse() {
     }
 
-    public Isset __isset;
-    [Serializable]
-    public struct Isset {
-      public bool constructResponseList;
-    }
-
-    private List<ConstructResponse> _constructResponseList;
-    public List<ConstructResponse> ConstructResponseList {
-      get {
-        return _constructResponseList;
-      }
-      set {
-        __isset.constructResponseList = true;
-        this._constructResponseList = value;
-      }
-    }
+    public List<ConstructResponse> ConstructResponseList { get; set; }
 
     public void Read (TProtocol iprot)
     {
@@ -41,24 +26,6 @@ namespace com.think.messages {
         }
         switch (field.ID)
         {
-          case 1:
-            if (field.Type == TType.List) {
-              {
-                ConstructResponseList = new List<ConstructResponse>();
-                TList _list0 = iprot.ReadListBegin();
-                for( int _i1 = 0; _i1 < _list0.Count; ++_i1)
-                {
-                  ConstructResponse _elem2 = new ConstructResponse();
-                  _elem2 = new ConstructResponse();
-                  _elem2.Read(iprot);
-                  ConstructResponseList.Add(_elem2);
-                }
-                iprot.ReadListEnd();
-              }
-            } else { 
-              TProtocolUtil.Skip(iprot, field.Type);
-            }
-            break;
           default: 
             TProtocolUtil.Skip(iprot, field.Type);
             break;
@@ -71,22 +38,6 @@ namespace com.think.messages {
     public void Write(TProtocol oprot) {
       TStruct struc = new TStruct("PlayerCityResponse");
       oprot.WriteStructBegin(struc);
-      TField field = new TField();
-      if (ConstructResponseList != null && __isset.constructResponseList) {
-        field.Name = "constructResponseList";
-        field.Type = TType.List;
-        field.ID = 1;
-        oprot.WriteFieldBegin(field);
-        {
-          oprot.WriteListBegin(new TList(TType.Struct, ConstructResponseList.Count));
-          foreach (ConstructResponse _iter3 in ConstructResponseList)
-          {
-            _iter3.Write(oprot);
-          }
-          oprot.WriteListEnd();
-        }
-        oprot.WriteFieldEnd();
-      }
       oprot.WriteFieldStop();
       oprot.WriteStructEnd();
     }
