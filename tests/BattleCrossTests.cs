@@ -62,7 +62,7 @@ public class BattleCrossTests : GameTest
     [InlineData(1)]
     [InlineData(4)]
     [InlineData(8)]
-    public void BracketSizePicksItsLayout(int count)
+    public void EachBracketSizeHasALayout(int count)
     {
         string pairs = "";
         for (int i = 0; i < count; i++) pairs += (i > 0 ? "," : "") + "{\"User_name\":\"P" + i + "\"}";

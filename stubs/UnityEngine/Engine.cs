@@ -19,8 +19,9 @@ namespace UnityEngine
 
         static readonly List<GameObject> roots = new List<GameObject>();
         static readonly List<Object> toDestroy = new List<Object>();
-        class Scheduled { public MonoBehaviour target; public string method; public float at; public float repeat; public Object destroy; }
+        class Scheduled { public MonoBehaviour target; public string method; public float at; public float repeat; }
         static readonly List<Scheduled> invokes = new List<Scheduled>();
+        static readonly Dictionary<Object, float> delayedDestroys = new Dictionary<Object, float>();
 
         public static IList<GameObject> Roots { get { return roots.AsReadOnly(); } }
 
@@ -40,8 +41,7 @@ namespace UnityEngine
             {
                 if (s.at > Time.time + 0.0001f || !invokes.Contains(s)) continue;
                 if (s.repeat >= 0) s.at += Math.Max(s.repeat, Step); else invokes.Remove(s);
-                if (!ReferenceEquals(s.destroy, null)) DestroyLater(s.destroy);
-                else if (s.target != null) Call(s.target, s.method, null);
+                if (s.target != null) Call(s.target, s.method, null);
                 else invokes.Remove(s);
             }
             foreach (GameObject go in AllActive())
@@ -58,6 +58,8 @@ namespace UnityEngine
                     Call(b, "Update", null);
                 }
             }
+            foreach (KeyValuePair<Object, float> d in new List<KeyValuePair<Object, float>>(delayedDestroys))
+                if (d.Value <= Time.time + 0.0001f) { delayedDestroys.Remove(d.Key); DestroyLater(d.Key); }
             EndOfFrame();
         }
 
@@ -78,6 +80,7 @@ namespace UnityEngine
             foreach (GameObject go in roots.ToArray()) DestroyNow(go);
             toDestroy.Clear();
             invokes.Clear();
+            delayedDestroys.Clear();
             Time.time = 0;
         }
 
@@ -113,6 +116,11 @@ namespace UnityEngine
             if (!ReferenceEquals(o, null) && !toDestroy.Contains(o)) toDestroy.Add(o);
         }
 
+        internal static void DestroyAfter(Object o, float t)
+        {
+            if (t > 0) delayedDestroys[o] = Time.time + t; else DestroyLater(o);
+        }
+
         internal static void DestroyNow(Object o)
         {
             if (ReferenceEquals(o, null) || o.destroyed) return;
@@ -143,10 +151,6 @@ namespace UnityEngine
         internal static void Schedule(MonoBehaviour target, string method, float delay, float repeat)
         {
             invokes.Add(new Scheduled { target = target, method = method, at = Time.time + delay, repeat = repeat });
-        }
-        internal static void DestroyAfter(Object o, float delay)
-        {
-            invokes.Add(new Scheduled { destroy = o, at = Time.time + delay, repeat = -1f });
         }
         internal static void Unschedule(MonoBehaviour target, string method)
         {
