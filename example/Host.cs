@@ -33,7 +33,7 @@ public static class Host
                 foreach (GameObject root in Engine.Roots) Show(root, 0, output);
                 break;
             case "send":
-                Target(words[1], output)?.SendMessage(words[2], Argument(words, 3), SendMessageOptions.RequireReceiver);
+                Target(words[1], output)?.SendMessage(words[2], words[2] == "OnDrop" ? GameObject.Find(words[3]) : Argument(words, 3), SendMessageOptions.RequireReceiver);
                 Engine.Frame();
                 break;
             case "input":

@@ -165,8 +165,10 @@ public class GeneralsListScript : ComponentViewer, IDroppable, IUpdater {
 			if (item.GetUpdateItemType() == UpdateItemType.General) {
 				var gItem = item as GeneralItem;
 				foreach (var it in listItems) {
-					// Assumes every list item has a Response; the bag item created by AddBag has a
-					// null Response, so a General update while the bag is listed would throw here.
+					// The bag item created by AddBag has no Response and is passed over.
+					if (it.IsBag) {
+						continue;
+					}
 					if (it.Response.General_id == gItem.Response.General_id) {
 						it.Response = gItem.Response;
 						grid.Reposition();

@@ -1,7 +1,10 @@
 using com.think.messages;
 using com.think.ui.package2;
 
-/// <summary>物品详情 (60240) of the equipment screen: its buttons use, wear, take off or upgrade the item.</summary>
+/// <summary>
+/// 物品详情 (60240) of the equipment screen: its buttons wear the item on General, or hand the
+/// operation (OperationType) to the equipment screen, and close.
+/// </summary>
 public class NewItemDetailViewer : SceneViewer
 {
     public GeneralResponse General { get; set; }
@@ -9,9 +12,15 @@ public class NewItemDetailViewer : SceneViewer
 
     void OnOperation(int keyEvent)
     {
-        NewPackageViewer viewer = FindObjectOfType<NewPackageViewer>();
-        bool done = keyEvent == 0 ? viewer.wear(Response, General) : viewer.OperationItem((OperationType)keyEvent, Response);
-        if (done)
+        if (FindObjectOfType<NewPackageViewer>().OperationItem((OperationType)keyEvent, Response))
+        {
+            OnBack();
+        }
+    }
+
+    void OnWear()
+    {
+        if (FindObjectOfType<NewPackageViewer>().wear(Response, General))
         {
             OnBack();
         }

@@ -48,17 +48,15 @@ public class PackageCell : MonoBehaviour
         BoxCollider bc = base.gameObject.GetComponent<BoxCollider>();
         bc.enabled = isActive;
 
-        // isAddTip starts false and every branch leaves it false, so the add hint is always hidden
-        // here.
         if (isActive && this.Type == 1 && PackageManager.instance.piPack != null)
         {
             //设置装备可替换显示
             bool isAddTip = false;
             for (int i = 0; i < PackageManager.instance.piPack.Bags.Count; i++)
             {
-                if (PackageManager.instance.piPack.Bags[i].Response.ItemDetail.BodyPart == i)
+                if (PackageManager.instance.piPack.Bags[i].Response.ItemDetail.BodyPart == Index)
                 {
-                    isAddTip = false;
+                    isAddTip = true;
                     break;
                 }
             }

@@ -62,6 +62,15 @@ public class PackageItemCellViewScript : MonoBehaviour
         }
     }
 
+    void OnActivate(bool isChecked)
+    {
+        SceneViewer viewer = NGUITools.FindInParents<SceneViewer>(gameObject);
+        if (isChecked && viewer != null)
+        {
+            viewer.SendMessage("OnActivatePackageItem", this, SendMessageOptions.DontRequireReceiver);
+        }
+    }
+
     public void SetSpriteName(string spriteName, bool isShow)
     {
         spriteBackground.spriteName = spriteName;

@@ -2,25 +2,23 @@ using UnityEngine;
 using com.think.messages;
 
 /// <summary>The item shown in a package cell; a tap sends OnActivatePackageItem to its screen.</summary>
-public class PackageItemDataViewScript : DraggableItem
+public class PackageItemDataViewScript : NewPackageItem
 {
     public UISprite icon;
     public UILabel num;
     public TweenPosition packTween;
     public TweenScale packScal;
 
-    private BagResponse response;
-
     public PackageItemCellViewScript CellViewer { get; set; }
 
-    public BagResponse Response
+    public override BagResponse Response
     {
-        get { return response; }
+        get { return base.Response; }
         set
         {
-            response = value;
-            icon.spriteName = response.ItemDetail.IconID.ToString();
-            num.text = response.Nums.ToString();
+            base.Response = value;
+            icon.spriteName = value.ItemDetail.IconID.ToString();
+            num.text = value.Nums.ToString();
         }
     }
 

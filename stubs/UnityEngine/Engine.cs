@@ -179,32 +179,37 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Calls a method by name, public or not, with no or one argument, as Unity's messages do.
-        /// Returns false when the component has no such method.
+        /// Calls a method by name, public or not, with no or one argument, as Unity's messages do
+        /// (of overloads, the first that takes the value). Returns false when there is none.
         /// </summary>
         internal static bool Call(Component c, string method, object value)
         {
+            MethodInfo chosen = null;
             for (Type t = c.GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
-            {
                 foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (m.Name != method) continue;
-                    ParameterInfo[] ps = m.GetParameters();
-                    if (ps.Length > 1) continue;
-                    object[] args = ps.Length == 0 ? new object[0] : new object[] { Convert(value, ps[0].ParameterType) };
-                    try
-                    {
-                        object r = m.Invoke(c, args);
-                        if (r is IEnumerator) RunCoroutine((IEnumerator)r);
-                    }
-                    catch (TargetInvocationException e)
-                    {
-                        Debug.LogException(e.InnerException);
-                    }
-                    return true;
+                    if (m.Name != method || m.GetParameters().Length > 1) continue;
+                    if (chosen == null || (!Takes(chosen, value) && Takes(m, value))) chosen = m;
                 }
+            if (chosen == null) return false;
+            ParameterInfo[] ps = chosen.GetParameters();
+            object[] args = ps.Length == 0 ? new object[0] : new object[] { Convert(value, ps[0].ParameterType) };
+            try
+            {
+                object r = chosen.Invoke(c, args);
+                if (r is IEnumerator) RunCoroutine((IEnumerator)r);
             }
-            return false;
+            catch (TargetInvocationException e)
+            {
+                Debug.LogException(e.InnerException);
+            }
+            return true;
+        }
+
+        static bool Takes(MethodInfo m, object value)
+        {
+            ParameterInfo[] ps = m.GetParameters();
+            return ps.Length == 1 && value != null && ps[0].ParameterType.IsInstanceOfType(value);
         }
 
         static object Convert(object value, Type type)
@@ -227,21 +232,67 @@ namespace UnityEngine
         internal static void FillPlaceholder(Component c, int depth)
         {
             if (depth >= 3) return;
+            string name = c.GetType().Name, rule;
+            if (PrefabContent().TryGetValue(name + "&", out rule))
+                foreach (string own in rule.Split(','))
+                    c.gameObject.GetComponent(Resources.Script(own, true));
             foreach (FieldInfo f in SerializedFields(c.GetType()))
             {
                 Type ft = f.FieldType;
+                string key = name + "." + f.Name;
                 if (ft.IsArray && IsObjectType(ft.GetElementType()))
                 {
                     if (f.GetValue(c) is Array existing && existing.Length > 0) continue;
-                    Array arr = Array.CreateInstance(ft.GetElementType(), 12);
-                    for (int i = 0; i < 12; i++) arr.SetValue(Blank(c.gameObject, f.Name + i, ft.GetElementType(), depth), i);
+                    int n = PrefabContent().TryGetValue(key, out rule) ? int.Parse(rule) : 12;
+                    Array arr = Array.CreateInstance(ft.GetElementType(), n);
+                    for (int i = 0; i < n; i++) arr.SetValue(Blank(c.gameObject, f.Name + i, ft.GetElementType(), depth), i);
                     f.SetValue(c, arr);
                 }
                 else if (IsObjectType(ft) && ReferenceEquals(f.GetValue(c), null))
                 {
-                    f.SetValue(c, Blank(c.gameObject, f.Name, ft, depth));
+                    if (PrefabContent().ContainsKey(key + "&")) { f.SetValue(c, c.gameObject.GetComponent(ft)); continue; }
+                    if (PrefabContent().ContainsKey(key + "^")) { f.SetValue(c, Ancestor(c.transform.parent, ft)); continue; }
+                    Object blank = Blank(c.gameObject, f.Name, ft, depth);
+                    f.SetValue(c, blank);
+                    if (PrefabContent().TryGetValue(key + "+", out rule))
+                        (blank as GameObject ?? ((Component)blank).gameObject).AddComponent(Resources.Script(rule));
                 }
             }
+            if (PrefabContent().TryGetValue(name + "+", out rule))
+                foreach (string child in rule.Split(','))
+                    Blank(c.gameObject, child, Resources.Script(child), depth);
+        }
+
+        static Component Ancestor(Transform t, Type type)
+        {
+            for (; t != null; t = t.parent)
+                foreach (Component c in t.gameObject.GetComponents<Component>())
+                    if (type.IsInstanceOfType(c)) return c;
+            return null;
+        }
+
+        static Dictionary<string, string> prefabContent;
+
+        /// <summary>
+        /// What Resources/PrefabContent.txt says a prefab holds beyond blank fields, one a line:
+        /// "Script.field=N" (an array of N, not 12), "Script.field+Child" (that field's object also
+        /// carries Child), "Script.field&" (the field's component is on the script's own object),
+        /// "Script.field^" (the field points at the nearest parent carrying its type), "Script+A,B"
+        /// (children carrying A and B, which the script finds by search), "Script&A,B" (its own
+        /// object also carries A and B).
+        /// </summary>
+        static Dictionary<string, string> PrefabContent()
+        {
+            if (prefabContent != null) return prefabContent;
+            prefabContent = new Dictionary<string, string>();
+            TextAsset table = Resources.Load("PrefabContent") as TextAsset;
+            if (table == null) return prefabContent;
+            foreach (string line in table.text.Split('\n'))
+            {
+                int i = line.IndexOfAny(new[] { '=', '+', '&', '^' });
+                if (i > 0) prefabContent[line.Substring(0, line[i] == '=' ? i : i + 1)] = line.Substring(i + 1).Trim();
+            }
+            return prefabContent;
         }
 
         static bool IsObjectType(Type t)

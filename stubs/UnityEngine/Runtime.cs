@@ -127,19 +127,23 @@ namespace UnityEngine
         {
             GameObject go = new GameObject(name, false);
             go.placeholder = 0;
+            Type t = Script(name);
+            if (t != null) go.AddComponent(t);
+            return go;
+        }
+
+        /// <summary>The game's MonoBehaviour of that name (or a stand-in's, withStubs), or null.</summary>
+        internal static Type Script(string name, bool withStubs = false)
+        {
             foreach (System.Reflection.Assembly a in AppDomain.CurrentDomain.GetAssemblies())
             {
-                if (a == typeof(Engine).Assembly) continue;
+                if (a == typeof(Engine).Assembly && !withStubs) continue;
                 Type[] types;
                 try { types = a.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { types = e.Types; }
                 foreach (Type t in types)
-                    if (t != null && t.Name == name && t.IsSubclassOf(typeof(MonoBehaviour)) && !t.IsAbstract)
-                    {
-                        go.AddComponent(t);
-                        return go;
-                    }
+                    if (t != null && t.Name == name && t.IsSubclassOf(typeof(MonoBehaviour)) && !t.IsAbstract) return t;
             }
-            return go;
+            return null;
         }
     }
 
