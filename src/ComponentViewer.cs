@@ -1,14 +1,26 @@
 using UnityEngine;
 
 /// <summary>
-/// The base of a part of a screen: it finds the screen it sits in (ParentViewer) when it wakes and
+/// The base of a part of a screen: ParentViewer is the screen it sits in (unless set), and it
 /// takes that screen's scene id unless one is set.
 /// </summary>
 public class ComponentViewer : MonoBehaviour
 {
     private int __id;
+    private SceneViewer parentViewer;
 
-    public SceneViewer ParentViewer { get; set; }
+    public SceneViewer ParentViewer
+    {
+        get
+        {
+            if (parentViewer == null && transform.parent != null)
+            {
+                parentViewer = NGUITools.FindInParents<SceneViewer>(transform.parent.gameObject);
+            }
+            return parentViewer;
+        }
+        set { parentViewer = value; }
+    }
 
     protected int sceneId
     {
@@ -19,18 +31,5 @@ public class ComponentViewer : MonoBehaviour
     {
         get { return sceneId; }
         set { __id = value; }
-    }
-
-    void Awake()
-    {
-        InitSceneId();
-    }
-
-    protected virtual void InitSceneId()
-    {
-        for (Transform t = transform.parent; t != null && ParentViewer == null; t = t.parent)
-        {
-            ParentViewer = t.GetComponent<SceneViewer>();
-        }
     }
 }

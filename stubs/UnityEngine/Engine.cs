@@ -255,7 +255,7 @@ namespace UnityEngine
                     Object blank = Blank(c.gameObject, f.Name, ft, depth);
                     f.SetValue(c, blank);
                     if (PrefabContent().TryGetValue(key + "+", out rule))
-                        (blank as GameObject ?? ((Component)blank).gameObject).AddComponent(Resources.Script(rule));
+                        (blank as GameObject ?? ((Component)blank).gameObject).AddComponent(Resources.Script(rule, true));
                 }
             }
             if (PrefabContent().TryGetValue(name + "+", out rule))
