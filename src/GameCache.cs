@@ -12,4 +12,16 @@ public class GameCache
     /// <summary>新建角色: the first entry with a new role.</summary>
     public static bool IsFirstRole;
     public static int cachedGold;
+    /// <summary>主城: the buildings.</summary>
+    public static PlayerCityResponse playerCities;
+    /// <summary>The fight result waits while a replay is asked.</summary>
+    public static bool IsLockFightResult;
+    /// <summary>远征: the expedition scene is open.</summary>
+    public static bool IsYuanZhen;
+    /// <summary>The world map is open.</summary>
+    public static bool IsWorldMap;
+    /// <summary>The general to select when a general list is built (0: the first).</summary>
+    public static int upgradeGeneralId;
+    /// <summary>The item that the refining screen opens with.</summary>
+    public static int upgradeItemId;
 }

@@ -7,6 +7,10 @@ public class RequestFactory
     public const short LOGIN_REQUEST = 101;
     public const short SERVER_REQUEST = 102;
     public const short PACKAGE_OPERATION = 103;
+    public const short KINGS_FIGHT = 550;
+    public const short NEW_CROSS_SERVER_KINGS_FIGHT = 551;
+    public const short INQUIRES_FIGHT = 552;
+    public const short DRUM = 553;
 
     public static void GetLoginRequest(byte operation, string account, string password, string newPassword, int channelId, string token)
     {
@@ -51,5 +55,99 @@ public class RequestFactory
         YeepayRequest request = new YeepayRequest();
         request.Operation = (byte)type;
         QueueCache.instance.sendRequest(new RequestWrapper(YEEPAY_REQUEST, request), true);
+    }
+
+    public const short QUEST_REQUEST = 600;
+    public const short AWARD_MENU_REQUEST = 601;
+    public const short OPRATION_REQUEST = 602;
+
+    public static void SendOprationRequest(int id)
+    {
+        OprationRequest request = new OprationRequest();
+        request.Id = id;
+        QueueCache.instance.sendRequest(new RequestWrapper(OPRATION_REQUEST, request), true);
+    }
+
+    public const short GENERALS_OPERATION = 300;
+    public const short SPECIAL_EQUIPMENT_REQUEST = 301;
+
+    public static void GetPackageOperation(byte type, int generalId, int instanceId, short index, short num = -1)
+    {
+        PackageOperationRequest request = new PackageOperationRequest();
+        request.OperationType = type;
+        request.General_id = generalId;
+        request.Instance_id = instanceId;
+        request.Index = index;
+        request.Num = num;
+        QueueCache.instance.sendRequest(new RequestWrapper(PACKAGE_OPERATION, request), true);
+    }
+
+    /// <summary>Builds the generals-operation request; the caller sends it.</summary>
+    public static void GetGeneralsOperation(out RequestWrapper request, int generalId, bool hasOwnership)
+    {
+        GeneralsOperationRequest message = new GeneralsOperationRequest();
+        message.General_id = generalId;
+        message.HasOwnership = hasOwnership;
+        request = new RequestWrapper(GENERALS_OPERATION, message);
+    }
+
+    public static void SendSpecialEquipmentRequest(byte operation, int generalId, int itemId)
+    {
+        SpecialEquipmentRequest request = new SpecialEquipmentRequest();
+        request.Operation = operation;
+        request.General_id = generalId;
+        request.Item_id = itemId;
+        QueueCache.instance.sendRequest(new RequestWrapper(SPECIAL_EQUIPMENT_REQUEST, request), true);
+    }
+
+    public static void SendKingsFightRequest(byte type, int fightId, int userId, int page, byte kingsFightType)
+    {
+        KingsFightRequest request = new KingsFightRequest();
+        request.Type = type;
+        request.Fight_id = fightId;
+        request.User_id = userId;
+        request.Page = page;
+        request.Kings_fight_type = kingsFightType;
+        QueueCache.instance.sendRequest(new RequestWrapper(KINGS_FIGHT, request), true);
+    }
+
+    public static void SendNewCrossServerKingsFightRequest(byte type, int id, int warZone, int fightId, int againstId, string content)
+    {
+        NewCrossServerKingsFightRequest request = new NewCrossServerKingsFightRequest();
+        request.Type = type;
+        request.Id = id;
+        request.War_zone = warZone;
+        request.Fight_id = fightId;
+        request.Against_id = againstId;
+        if (content != null)
+        {
+            request.Content = content;
+        }
+        QueueCache.instance.sendRequest(new RequestWrapper(NEW_CROSS_SERVER_KINGS_FIGHT, request), true);
+    }
+
+    /// <summary>A pairing of the bracket: its war zone and pairing id.</summary>
+    public static void SendNewCrossServerKingsFightRequest16(byte type, int warZone, int againstId)
+    {
+        NewCrossServerKingsFightRequest request = new NewCrossServerKingsFightRequest();
+        request.Type = type;
+        request.War_zone = warZone;
+        request.Against_id = againstId;
+        QueueCache.instance.sendRequest(new RequestWrapper(NEW_CROSS_SERVER_KINGS_FIGHT, request), true);
+    }
+
+    public static void sendInquiresFightRequest(int fightId, byte type)
+    {
+        InquiresFightRequest request = new InquiresFightRequest();
+        request.Fight_id = fightId;
+        request.Type = type;
+        QueueCache.instance.sendRequest(new RequestWrapper(INQUIRES_FIGHT, request), true);
+    }
+
+    public static void SendDrumRequest(byte type)
+    {
+        DrumRequest request = new DrumRequest();
+        request.Type = type;
+        QueueCache.instance.sendRequest(new RequestWrapper(DRUM, request), true);
     }
 }

@@ -75,4 +75,46 @@ public class Utils
         }
         return texture;
     }
+
+    /// <summary>Instantiates the prefab as an active child of parent with that scale, position and rotation.</summary>
+    public static GameObject getInst(GameObject parent, Object prefab, Vector3 scale, Vector3 position, Quaternion rotation)
+    {
+        GameObject go = getInst(parent, (GameObject)prefab);
+        go.transform.localScale = scale;
+        go.transform.localPosition = position;
+        go.transform.localRotation = rotation;
+        return go;
+    }
+
+    /// <summary>The first T on t or its parents, looking up at most depth levels.</summary>
+    public static T findParent<T>(Transform t, int depth) where T : Component
+    {
+        for (int i = 0; t != null && i <= depth; i++, t = t.parent)
+        {
+            T[] found = t.GetComponents<T>();
+            if (found.Length > 0)
+            {
+                return found[0];
+            }
+        }
+        return null;
+    }
+
+    /// <summary>A sum for display: from 100000 on in 万 (rounded down), else as it is.</summary>
+    public static string dataConversion(long value)
+    {
+        return value >= 100000 ? value / 10000 + "万" : value.ToString();
+    }
+
+    /// <summary>订单号: the goods id, the time and a random part.</summary>
+    public static string createTradeNo(int goodsId)
+    {
+        return goodsId + System.DateTime.Now.ToString("yyyyMMddHHmmss") + GetRand(1000, 9999);
+    }
+
+    /// <summary>An amount as text, in 万 from 100000 on.</summary>
+    public static string convertData(long value)
+    {
+        return dataConversion(value);
+    }
 }

@@ -25,4 +25,10 @@ public static class AndroidGameSdk
         PayPrice = price;
         UnityEngine.Debug.Log("billing stand-in: payment of " + price + " not made");
     }
+
+    /// <summary>A purchase: counted, never paid.</summary>
+    public static void pay(int amount, string tradeNo, int payType)
+    {
+        PayCalls++;
+    }
 }

@@ -46,6 +46,8 @@ public partial class UICheckbox : MonoBehaviour
     public bool startsChecked;
     public bool optionCanBeNone;
     public Transform radioButtonRoot;
+    /// <summary>The guide node told of taps (the game's FunctionNotify).</summary>
+    public MonoBehaviour Notify;
     bool mChecked;
     public bool isChecked
     {
@@ -118,11 +120,15 @@ public partial class UIDraggablePanel : MonoBehaviour
     public void MoveRelative(Vector3 relative) { transform.localPosition = transform.localPosition + relative; }
     public void SetDragAmount(float x, float y, bool updateScrollbars) { }
     public void UpdateScrollbars(bool recalculateBounds) { }
+    public void MoveAbsolute(Vector3 absolute) { MoveRelative(absolute); }
+    public UIPanel panel { get { return GetComponent<UIPanel>(); } }
 }
 
 public partial class UIDragPanelContents : MonoBehaviour
 {
     public UIDraggablePanel draggablePanel;
+    /// <summary>The guide node told of taps (the game's FunctionNotify).</summary>
+    public MonoBehaviour Notify;
 }
 
 public partial class UIRoot : MonoBehaviour
@@ -172,4 +178,16 @@ public static class NGUITools
         }
         return null;
     }
+}
+
+public partial class UIGrid
+{
+    public static int SortByName(Transform a, Transform b) { return string.CompareOrdinal(a.name, b.name); }
+}
+
+/// <summary>NGUI's drag-and-drop root: dragged items are moved under it.</summary>
+public class DragDropRoot : MonoBehaviour
+{
+    public static Transform root;
+    void Awake() { root = transform; }
 }

@@ -60,6 +60,7 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public Rect pixelRect = new Rect(0, 0, Screen.width, Screen.height);
+        public Vector3 WorldToScreenPoint(Vector3 position) { return position; }
     }
 
     public struct Keyframe
@@ -109,4 +110,10 @@ namespace UnityEngine
         public void CrossFade(string animation) { playing = animation; }
         public bool IsPlaying(string name) { return playing == name; }
     }
+
+    public class Renderer : Component
+    {
+        public Material material;
+    }
+    public class SkinnedMeshRenderer : Renderer { }
 }
