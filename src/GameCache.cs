@@ -16,4 +16,8 @@ public class GameCache
     public static bool IsYuanZhen;
     /// <summary>The world map is open.</summary>
     public static bool IsWorldMap;
+    /// <summary>领奖菜单: the awards waiting to be taken.</summary>
+    public static System.Collections.Generic.List<AwardMenuResponse> awards;
+    /// <summary>The tab each framed screen opens on, by scene id.</summary>
+    public static System.Collections.Generic.Dictionary<int, int> SceneNavipaneIndexs = new System.Collections.Generic.Dictionary<int, int>();
 }

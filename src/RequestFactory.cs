@@ -54,4 +54,20 @@ public class RequestFactory
         request.Id = id;
         QueueCache.instance.sendRequest(new RequestWrapper(OPRATION_REQUEST, request), true);
     }
+
+    public static void GetQuestRequest(uint type, uint questType, int questId)
+    {
+        QuestRequest request = new QuestRequest();
+        request.Type = (byte)type;
+        request.Quest_type = (byte)questType;
+        request.QuestID = questId;
+        QueueCache.instance.sendRequest(new RequestWrapper(QUEST_REQUEST, request), true);
+    }
+
+    public static void SendAwardMenuRequest(byte type)
+    {
+        AwardMenuRequest request = new AwardMenuRequest();
+        request.Award_type = type;
+        QueueCache.instance.sendRequest(new RequestWrapper(AWARD_MENU_REQUEST, request), true);
+    }
 }

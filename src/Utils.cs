@@ -99,4 +99,10 @@ public class Utils
         }
         return null;
     }
+
+    /// <summary>Instantiates the prefab as an active child of parent (the transform given).</summary>
+    public static GameObject getInst(GameObject parent, GameObject prefab, Transform transform)
+    {
+        return getInst(transform.gameObject, prefab);
+    }
 }

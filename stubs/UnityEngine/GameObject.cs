@@ -86,6 +86,7 @@ namespace UnityEngine
         public T GetComponentInChildren<T>()
         {
             T[] all = GetComponentsInChildren<T>(false);
+            if (all.Length == 0 && placeholder >= 0) return GetComponent<T>();
             return all.Length > 0 ? all[0] : default(T);
         }
         public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }

@@ -86,6 +86,18 @@ namespace com.think.io
 				// 冷却更新
 				com.think.data.cache.cd.CDTimeManager.instance.UpdateCDTimeResponse ((CDTimeResponse)QueueCache.instance.GetResponse (361));
 				break;
+			case 611:
+				// 活动提示
+				SkipHintResponse hint = (SkipHintResponse)QueueCache.instance.GetResponse (611);
+				MainUI mainUI = SceneManager.Instance.getSceneViewer<MainUI> (91200);
+				if (mainUI != null) {
+					mainUI.SkipHint = hint;
+				}
+				break;
+			case 612:
+				// 引导步骤
+				com.think.manager.guide.GuideManager.instance.Response = (OprationResponse)QueueCache.instance.GetResponse (612);
+				break;
 			}
 		}
 

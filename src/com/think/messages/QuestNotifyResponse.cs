@@ -2,7 +2,7 @@ using System;
 using Thrift.Protocol;
 namespace com.think.messages {
   /// <summary>
-  /// A quest notice.
+  /// A quest notice: the current quest, State 2 ready to hand in.
   /// </summary>
   [Serializable]
   public class QuestNotifyResponse : TBase
@@ -10,6 +10,12 @@ namespace com.think.messages {
 
     public QuestNotifyResponse() {
     }
+
+    public int QuestID { get; set; }
+    public string QuestName { get; set; }
+    public byte QuestState { get; set; }
+    public byte QuestType { get; set; }
+    public int QuestIcon { get; set; }
 
     public void Read (TProtocol iprot)
     {

@@ -18,6 +18,8 @@ namespace com.think.messages {
       public bool questState;
       public bool questType;
       public bool questTargetProgressDesc;
+      public bool questName;
+      public bool questDesc;
     }
 
     private int _questID;
@@ -64,6 +66,28 @@ namespace com.think.messages {
       }
     }
 
+    private string _questName;
+    public string QuestName {
+      get {
+        return _questName;
+      }
+      set {
+        __isset.questName = true;
+        this._questName = value;
+      }
+    }
+
+    private string _questDesc;
+    public string QuestDesc {
+      get {
+        return _questDesc;
+      }
+      set {
+        __isset.questDesc = true;
+        this._questDesc = value;
+      }
+    }
+
     public void Read (TProtocol iprot)
     {
       TField field;
@@ -100,6 +124,20 @@ namespace com.think.messages {
           case 4:
             if (field.Type == TType.String) {
               QuestTargetProgressDesc = iprot.ReadString();
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 5:
+            if (field.Type == TType.String) {
+              QuestName = iprot.ReadString();
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 6:
+            if (field.Type == TType.String) {
+              QuestDesc = iprot.ReadString();
             } else { 
               TProtocolUtil.Skip(iprot, field.Type);
             }
@@ -147,6 +185,22 @@ namespace com.think.messages {
         field.ID = 4;
         oprot.WriteFieldBegin(field);
         oprot.WriteString(QuestTargetProgressDesc);
+        oprot.WriteFieldEnd();
+      }
+      if (QuestName != null && __isset.questName) {
+        field.Name = "questName";
+        field.Type = TType.String;
+        field.ID = 5;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteString(QuestName);
+        oprot.WriteFieldEnd();
+      }
+      if (QuestDesc != null && __isset.questDesc) {
+        field.Name = "questDesc";
+        field.Type = TType.String;
+        field.ID = 6;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteString(QuestDesc);
         oprot.WriteFieldEnd();
       }
       oprot.WriteFieldStop();
