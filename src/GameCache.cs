@@ -20,4 +20,8 @@ public class GameCache
     public static System.Collections.Generic.List<AwardMenuResponse> awards;
     /// <summary>The tab each framed screen opens on, by scene id.</summary>
     public static System.Collections.Generic.Dictionary<int, int> SceneNavipaneIndexs = new System.Collections.Generic.Dictionary<int, int>();
+    /// <summary>The general to select when a general list is built (0: the first).</summary>
+    public static int upgradeGeneralId;
+    /// <summary>The item that the refining screen opens with.</summary>
+    public static int upgradeItemId;
 }
