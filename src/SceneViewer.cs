@@ -1,6 +1,7 @@
 using UnityEngine;
 using com.think.data.cache;
 using com.think.data.cache.package;
+using com.think.data.cache.task;
 using com.think.data.prefab;
 
 /// <summary>
@@ -39,6 +40,10 @@ public class SceneViewer : MonoBehaviour
         {
             PackageManager.instance.regist((IUpdater)this);
         }
+        if (this is ITaskUpdater)
+        {
+            TaskManager.instance.regist((IUpdater)this);
+        }
     }
 
     protected virtual void unregistUpdateListener()
@@ -46,6 +51,10 @@ public class SceneViewer : MonoBehaviour
         if (this is IPackageUpdater)
         {
             PackageManager.instance.unregist((IUpdater)this);
+        }
+        if (this is ITaskUpdater)
+        {
+            TaskManager.instance.unregist((IUpdater)this);
         }
     }
 
@@ -69,4 +78,10 @@ public class SceneViewer : MonoBehaviour
         tip.GetComponent<UILabel>().text = text;
         Destroy(tip, 1f);
     }
+
+    /// <summary>The frame's tab index was chosen.</summary>
+    protected virtual void OnSwitch(int index) { }
+
+    /// <summary>Brings the screen to the front; the stand-in draws nothing.</summary>
+    public virtual void setFocus() { }
 }

@@ -33,13 +33,13 @@ public class UIButtonEventScript : MonoBehaviour
 
     void OnClick()
     {
-        if (isEnable && receiver != null && !string.IsNullOrEmpty(functionName))
-        {
-            receiver.SendMessage(functionName, keyEvent, SendMessageOptions.DontRequireReceiver);
-        }
         if (isEnable && Notify != null)
         {
             Notify.CallbackNotify();
+        }
+        if (isEnable && receiver != null && !string.IsNullOrEmpty(functionName))
+        {
+            receiver.SendMessage(functionName, keyEvent, SendMessageOptions.DontRequireReceiver);
         }
     }
 

@@ -47,7 +47,7 @@ public partial class UICheckbox : MonoBehaviour
     public bool optionCanBeNone;
     public Transform radioButtonRoot;
     /// <summary>The guide node told of taps (the game's FunctionNotify).</summary>
-    public MonoBehaviour Notify;
+    public MonoBehaviour Notify { get; set; }
     bool mChecked;
     public bool isChecked
     {
@@ -127,7 +127,7 @@ public partial class UIDragPanelContents : MonoBehaviour
 {
     public UIDraggablePanel draggablePanel;
     /// <summary>The guide node told of taps (the game's FunctionNotify).</summary>
-    public MonoBehaviour Notify;
+    public MonoBehaviour Notify { get; set; }
 }
 
 public partial class UIRoot : MonoBehaviour

@@ -239,9 +239,19 @@ namespace UnityEngine
                 }
                 else if (IsObjectType(ft) && ReferenceEquals(f.GetValue(c), null))
                 {
-                    f.SetValue(c, Blank(c.gameObject, f.Name, ft, depth));
+                    f.SetValue(c, (object)Ancestor(c.gameObject, ft) ?? Blank(c.gameObject, f.Name, ft, depth));
                 }
             }
+        }
+
+        /// <summary>A script of the game's that an ancestor carries: the screen a row of it points back to.</summary>
+        static Component Ancestor(GameObject go, Type type)
+        {
+            if (type.Assembly == typeof(Engine).Assembly) return null;
+            for (Transform t = go.transform.parent; t != null; t = t.parent)
+                foreach (Component c in t.gameObject.components)
+                    if (type.IsInstanceOfType(c)) return c;
+            return null;
         }
 
         static bool IsObjectType(Type t)

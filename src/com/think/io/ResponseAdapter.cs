@@ -86,6 +86,17 @@ namespace com.think.io
 				// 冷却更新
 				com.think.data.cache.cd.CDTimeManager.instance.UpdateCDTimeResponse ((CDTimeResponse)QueueCache.instance.GetResponse (361));
 				break;
+			case 610:
+				// 奖励菜单
+				GameCache.awards = ((AwardMenuListResponse)QueueCache.instance.GetResponse (610)).AwardList;
+				if (ActivityInfoScript.activityRoot != null) {
+					ActivityInfoScript.activityRoot.resetAwardButton ();
+				}
+				AwardsViewScript awardsView = SceneManager.Instance.getSceneViewer<AwardsViewScript> (60060);
+				if (awardsView != null) {
+					awardsView.Init ();
+				}
+				break;
 			case 611:
 				// 活动提示
 				SkipHintResponse hint = (SkipHintResponse)QueueCache.instance.GetResponse (611);
