@@ -180,9 +180,6 @@ public class AwardsViewScript : SceneViewer, IUpdater ,ICDUpdater
 					Utils.SetActive(labelAwardCd.gameObject, false);
 					return;
 				}
-				// Only the first cooldown item in the list is handled. The loop stops after it
-				// whether or not it was type 12.
-				break;
 			}
 		}
     }

@@ -109,6 +109,10 @@ namespace com.think.io
 				// 引导步骤
 				com.think.manager.guide.GuideManager.instance.Response = (OprationResponse)QueueCache.instance.GetResponse (612);
 				break;
+			case 613:
+				// 新任务
+				TaskManager.instance.AddQuest ((QuestResponse)QueueCache.instance.GetResponse (613));
+				break;
 			}
 		}
 
