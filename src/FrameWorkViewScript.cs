@@ -19,11 +19,6 @@ public class FrameWorkViewScript : MonoBehaviour
         set { sceneId = value; }
     }
 
-    public int NavipaneIndex
-    {
-        get { return navipaneIndex; }
-    }
-
     /// <summary>Shows tab index as the chosen one.</summary>
     public void SetNavipaneIndex(int index)
     {
