@@ -32,4 +32,14 @@ public class ComponentViewer : MonoBehaviour
         get { return sceneId; }
         set { __id = value; }
     }
+
+    void Awake()
+    {
+        InitSceneId();
+    }
+
+    /// <summary>Called on waking; the screen and its scene id are found when first asked for.</summary>
+    protected virtual void InitSceneId()
+    {
+    }
 }

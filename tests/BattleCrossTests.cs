@@ -167,7 +167,7 @@ public class BattleCrossTests : GameTest
             Assert.Equal(cups[i], trophy.cupSprite.spriteName);
             Assert.Equal("ABC".Substring(i, 1), trophy.labelName.text);
         }
-        Assert.Null(view.tabelNode[3].GetComponentInChildren<BattleCrossFightLogListScript>());
+        Assert.Empty(view.tabelNode[3].GetComponentsInChildren<BattleCrossFightLogListScript>());
         view.tabelNode[1].GetComponentInChildren<BattleCrossFightLogListScript>().SendMessage("OnCheck");
         Assert.Equal(22, SceneManager.Instance.getSceneViewer<PlayerViewer>(60085).UserID);
     }

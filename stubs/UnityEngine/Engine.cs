@@ -267,7 +267,8 @@ namespace UnityEngine
                 else if (IsObjectType(ft) && ReferenceEquals(f.GetValue(c), null))
                 {
                     if (PrefabContent().ContainsKey(key + "&")) { f.SetValue(c, c.gameObject.GetComponent(ft)); continue; }
-                    if (PrefabContent().ContainsKey(key + "^")) { f.SetValue(c, Ancestor(c.transform.parent, ft)); continue; }
+                    Component up = Ancestor(c.gameObject, ft, PrefabContent().ContainsKey(key + "^"));
+                    if (up != null) { f.SetValue(c, up); continue; }
                     Object blank = Blank(c.gameObject, f.Name, ft, depth);
                     f.SetValue(c, blank);
                     if (PrefabContent().TryGetValue(key + "+", out rule))
@@ -277,14 +278,6 @@ namespace UnityEngine
             if (PrefabContent().TryGetValue(name + "+", out rule))
                 foreach (string child in rule.Split(','))
                     Blank(c.gameObject, child, Resources.Script(child), depth);
-        }
-
-        static Component Ancestor(Transform t, Type type)
-        {
-            for (; t != null; t = t.parent)
-                foreach (Component c in t.gameObject.GetComponents<Component>())
-                    if (type.IsInstanceOfType(c)) return c;
-            return null;
         }
 
         static Dictionary<string, string> prefabContent;
@@ -309,6 +302,16 @@ namespace UnityEngine
                 if (i > 0) prefabContent[line.Substring(0, line[i] == '=' ? i : i + 1)] = line.Substring(i + 1).Trim();
             }
             return prefabContent;
+        }
+
+        /// <summary>A script of the game's (or, when any, a component of any type) that an ancestor carries: the screen a row of it points back to.</summary>
+        static Component Ancestor(GameObject go, Type type, bool any)
+        {
+            if (!any && type.Assembly == typeof(Engine).Assembly) return null;
+            for (Transform t = go.transform.parent; t != null; t = t.parent)
+                foreach (Component c in t.gameObject.components)
+                    if (type.IsInstanceOfType(c)) return c;
+            return null;
         }
 
         static bool IsObjectType(Type t)

@@ -194,6 +194,33 @@ namespace com.think.io
 					equipment.SetItemList (fitting.Bags, fitting.General_id);
 				}
 				break;
+			case 610:
+				// 奖励菜单
+				GameCache.awards = ((AwardMenuListResponse)QueueCache.instance.GetResponse (610)).AwardList;
+				if (ActivityInfoScript.activityRoot != null) {
+					ActivityInfoScript.activityRoot.resetAwardButton ();
+				}
+				AwardsViewScript awardsView = SceneManager.Instance.getSceneViewer<AwardsViewScript> (60060);
+				if (awardsView != null) {
+					awardsView.Init ();
+				}
+				break;
+			case 611:
+				// 活动提示
+				SkipHintResponse hint = (SkipHintResponse)QueueCache.instance.GetResponse (611);
+				MainUI mainUI = SceneManager.Instance.getSceneViewer<MainUI> (91200);
+				if (mainUI != null) {
+					mainUI.SkipHint = hint;
+				}
+				break;
+			case 612:
+				// 引导步骤
+				com.think.manager.guide.GuideManager.instance.Response = (OprationResponse)QueueCache.instance.GetResponse (612);
+				break;
+			case 613:
+				// 新任务
+				TaskManager.instance.AddQuest ((QuestResponse)QueueCache.instance.GetResponse (613));
+				break;
 			}
 		}
 
