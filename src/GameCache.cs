@@ -12,4 +12,6 @@ public class GameCache
     /// <summary>新建角色: the first entry with a new role.</summary>
     public static bool IsFirstRole;
     public static int cachedGold;
+    /// <summary>The function that opened the current screen (60205: from the general-seeking screen).</summary>
+    public static int Save_Function_Id;
 }

@@ -43,4 +43,34 @@ public class RequestFactory
         request.Index = index;
         QueueCache.instance.sendRequest(new RequestWrapper(PACKAGE_OPERATION, request), true);
     }
+
+    public const short PLAYER_TRAIN_REQUEST = 350;
+    public const short INVESTITURE_REQUEST = 351;
+    public const short PLAYER_EMBATTLE_REQUEST = 352;
+
+    public static void GetPlayerTrainRequest(byte operation, byte site, int generalId)
+    {
+        PlayerTrainRequest request = new PlayerTrainRequest();
+        request.Operation = operation;
+        request.Site = site;
+        request.General_id = generalId;
+        QueueCache.instance.sendRequest(new RequestWrapper(PLAYER_TRAIN_REQUEST, request), true);
+    }
+
+    public static void sendInvestitureRequest(byte type, int generalId)
+    {
+        InvestitureRequest request = new InvestitureRequest();
+        request.Type = type;
+        request.General_id = generalId;
+        QueueCache.instance.sendRequest(new RequestWrapper(INVESTITURE_REQUEST, request), true);
+    }
+
+    public static void GetPlayerEmbattleRequest(int generalId, byte cell, byte operation)
+    {
+        PlayerEmbattleRequest request = new PlayerEmbattleRequest();
+        request.General_id = generalId;
+        request.Cell = cell;
+        request.Operation = operation;
+        QueueCache.instance.sendRequest(new RequestWrapper(PLAYER_EMBATTLE_REQUEST, request), true);
+    }
 }

@@ -28,4 +28,10 @@ public class SceneViewer : MonoBehaviour
     {
         SceneManager.RemoveScene(SceneId);
     }
+
+    /// <summary>提示: shows the tip text; the type is the tip's style.</summary>
+    public void appendTip(string text, int type)
+    {
+        SceneManager.AddTips(text);
+    }
 }

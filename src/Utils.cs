@@ -75,4 +75,29 @@ public class Utils
         }
         return texture;
     }
+
+    private static System.Collections.Generic.HashSet<string> generalIcons = new System.Collections.Generic.HashSet<string>();
+
+    /// <summary>武将头像: shows the general's icon on the sprite, keeping it loaded until DelGeneralSpriteIcon.</summary>
+    public static bool ChangeGeneralSpriteIcon(UISprite sprite, string icon)
+    {
+        if (sprite == null)
+        {
+            return false;
+        }
+        generalIcons.Add(icon);
+        sprite.spriteName = icon;
+        return true;
+    }
+
+    public static void DelGeneralSpriteIcon(string icon)
+    {
+        generalIcons.Remove(icon);
+    }
+
+    /// <summary>Milliseconds since 1970.</summary>
+    public static long getCurrentTime()
+    {
+        return System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+    }
 }

@@ -86,6 +86,22 @@ namespace com.think.io
 				// 冷却更新
 				com.think.data.cache.cd.CDTimeManager.instance.UpdateCDTimeResponse ((CDTimeResponse)QueueCache.instance.GetResponse (361));
 				break;
+			case 362:
+				// 校场列表
+				PlayerTrainListResponse trainList = (PlayerTrainListResponse)QueueCache.instance.GetResponse (362);
+				TrainView trainView = SceneManager.Instance.getSceneViewer<TrainView> (90700);
+				if (trainView != null) {
+					trainView.Responses = trainList;
+				}
+				break;
+			case 364:
+				// 校场更新
+				PlayerTrainResponse train = (PlayerTrainResponse)QueueCache.instance.GetResponse (364);
+				TrainView trainSiteView = SceneManager.Instance.getSceneViewer<TrainView> (90700);
+				if (trainSiteView != null) {
+					trainSiteView.Response = train;
+				}
+				break;
 			}
 		}
 
