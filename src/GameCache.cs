@@ -14,4 +14,8 @@ public class GameCache
     public static int cachedGold;
     /// <summary>The function that opened the current screen (60205: from the general-seeking screen).</summary>
     public static int Save_Function_Id;
+    /// <summary>远征: the expedition scene is open.</summary>
+    public static bool IsYuanZhen;
+    /// <summary>The world map is open.</summary>
+    public static bool IsWorldMap;
 }
