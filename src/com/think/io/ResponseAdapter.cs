@@ -102,6 +102,14 @@ namespace com.think.io
 					trainSiteView.Response = train;
 				}
 				break;
+			case 365:
+				// 武将进阶
+				InvestitureResponse investiture = (InvestitureResponse)QueueCache.instance.GetResponse (365);
+				InvestitureViewSript investitureView = SceneManager.Instance.getSceneViewer<InvestitureViewSript> (90701);
+				if (investitureView != null) {
+					investitureView.Response = investiture;
+				}
+				break;
 			}
 		}
 
