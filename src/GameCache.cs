@@ -18,4 +18,14 @@ public class GameCache
     public static bool IsYuanZhen;
     /// <summary>The world map is open.</summary>
     public static bool IsWorldMap;
+
+    /// <summary>副本地图: the last dungeon map reply, until the map screen closes.</summary>
+    public static DungeonMapResponse dungeonMapResponse;
+    public static int CurrentDungeonId;
+    public static int dungeonMapID;
+    /// <summary>The general a task points at in the hero dungeon, 0 for none.</summary>
+    public static int dungeonTargerId;
+    /// <summary>From a task: scene id, dungeon id, dungeon map id.</summary>
+    public static int[] cachedSceneInfoFromTask;
+    public static int playerUserid;
 }

@@ -84,4 +84,84 @@ public class RequestFactory
         request.Id = id;
         QueueCache.instance.sendRequest(new RequestWrapper(OPRATION_REQUEST, request), true);
     }
+
+    public const short DUNGEON_REQUEST = 501;
+    public const short GVE_FIGHT_CREATE = 502;
+    public const short BUY_REQUEST = 503;
+    public const short BOSS_DUNGEON_REQUEST = 504;
+    public const short MINING_REQUEST = 505;
+    public const short INQUIRES_FIGHT_REQUEST = 506;
+
+    /// <summary>副本请求; checkLoading locks the screen while it waits.</summary>
+    public static void SendDungeonRequest(byte type, int dungeonId, int generalId, int dungeonMapId, bool isChecked, int num, bool checkLoading)
+    {
+        QueueCache.instance.sendRequest(new RequestWrapper(DUNGEON_REQUEST, GetDungeonRequest(type, dungeonId, generalId, dungeonMapId, isChecked, num)), checkLoading);
+    }
+
+    /// <summary>A dungeon event's result, packed in data.</summary>
+    public static void SendDungeonEventRequest(byte type, int dungeonId, int generalId, int dungeonMapId, bool isChecked, int num, bool checkLoading, int data)
+    {
+        DungeonRequest request = GetDungeonRequest(type, dungeonId, generalId, dungeonMapId, isChecked, num);
+        request.Data = data;
+        QueueCache.instance.sendRequest(new RequestWrapper(DUNGEON_REQUEST, request), checkLoading);
+    }
+
+    private static DungeonRequest GetDungeonRequest(byte type, int dungeonId, int generalId, int dungeonMapId, bool isChecked, int num)
+    {
+        DungeonRequest request = new DungeonRequest();
+        request.Type = type;
+        request.DungeonId = dungeonId;
+        request.General_id = generalId;
+        request.DungeonMapId = dungeonMapId;
+        request.IsChecked = isChecked;
+        request.Num = num;
+        return request;
+    }
+
+    public static void GetGVE_FightCreateRequest(out RequestWrapper wrapper, byte type, int id, int dungeonMapId, int generalId, int targetId, bool isAuto, bool checkLoading)
+    {
+        GVE_FightCreateRequest request = new GVE_FightCreateRequest();
+        request.Type = type;
+        request.Id = id;
+        request.DungeonMapId = dungeonMapId;
+        request.General_id = generalId;
+        request.Target_id = targetId;
+        request.IsAuto = isAuto;
+        wrapper = new RequestWrapper(GVE_FIGHT_CREATE, request);
+    }
+
+    public static void SendBuyRequest(byte type, int num)
+    {
+        BuyRequest request = new BuyRequest();
+        request.Type = type;
+        request.Num = num;
+        QueueCache.instance.sendRequest(new RequestWrapper(BUY_REQUEST, request), true);
+    }
+
+    public static void GetBossDungeonRequest(byte type, int dungeonId, int dungeonMapId, int generalId, bool checkLoading)
+    {
+        BossDungeonRequest request = new BossDungeonRequest();
+        request.Type = type;
+        request.DungeonId = dungeonId;
+        request.DungeonMapId = dungeonMapId;
+        request.General_id = generalId;
+        QueueCache.instance.sendRequest(new RequestWrapper(BOSS_DUNGEON_REQUEST, request), checkLoading);
+    }
+
+    public static void SendMiningRequest(byte type, byte eventType, int id)
+    {
+        MiningRequest request = new MiningRequest();
+        request.Type = type;
+        request.EventType = eventType;
+        request.Id = id;
+        QueueCache.instance.sendRequest(new RequestWrapper(MINING_REQUEST, request), false);
+    }
+
+    public static void sendInquiresFightRequest(int fightId, byte type)
+    {
+        InquiresFightRequest request = new InquiresFightRequest();
+        request.Fight_id = fightId;
+        request.Type = type;
+        QueueCache.instance.sendRequest(new RequestWrapper(INQUIRES_FIGHT_REQUEST, request), true);
+    }
 }

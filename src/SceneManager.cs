@@ -180,4 +180,29 @@ public class SceneManager : ISceneManager
     {
         loadScene(int.Parse(uid));
     }
+
+    /// <summary>The open screen of that type, if any.</summary>
+    public T getSceneViewer<T>() where T : Component
+    {
+        foreach (GameObject go in scenes.Values)
+        {
+            T[] found = go == null ? new T[0] : go.GetComponents<T>();
+            if (found.Length > 0)
+            {
+                return found[0];
+            }
+        }
+        return null;
+    }
+
+    /// <summary>Back to the city.</summary>
+    public void BackScene()
+    {
+        loadScene((int)com.think.config.SceneId.CityMap);
+    }
+
+    /// <summary>No sound is played here.</summary>
+    public void PlaySound(int musicId, bool loop)
+    {
+    }
 }

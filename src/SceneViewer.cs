@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class SceneViewer : MonoBehaviour
 {
-    public int SceneId { get; set; }
+    public com.think.config.SceneId SceneId { get; set; }
 
     public SceneManager SceneManager
     {
@@ -34,4 +34,44 @@ public class SceneViewer : MonoBehaviour
     {
         SceneManager.AddTips(text);
     }
+
+    public virtual void setFocus() { }
+
+    public virtual void _OnReset() { }
+
+    /// <summary>The hints still to show as view tips.</summary>
+    protected System.Collections.Generic.List<string> __listHit;
+
+    /// <summary>The hint list reply: shown as view tips.</summary>
+    public com.think.messages.UIHintListResponse ViewTips
+    {
+        set { SetViewTips(value); }
+    }
+
+    protected virtual void SetViewTips(com.think.messages.UIHintListResponse response)
+    {
+        __listHit = response.UiHintList;
+        InvokeRepeating("AddViewHitTips", 0.2f, 0.6f);
+    }
+
+    protected virtual void AddViewHitTips()
+    {
+        AddViewTips(gameObject);
+    }
+
+    /// <summary>Shows the next hint under parent; when none is left, stops and calls EndViewTips.</summary>
+    protected void AddViewTips(GameObject parent)
+    {
+        if (__listHit == null || __listHit.Count == 0)
+        {
+            CancelInvoke("AddViewHitTips");
+            EndViewTips();
+            return;
+        }
+        GameObject prefab = com.think.data.prefab.PrefabComponentManager.instance.GetPrefabComponent(Param.DungeonRewardItem);
+        Utils.getInst(parent, prefab).GetComponent<DungeonRewardItem>().SetItemInfo(null, __listHit[0], -1);
+        __listHit.RemoveAt(0);
+    }
+
+    protected virtual void EndViewTips() { }
 }

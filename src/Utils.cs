@@ -17,6 +17,11 @@ public class Utils
         return go;
     }
 
+    public static GameObject getInst(GameObject parent, Object prefab)
+    {
+        return getInst(parent, (GameObject)prefab);
+    }
+
     public static void SetActive(GameObject go, bool state)
     {
         if (go != null)
@@ -123,5 +128,17 @@ public class Utils
     public static long getCurrentTime()
     {
         return System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+    }
+
+    /// <summary>Packs four bytes into an int, the first highest.</summary>
+    public static int GetIntData(byte b1, byte b2, byte b3, byte b4)
+    {
+        return (b1 << 24) | (b2 << 16) | (b3 << 8) | b4;
+    }
+
+    /// <summary>Orders by object name.</summary>
+    public static int SortByNameTrans(Component a, Component b)
+    {
+        return string.CompareOrdinal(a.name, b.name);
     }
 }

@@ -17,6 +17,7 @@ public partial class UILabel : UIWidget
     public string text = "";
     public int lineWidth;
     public int maxLineCount;
+    public Vector2 relativeSize = Vector2.zero;
 }
 
 public partial class UISprite : UIWidget

@@ -222,7 +222,8 @@ namespace UnityEngine
 
         /// <summary>
         /// Gives each empty GameObject or Component field that Unity would fill from the prefab a
-        /// blank child placeholder (arrays get 12 of them), down to three levels.
+        /// blank child placeholder (arrays and lists get 12 of them), down to three levels; a field typed
+        /// as a game script that a parent carries points at that parent's.
         /// </summary>
         internal static void FillPlaceholder(Component c, int depth)
         {
@@ -237,9 +238,16 @@ namespace UnityEngine
                     for (int i = 0; i < 12; i++) arr.SetValue(Blank(c.gameObject, f.Name + i, ft.GetElementType(), depth), i);
                     f.SetValue(c, arr);
                 }
+                else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && IsObjectType(ft.GetGenericArguments()[0]))
+                {
+                    if (f.GetValue(c) is IList existing && existing.Count > 0) continue;
+                    IList list = (IList)Activator.CreateInstance(ft);
+                    for (int i = 0; i < 12; i++) list.Add(Blank(c.gameObject, f.Name + i, ft.GetGenericArguments()[0], depth));
+                    f.SetValue(c, list);
+                }
                 else if (IsObjectType(ft) && ReferenceEquals(f.GetValue(c), null))
                 {
-                    f.SetValue(c, Blank(c.gameObject, f.Name, ft, depth));
+                    f.SetValue(c, Ancestor(c.gameObject, ft) ?? Blank(c.gameObject, f.Name, ft, depth));
                 }
             }
         }
@@ -247,6 +255,16 @@ namespace UnityEngine
         static bool IsObjectType(Type t)
         {
             return t == typeof(GameObject) || (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract);
+        }
+
+        /// <summary>A script of that type on a placeholder's parents: the prefab's reference back to its owner.</summary>
+        static Object Ancestor(GameObject go, Type type)
+        {
+            if (type.Assembly == typeof(Engine).Assembly) return null;
+            for (Transform t = go.transform.parent; t != null; t = t.parent)
+                foreach (Component c in t.gameObject.components)
+                    if (type.IsInstanceOfType(c)) return c;
+            return null;
         }
 
         static Object Blank(GameObject parent, string name, Type type, int depth)

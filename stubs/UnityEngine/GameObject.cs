@@ -62,6 +62,17 @@ namespace UnityEngine
             return c;
         }
 
+        /// <summary>Adds the game's script of that class name.</summary>
+        public Component AddComponent(string className)
+        {
+            foreach (System.Reflection.Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type t = a.GetType(className);
+                if (t != null && typeof(Component).IsAssignableFrom(t)) return AddComponent(t);
+            }
+            return null;
+        }
+
         public Component GetComponent(Type type)
         {
             foreach (Component c in components)
@@ -86,6 +97,7 @@ namespace UnityEngine
         public T GetComponentInChildren<T>()
         {
             T[] all = GetComponentsInChildren<T>(false);
+            if (all.Length == 0 && placeholder >= 0 && activeInHierarchy) return GetComponent<T>();
             return all.Length > 0 ? all[0] : default(T);
         }
         public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }

@@ -110,6 +110,69 @@ namespace com.think.io
 					investitureView.Response = investiture;
 				}
 				break;
+			case 520:
+				// 副本地图
+				GameCache.dungeonMapResponse = (DungeonMapResponse)QueueCache.instance.GetResponse (520);
+				if (SceneManager.Instance.getSceneViewer (91000) != null) {
+					SceneManager.Instance.getSceneViewer<DungeonViewScript> (91000).initViewInfo ();
+				}
+				break;
+			case 521:
+				// 副本据点
+				DungeonModelResponse dungeonModel = (DungeonModelResponse)QueueCache.instance.GetResponse (521);
+				if (SceneManager.Instance.getSceneViewer (91000) != null) {
+					SceneManager.Instance.getSceneViewer<DungeonViewScript> (91000).DungeonResponse = dungeonModel;
+				}
+				break;
+			case 522:
+				// 提示
+				UIHintListResponse hints = (UIHintListResponse)QueueCache.instance.GetResponse (522);
+				if (SceneManager.Instance.getSceneViewer (91000) != null) {
+					SceneManager.Instance.getSceneViewer (91000).ViewTips = hints;
+				}
+				break;
+			case 523:
+				// 英雄副本列表
+				BossDungeonGeneralListResponse bossList = (BossDungeonGeneralListResponse)QueueCache.instance.GetResponse (523);
+				if (HerolLevelView.Exit) {
+					HerolLevelView.Instance.BossDungeonListResponse = bossList;
+				}
+				break;
+			case 524:
+				// 英雄副本武将
+				BossDungeonGeneralResponse boss = (BossDungeonGeneralResponse)QueueCache.instance.GetResponse (524);
+				if (HerolLevelView.Exit) {
+					HerolLevelView.Instance.BossDungeonResponse = boss;
+				}
+				break;
+			case 525:
+				// 猜拳事件武将
+				DungeonGeneralModelResponse model = (DungeonGeneralModelResponse)QueueCache.instance.GetResponse (525);
+				if (SceneManager.Instance.getSceneViewer (91003) != null) {
+					SceneManager.Instance.getSceneViewer<FightEventMoraViewScript> (91003).ModeResponse = model;
+				}
+				break;
+			case 526:
+				// 矿点
+				MiningMainResponse miningMain = (MiningMainResponse)QueueCache.instance.GetResponse (526);
+				if (SceneManager.Instance.getSceneViewer (60636) != null) {
+					SceneManager.Instance.getSceneViewer<AdviserAltarResourceViewer> (60636).Response = miningMain;
+				}
+				break;
+			case 527:
+				// 矿点更新
+				MiningResponse mining = (MiningResponse)QueueCache.instance.GetResponse (527);
+				if (SceneManager.Instance.getSceneViewer (60636) != null) {
+					SceneManager.Instance.getSceneViewer<AdviserAltarResourceViewer> (60636).MResponse = mining;
+				}
+				break;
+			case 528:
+				// 矿点战报
+				MiningLogsResponse miningLogs = (MiningLogsResponse)QueueCache.instance.GetResponse (528);
+				if (SceneManager.Instance.getSceneViewer (60636) != null) {
+					SceneManager.Instance.getSceneViewer<AdviserAltarResourceViewer> (60636).LogResponse = miningLogs;
+				}
+				break;
 			}
 		}
 

@@ -127,5 +127,6 @@ namespace com.think.data.cache.player
 		/// icon, at 0xc8, opens the 0xc8 to 0xcc block despite being listed last.
 		/// </summary>
 		icon = 0xc8,
+		xuanwoTime = 0x6d,
 	}
 }

@@ -1,0 +1,16 @@
+/// <summary>A main screen; Exit while one is open.</summary>
+public class TollgateViewScript : SceneViewer
+{
+    public static TollgateViewScript Instance = null;
+    public static bool Exit { get { return Instance != null; } }
+
+    protected override void _OnAwake()
+    {
+        Instance = this;
+    }
+
+    protected override void _OnDestroy()
+    {
+        Instance = null;
+    }
+}
