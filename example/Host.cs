@@ -52,6 +52,9 @@ public static class Host
             case "sent":
                 foreach (string request in Server.TakeRequests()) output.WriteLine("sent " + request);
                 break;
+            case "prefab":
+                Prefab(int.Parse(words[1]), words[2], words[3]);
+                break;
             default:
                 output.WriteLine("unknown command: " + words[0]);
                 break;
@@ -64,6 +67,39 @@ public static class Host
         GameObject go = GameObject.Find(name);
         if (go == null) output.WriteLine("no active object " + name);
         return go;
+    }
+
+    /// <summary>
+    /// Gives a screen's prefab the content its field holds in the game: an array keeps its first N
+    /// elements; an object gets N children carrying the script TYPE (as many as it lacks).
+    /// </summary>
+    static void Prefab(int id, string field, string rest)
+    {
+        string[] words = rest.Split(' ');
+        int length = int.Parse(words[0]);
+        GameObject prefab = com.think.data.prefab.PrefabComponentManager.instance.GetPrefabComponent(id);
+        foreach (Component c in prefab.GetComponents<Component>())
+        {
+            System.Reflection.FieldInfo f = c.GetType().GetField(field);
+            object value = f == null ? null : f.GetValue(c);
+            if (value is Array all)
+            {
+                Array kept = Array.CreateInstance(all.GetType().GetElementType(), Math.Min(length, all.Length));
+                Array.Copy(all, kept, kept.Length);
+                for (int i = kept.Length; i < all.Length; i++) UnityEngine.Object.DestroyImmediate(((Component)all.GetValue(i)).gameObject);
+                f.SetValue(c, kept);
+            }
+            else if (value is Component || value is GameObject)
+            {
+                Transform parent = value is GameObject ? ((GameObject)value).transform : ((Component)value).transform;
+                for (int i = parent.childCount; i < length; i++)
+                {
+                    GameObject child = (GameObject)UnityEngine.Object.Instantiate(Resources.Load(words[1]));
+                    child.name = words[1] + i;
+                    child.transform.parent = parent;
+                }
+            }
+        }
     }
 
     static object Argument(string[] words, int index)

@@ -27,5 +27,9 @@ public class GameCache
     public static int dungeonTargerId;
     /// <summary>From a task: scene id, dungeon id, dungeon map id.</summary>
     public static int[] cachedSceneInfoFromTask;
-    public static int playerUserid;
+    /// <summary>The player's id, as entering the game set it.</summary>
+    public static int playerUserid
+    {
+        get { return com.think.data.cache.player.PlayerManager.instance.Player_UserId; }
+    }
 }

@@ -35,7 +35,7 @@ public class ResourceFightLog : MonoBehaviour
             if (isOpen != value)
             {
                 isOpen = value;
-                Utils.SetActive(gameObject, true);
+                Utils.SetActive(gameObject, isOpen);
 				if (isOpen)
 				{
 					RequestFactory.SendMiningRequest(3, 0, 0);
