@@ -32,4 +32,8 @@ public class GameCache
     {
         get { return com.think.data.cache.player.PlayerManager.instance.Player_UserId; }
     }
+    /// <summary>The general to select when a general list is built (0: the first).</summary>
+    public static int upgradeGeneralId;
+    /// <summary>The item that the refining screen opens with.</summary>
+    public static int upgradeItemId;
 }

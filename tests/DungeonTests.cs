@@ -115,7 +115,7 @@ public class DungeonTests : GameTest
     {
         GameCache.CurrentDungeonId = 3;
         GameCache.dungeonMapID = 31;
-        Run("open 91011", "prefab 91002 tickItems 3", "open 91002");
+        Run("open 91011", "open 91002");
         FightEventViewScript view = SceneManager.Instance.getSceneViewer<FightEventViewScript>(91002);
         view.General_Id = 7;
         Run("send FightEventViewScript OnStartDiceEvent", "tick 0.5", "send FightEventViewScript OnStartDiceEvent", "tick 6");

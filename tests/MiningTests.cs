@@ -8,7 +8,7 @@ public class MiningTests : GameTest
 
     public MiningTests()
     {
-        Run("reply 202 EnterGameResponse {\"Player\":{\"User_id\":42,\"PlayerAttribute\":{},\"PlayerResources\":{}}}", "prefab 60636 tranResources 3 UIButtonEventScript");
+        Run("reply 202 EnterGameResponse {\"Player\":{\"User_id\":42,\"PlayerAttribute\":{},\"PlayerResources\":{}}}");
     }
 
     static string Mining(int type, int eventType, int id)
@@ -107,7 +107,7 @@ public class MiningTests : GameTest
         Assert.Equal("您 占领西矿矿点   [00ff00]成功，您 获得了矿点[-]。", view.fightLog.fightLogs[1].labelLog.text);
         Assert.Equal("张三占领  您  的矿点  对方占领[ff0000]失败[-]。", view.fightLog.fightLogs[2].labelLog.text);
         Assert.StartsWith("李四占领  您  的矿点  对方占领[00ff00]成功", view.fightLog.fightLogs[3].labelLog.text);
-        Run("send fightLogs2 OnFight");
+        view.fightLog.fightLogs[2].SendMessage("OnFight");
         Assert.Equal(new[] { "506 InquiresFightRequest Fight_id=901 Type=0" }, Sent());
         Run("send fightLog OnClose");
         Assert.False(view.fightLog.gameObject.activeSelf);

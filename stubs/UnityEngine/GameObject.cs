@@ -63,15 +63,7 @@ namespace UnityEngine
         }
 
         /// <summary>Adds the game's script of that class name.</summary>
-        public Component AddComponent(string className)
-        {
-            foreach (System.Reflection.Assembly a in AppDomain.CurrentDomain.GetAssemblies())
-            {
-                Type t = a.GetType(className);
-                if (t != null && typeof(Component).IsAssignableFrom(t)) return AddComponent(t);
-            }
-            return null;
-        }
+        public Component AddComponent(string className) { return AddComponent(Resources.Script(className)); }
 
         public Component GetComponent(Type type)
         {
@@ -97,7 +89,6 @@ namespace UnityEngine
         public T GetComponentInChildren<T>()
         {
             T[] all = GetComponentsInChildren<T>(false);
-            if (all.Length == 0 && placeholder >= 0 && activeInHierarchy) return GetComponent<T>();
             return all.Length > 0 ? all[0] : default(T);
         }
         public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
