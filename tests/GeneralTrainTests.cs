@@ -1,0 +1,182 @@
+using System.Collections.Generic;
+using com.think.data.cache.general;
+using com.think.messages;
+using GameServer;
+using UnityEngine;
+using Xunit;
+
+public class GeneralTrainTests : GameTest
+{
+    static GeneralResponse General(int id, string name, short level, long exp, long need)
+    {
+        GeneralResponse general = new GeneralResponse();
+        general.General_id = id;
+        general.Name = name;
+        general.Level = level;
+        general.Exp = exp;
+        general.UpgradeNeedExp = need;
+        general.Cell = 0xff;
+        general.Icon = 500 + id;
+        general.BaseProp = new BasePropertyResponse();
+        general.BaseProp.Power = 120;
+        general.AdvProp = new AdvPropertyResponse();
+        return general;
+    }
+
+    static void Generals(params GeneralResponse[] generals)
+    {
+        GeneralListResponse list = new GeneralListResponse();
+        list.GeneralList = new List<GeneralResponse>(generals);
+        Server.Reply(204, list);
+    }
+
+    static T Viewer<T>(int id) where T : Component { return SceneManager.Instance.getSceneViewer<T>(id); }
+
+    static TrainItemView Site(int site)
+    {
+        return Viewer<TrainView>(90700).trainPositions[site].GetChild(0).GetComponent<TrainItemView>();
+    }
+
+    void OpenTrainGround(string sites)
+    {
+        TrainView.GeneralIds.Clear();
+        Run("open 90700", "reply 362 PlayerTrainListResponse {\"Consume_exploit\":50,\"PlayerTrainList\":[" + sites + "]}");
+    }
+
+    void Cooldown(int id, byte type, int time, byte state)
+    {
+        Run("reply 361 CDTimeResponse {\"Id\":" + id + ",\"Type\":" + type + ",\"CdTime\":" + time + ",\"State\":" + state + ",\"Desc\":\"可用\"}");
+    }
+
+    [Fact]
+    public void TrainingGroundFillsSixSitesAndFollowsSiteReplies()
+    {
+        Generals(General(7, "关羽", 3, 30, 120));
+        TrainView.GeneralIds.Clear();
+        Run("open 90700");
+        Assert.Equal(new[] { "350 PlayerTrainRequest Operation=0 Site=0 General_id=0" }, Sent());
+        Run("reply 362 PlayerTrainListResponse {\"Consume_exploit\":50,\"PlayerTrainList\":[{\"Site\":1,\"General_id\":7},{\"Site\":3,\"General_id\":0}]}");
+        Assert.Null(Site(0).Response);
+        Assert.Equal(3, Site(3).Response.Site);
+        Assert.Equal(5, Site(5).Site);
+        Assert.Equal(new Dictionary<byte, int> { { 1, 7 } }, TrainView.GeneralIds);
+
+        Run("reply 364 PlayerTrainResponse {\"Site\":1,\"General_id\":0}");
+        Assert.Empty(TrainView.GeneralIds);
+        Assert.False(Site(1).trainGeneralInfo.labelName.gameObject.activeSelf);
+
+        Run("send TrainView OnUpgrade");
+        Assert.Equal("取消升级", Viewer<TrainView>(90700).labelUpgrade.text);
+        Assert.True(Site(4).objUpgrade.activeSelf);
+        Run("reply 364 PlayerTrainResponse {\"Site\":2,\"General_id\":7}");
+        Assert.Equal("升级校场设施", Viewer<TrainView>(90700).labelUpgrade.text);
+        Assert.False(Site(4).objUpgrade.activeSelf);
+        Assert.Equal(7, TrainView.GeneralIds[2]);
+
+        Run("send TrainView OnSpurt");
+        Assert.NotNull(SceneManager.Instance.getSceneViewer<Transform>(60037));
+    }
+
+    [Fact]
+    public void SelectViewTakesOnlyTheSiteItShows()
+    {
+        OpenTrainGround("{\"Site\":0,\"General_id\":0}");
+        TrainSelectView select = SceneManager.Instance.loadScene<TrainSelectView>(60036);
+        Run("reply 364 PlayerTrainResponse {\"Site\":2,\"General_id\":0}");
+        Assert.Equal(2, select.Response.Site);
+        Run("reply 364 PlayerTrainResponse {\"Site\":4,\"General_id\":0}");
+        Assert.Equal(2, select.Response.Site);
+    }
+
+    [Fact]
+    public void RapidCooldownOfASiteCountsDownAndHides()
+    {
+        Run("reply 360 PlayerCDTime {\"CdTimeList\":[]}");
+        OpenTrainGround("{\"Site\":0,\"General_id\":7}");
+        TrainSpurtCdScript slot = Site(0).trainSpurtCd;
+        Sent();
+        Assert.False(slot.labelCdTime.gameObject.activeSelf);
+
+        Cooldown(31, 3, 3, 1);
+        Run("tick 0.1");
+        Assert.True(slot.buttonClearCd.activeSelf);
+        Assert.Equal("00:00:02", slot.labelCdTime.text);
+        Run("tick 1");
+        Assert.Equal("00:00:01", slot.labelCdTime.text);
+        Run("tick 4");
+        Assert.False(slot.labelCdTime.gameObject.activeSelf);
+
+        Run("send trainSpurtCd OnSpurt", "send trainSpurtCd ClearCd");
+        Assert.Equal(new[] { "350 PlayerTrainRequest Operation=6 Site=0 General_id=7" }, Sent());
+        Cooldown(31, 3, 60, 1);
+        Run("send trainSpurtCd ClearCd");
+        Assert.Equal(new[] { "353 CDTimeRequest Operation=0 Id=31" }, Sent());
+        Assert.True(slot.labelCdTime.gameObject.activeSelf);
+        Cooldown(31, 3, 0, 0);
+        Assert.False(slot.labelCdTime.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void HeroCardShowsTheGeneralAndFollowsItsUpdates()
+    {
+        Generals(General(7, "关羽", 3, 30, 120));
+        OpenTrainGround("{\"Site\":0,\"General_id\":7}");
+        Run("tick 0.1");
+        TrainGeneralInfoViewScript card = Site(0).trainGeneralInfo;
+        Assert.Equal("关羽", card.labelName.text);
+        Assert.Equal("(3级)", card.labelLevel.text);
+        Assert.Equal("30/120", card.labelRate.text);
+        Assert.Equal(0.25f, card.slider.sliderValue);
+        Assert.Equal("507", card.spriteIcon.spriteName);
+
+        Run("reply 205 UpdateGeneralAttributeListResponse {\"AttrList\":[{\"General_id\":7,\"Attribute_id\":16,\"Attribute_value\":4}]}");
+        Assert.Equal("(4级)", card.labelLevel.text);
+        Assert.False(Site(1).trainGeneralInfo.labelName.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void InvestitureShowsProgressAndAdvancesOnlyWhenReady()
+    {
+        GeneralResponse general = General(7, "关羽", 3, 30, 120);
+        Generals(general);
+        InvestitureViewSript view = SceneManager.Instance.loadScene<InvestitureViewSript>(90701);
+        Run("tick 0.1");
+        view.SendMessage("OnActivateGeneral", general);
+        Assert.Equal(new[] { "351 InvestitureRequest Type=0 General_id=7" }, Sent());
+        Assert.Equal("关羽", view.currentInvestiture.labelGeneralName.text);
+
+        Run("reply 365 InvestitureResponse {\"Type\":0,\"General_id\":7,\"Next_icon\":900,\"Next_name\":\"将军\",\"Target_value\":200}");
+        Assert.Equal("120/200", view.labelGeneralAttribute.text);
+        Assert.Equal("10296", view.spriteButtonBackground.spriteName);
+        Assert.Equal("将军", view.nextInvestiture.labelInvestiture.text);
+        Assert.Equal("900", view.nextInvestiture.spriteNextIcon.spriteName);
+        view.SendMessage("OnOperation", 1);
+        Assert.Empty(Sent());
+
+        Run("reply 365 InvestitureResponse {\"Type\":0,\"General_id\":7,\"Next_icon\":900,\"Next_name\":\"将军\",\"Target_value\":120}");
+        Assert.Equal("120/120", view.labelGeneralAttribute.text);
+        Assert.Equal("10288", view.spriteButtonBackground.spriteName);
+        view.SendMessage("OnOperation", 1);
+        Assert.Equal(new[] { "351 InvestitureRequest Type=1 General_id=7" }, Sent());
+
+        Run("reply 365 InvestitureResponse {\"Type\":1,\"General_id\":7,\"Next_icon\":901,\"Next_name\":\"上将\",\"Target_value\":300}");
+        Assert.True(view.objInvestitureBackground.activeSelf);
+        Assert.Equal(900, GeneralManager.instance.GetGeneralById(7).Icon);
+        Assert.Equal("上将", view.nextInvestiture.labelInvestiture.text);
+
+        view.SendMessage("OnOperation", 2);
+        Assert.Same(general, Viewer<MJViewScript>(60205).Response);
+        view.SendMessage("OnOperation", 3);
+        Assert.NotNull(Viewer<CultureViewScript>(60004));
+    }
+
+    [Fact]
+    public void InvestitureWithoutAGeneralDoesNothing()
+    {
+        InvestitureViewSript view = SceneManager.Instance.loadScene<InvestitureViewSript>(90701);
+        view.SendMessage("OnOperation", 1);
+        view.SendMessage("OnOperation", 2);
+        Assert.Empty(Sent());
+        Assert.Null(Viewer<MJViewScript>(60205));
+    }
+}
