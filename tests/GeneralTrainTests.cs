@@ -179,4 +179,52 @@ public class GeneralTrainTests : GameTest
         Assert.Empty(Sent());
         Assert.Null(Viewer<MJViewScript>(60205));
     }
+
+    const string TwoCooldowns = "reply 360 PlayerCDTime {\"CdTimeList\":[{\"Id\":1,\"Type\":3,\"CdTime\":2,\"State\":1,\"Name\":\"急训\",\"Desc\":\"可用\"}," +
+        "{\"Id\":2,\"Type\":5,\"CdTime\":0,\"State\":2,\"Name\":\"征收\",\"Desc\":\"可领取\"}]}";
+
+    [Fact]
+    public void CooldownListFillsRowsCountsDownAndSendsTheirRequests()
+    {
+        Run("open 90704", "tick 0.1", TwoCooldowns);
+        CDListViewScript list = Viewer<CDListViewScript>(90704);
+        Assert.Equal(new[] { "00:00:02", "可领取" }, list.CDList.ConvertAll(row => row.labelTime.text));
+        Assert.Equal(new[] { "10033", "10034" }, list.CDList.ConvertAll(row => row.buttonIcon.spriteName));
+        Assert.Equal(190f, list.spriteCDListBackground.transform.localScale.y);
+
+        list.CDList[0].SendMessage("OnDisableCD");
+        list.CDList[1].SendMessage("OnDisableCD");
+        Assert.Equal(new[] { "353 CDTimeRequest Operation=0 Id=1", "353 CDTimeRequest Operation=1 Id=2" }, Sent());
+
+        Run("tick 2.1");
+        Assert.Equal("可用", list.CDList[0].labelTime.text);
+        Assert.False(list.CDList[0].button.gameObject.activeSelf);
+
+        Cooldown(2, 5, 0, 0);
+        Assert.Single(list.CDList);
+        Assert.Equal(100f, list.spriteCDListBackground.transform.localScale.y);
+        for (int id = 10; id < 16; id++) Cooldown(id, 3, 30, 1);
+        Assert.Equal(7, list.CDList.Count);
+        Assert.Equal(460f, list.spriteCDListBackground.transform.localScale.y);
+
+        Run("send CDListViewScript OnRation");
+        Assert.True(list.checkObj.activeSelf);
+        Run("send CDListViewScript OnRation");
+        Assert.False(list.checkObj.activeSelf);
+    }
+
+    [Fact]
+    public void CooldownViewersShowOnlyTheirTypes()
+    {
+        CDListViewScript list = SceneManager.Instance.loadScene<CDListViewScript>(90704);
+        list.cdType = new byte[] { 5 };
+        CDListItemViewer viewer = SceneManager.Instance.loadScene<CDListItemViewer>(90705);
+        viewer.cdType = 3;
+        Run(TwoCooldowns, "tick 0.1");
+        Assert.Equal("征收", Assert.Single(list.CDList).labelType.text);
+        Assert.Equal("急训", viewer.labelType.text);
+        Cooldown(7, 5, 9, 1);
+        Assert.Equal("急训", viewer.labelType.text);
+        Assert.Equal(2, list.CDList.Count);
+    }
 }

@@ -121,6 +121,7 @@ public partial class UIDraggablePanel : MonoBehaviour
     public void SetDragAmount(float x, float y, bool updateScrollbars) { }
     public void UpdateScrollbars(bool recalculateBounds) { }
     public void MoveAbsolute(Vector3 absolute) { MoveRelative(absolute); }
+    public bool RestrictWithinBounds(bool instant) { return false; }
 }
 
 public partial class UIDragPanelContents : MonoBehaviour

@@ -249,7 +249,7 @@ namespace UnityEngine
             return t == typeof(GameObject) || (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract);
         }
 
-        static Object Blank(GameObject parent, string name, Type type, int depth)
+        internal static Object Blank(GameObject parent, string name, Type type, int depth)
         {
             GameObject child = new GameObject(name, false);
             child.placeholder = depth + 1;

@@ -34,6 +34,7 @@ namespace UnityEngine
 
         public Transform transform { get { return (Transform)components[0]; } }
         public GameObject gameObject { get { return this; } }
+        public Collider collider { get { Collider[] c = GetComponents<Collider>(); return c.Length > 0 ? c[0] : null; } }
         public bool activeSelf { get { return activeSelfValue; } }
         public bool activeInHierarchy
         {
@@ -83,10 +84,13 @@ namespace UnityEngine
                 if (c is T) list.Add((T)(object)c);
             return list.ToArray();
         }
+        /// <summary>On an active placeholder whose tree has no T, a blank child placeholder carrying T (prefab content).</summary>
         public T GetComponentInChildren<T>()
         {
             T[] all = GetComponentsInChildren<T>(false);
-            return all.Length > 0 ? all[0] : default(T);
+            if (all.Length > 0) return all[0];
+            if (placeholder < 0 || !activeInHierarchy || !typeof(Component).IsAssignableFrom(typeof(T)) || typeof(T).IsAbstract) return default(T);
+            return (T)(object)Engine.Blank(this, typeof(T).Name, typeof(T), placeholder);
         }
         public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
         public T[] GetComponentsInChildren<T>(bool includeInactive)
