@@ -100,6 +100,12 @@ public class Utils
         return null;
     }
 
+    /// <summary>A sum for display: from 100000 on in 万 (rounded down), else as it is.</summary>
+    public static string dataConversion(long value)
+    {
+        return value >= 100000 ? value / 10000 + "万" : value.ToString();
+    }
+
     private static System.Collections.Generic.HashSet<string> generalIcons = new System.Collections.Generic.HashSet<string>();
 
     /// <summary>武将头像: shows the general's icon on the sprite, keeping it loaded until DelGeneralSpriteIcon.</summary>
