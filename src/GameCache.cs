@@ -22,4 +22,14 @@ public class GameCache
     public static int upgradeGeneralId;
     /// <summary>The item that the refining screen opens with.</summary>
     public static int upgradeItemId;
+
+    /// <summary>副本地图: the last dungeon map reply, until the map screen closes.</summary>
+    public static DungeonMapResponse dungeonMapResponse;
+    public static int CurrentDungeonId;
+    public static int dungeonMapID;
+    /// <summary>The general a task points at in the hero dungeon, 0 for none.</summary>
+    public static int dungeonTargerId;
+    /// <summary>From a task: scene id, dungeon id, dungeon map id.</summary>
+    public static int[] cachedSceneInfoFromTask;
+    public static int playerUserid;
 }

@@ -6,4 +6,7 @@ public class Param
     public const int OTHER_Tip5 = 90610;
     /// <summary>急训冷却 (a cooldown type)</summary>
     public const byte CD_TYPE_RAPID_3 = 3;
+    public const int MoraItem = 91020;
+    /// <summary>A view tip row.</summary>
+    public const int DungeonRewardItem = 91021;
 }

@@ -63,6 +63,17 @@ namespace UnityEngine
             return c;
         }
 
+        /// <summary>Adds the game's script of that class name.</summary>
+        public Component AddComponent(string className)
+        {
+            foreach (System.Reflection.Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type t = a.GetType(className);
+                if (t != null && typeof(Component).IsAssignableFrom(t)) return AddComponent(t);
+            }
+            return null;
+        }
+
         public Component GetComponent(Type type)
         {
             foreach (Component c in components)
@@ -84,13 +95,17 @@ namespace UnityEngine
                 if (c is T) list.Add((T)(object)c);
             return list.ToArray();
         }
-        /// <summary>On an active placeholder whose tree has no T, a blank child placeholder carrying T (prefab content).</summary>
+        /// <summary>
+        /// On an active placeholder whose tree has no T, one is added: a prefab root gets it on a blank
+        /// child (a part of the prefab), a placeholder below the root carries it itself.
+        /// </summary>
         public T GetComponentInChildren<T>()
         {
             T[] all = GetComponentsInChildren<T>(false);
-            if (all.Length > 0) return all[0];
-            if (placeholder < 0 || !activeInHierarchy || !typeof(Component).IsAssignableFrom(typeof(T)) || typeof(T).IsAbstract) return default(T);
-            return (T)(object)Engine.Blank(this, typeof(T).Name, typeof(T), placeholder);
+            if (all.Length == 0 && placeholder == 0 && activeInHierarchy && typeof(Component).IsAssignableFrom(typeof(T)) && !typeof(T).IsAbstract)
+                return (T)(object)Engine.Blank(this, typeof(T).Name, typeof(T), 0);
+            if (all.Length == 0 && placeholder >= 0 && activeInHierarchy) return GetComponent<T>();
+            return all.Length > 0 ? all[0] : default(T);
         }
         public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
         public T[] GetComponentsInChildren<T>(bool includeInactive)
