@@ -41,4 +41,9 @@ public class GeneralListItemViewScript : DraggableItem
             EventReceiver.SendMessage(FunctionName, response, SendMessageOptions.DontRequireReceiver);
         }
     }
+
+    public bool IsActivateSpecialty { get; set; }
+    public bool IsActivateGeneralRoot { get; set; }
+    /// <summary>The row is a general placed in the formation (布阵).</summary>
+    public bool IsInBuZhenScene { get; set; }
 }

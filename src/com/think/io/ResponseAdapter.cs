@@ -110,6 +110,14 @@ namespace com.think.io
 					investitureView.Response = investiture;
 				}
 				break;
+			case 363:
+				// 急训花费
+				PlayerTrainListResponse squartCost = (PlayerTrainListResponse)QueueCache.instance.GetResponse (363);
+				TrainSquartView squartView = SceneManager.Instance.getSceneViewer<TrainSquartView> (60037);
+				if (squartView != null) {
+					squartView.TrainResponse = squartCost;
+				}
+				break;
 			case 520:
 				// 副本地图
 				GameCache.dungeonMapResponse = (DungeonMapResponse)QueueCache.instance.GetResponse (520);
