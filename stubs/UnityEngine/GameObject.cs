@@ -95,15 +95,9 @@ namespace UnityEngine
                 if (c is T) list.Add((T)(object)c);
             return list.ToArray();
         }
-        /// <summary>
-        /// On an active placeholder whose tree has no T, one is added: a prefab root gets it on a blank
-        /// child (a part of the prefab), a placeholder below the root carries it itself.
-        /// </summary>
         public T GetComponentInChildren<T>()
         {
             T[] all = GetComponentsInChildren<T>(false);
-            if (all.Length == 0 && placeholder == 0 && activeInHierarchy && typeof(Component).IsAssignableFrom(typeof(T)) && !typeof(T).IsAbstract)
-                return (T)(object)Engine.Blank(this, typeof(T).Name, typeof(T), 0);
             if (all.Length == 0 && placeholder >= 0 && activeInHierarchy) return GetComponent<T>();
             return all.Length > 0 ? all[0] : default(T);
         }
