@@ -89,6 +89,38 @@ public class GeneralTrainTests : GameTest
     }
 
     [Fact]
+    public void RapidTrainingSpendsMeritOnTheChosenGeneral()
+    {
+        Run("reply 202 EnterGameResponse {\"Player\":{\"Gold\":10,\"PlayerAttribute\":{},\"PlayerResources\":{\"Exploit\":100}}}",
+            "reply 360 PlayerCDTime {\"CdTimeList\":[]}", "open 60037");
+        GeneralResponse general = General(7, "关羽", 3, 30, 120);
+        general.General_type = 1;
+        Generals(general);
+        Run("tick 0.1");
+        TrainSquartView view = Viewer<TrainSquartView>(60037);
+        Assert.Equal(new[] { "350 PlayerTrainRequest Operation=9 Site=0 General_id=0" }, Sent());
+        Assert.Equal("30/120", view.labelRate.text);
+        Assert.Equal(0.25f, view.slider.sliderValue);
+        Assert.Equal("关羽", view.transSelectionGeneral.GetComponentInChildren<GeneralListItemViewScript>().labelName.text);
+
+        Run("reply 363 PlayerTrainListResponse {\"Consume_exploit\":100}", "send TrainSquartView OnSpurt");
+        Assert.Equal("花费军功100", view.labelCostExploit.text);
+        Assert.Empty(Sent());
+        Assert.Equal("军功不足", GameObject.Find("Tips").GetComponent<UILabel>().text);
+        Run("reply 363 PlayerTrainListResponse {\"Consume_exploit\":99}", "send TrainSquartView OnSpurt");
+        Assert.Equal(new[] { "350 PlayerTrainRequest Operation=6 Site=0 General_id=7" }, Sent());
+        Assert.True(view.squartArtParent.startGroup);
+
+        Run("send TrainSquartView ClearCd");
+        Assert.Empty(Sent());
+        Cooldown(31, 3, 60, 1);
+        Assert.Equal("00:01:00", view.labelCdTime.text);
+        Run("tick 1", "send TrainSquartView ClearCd");
+        Assert.Equal("00:00:59", view.labelCdTime.text);
+        Assert.Equal(new[] { "353 CDTimeRequest Operation=0 Id=31" }, Sent());
+    }
+
+    [Fact]
     public void RapidCooldownOfASiteCountsDownAndHides()
     {
         Run("reply 360 PlayerCDTime {\"CdTimeList\":[]}");
