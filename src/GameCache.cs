@@ -18,6 +18,10 @@ public class GameCache
     public static bool IsYuanZhen;
     /// <summary>The world map is open.</summary>
     public static bool IsWorldMap;
+    /// <summary>The general to select when a general list is built (0: the first).</summary>
+    public static int upgradeGeneralId;
+    /// <summary>The item that the refining screen opens with.</summary>
+    public static int upgradeItemId;
 
     /// <summary>副本地图: the last dungeon map reply, until the map screen closes.</summary>
     public static DungeonMapResponse dungeonMapResponse;
@@ -32,8 +36,4 @@ public class GameCache
     {
         get { return com.think.data.cache.player.PlayerManager.instance.Player_UserId; }
     }
-    /// <summary>The general to select when a general list is built (0: the first).</summary>
-    public static int upgradeGeneralId;
-    /// <summary>The item that the refining screen opens with.</summary>
-    public static int upgradeItemId;
 }

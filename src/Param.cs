@@ -1,11 +1,11 @@
-/// <summary>Fixed ids: prefab table ids and cooldown types.</summary>
+/// <summary>The ids of the prefabs in the prefab table that are not screens.</summary>
 public class Param
 {
-    /// <summary>急训冷却</summary>
-    public const byte CD_TYPE_RAPID_3 = 3;
     /// <summary>The bag row of the general list; a general's row is this plus its General_type.</summary>
     public const int GENERAL_LIST_ITEM_TRAIT1 = 90600;
     public const int OTHER_Tip5 = 90610;
+    /// <summary>急训冷却 (a cooldown type)</summary>
+    public const byte CD_TYPE_RAPID_3 = 3;
     public const int MoraItem = 91020;
     /// <summary>A view tip row.</summary>
     public const int DungeonRewardItem = 91021;

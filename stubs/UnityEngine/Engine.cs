@@ -274,7 +274,7 @@ namespace UnityEngine
             }
             if (PrefabContent().TryGetValue(name + "+", out rule))
                 foreach (string child in rule.Split(','))
-                    Blank(c.gameObject, child, Resources.Script(child), depth);
+                    Blank(c.gameObject, child, Resources.Script(child, true), depth);
         }
 
         static Component Ancestor(Transform t, Type type)
@@ -315,7 +315,7 @@ namespace UnityEngine
             return t == typeof(GameObject) || (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract);
         }
 
-        static Object Blank(GameObject parent, string name, Type type, int depth)
+        internal static Object Blank(GameObject parent, string name, Type type, int depth)
         {
             GameObject child = new GameObject(name, false);
             child.placeholder = depth + 1;
