@@ -227,7 +227,8 @@ namespace UnityEngine
 
         /// <summary>
         /// Gives each empty GameObject or Component field that Unity would fill from the prefab a
-        /// blank child placeholder (arrays and lists get 12 of them), down to three levels.
+        /// blank child placeholder (arrays and lists get 12 of them), down to three levels; a field typed
+        /// as a game script that a parent carries points at that parent's.
         /// </summary>
         internal static void FillPlaceholder(Component c, int depth)
         {
@@ -260,6 +261,8 @@ namespace UnityEngine
                 {
                     if (PrefabContent().ContainsKey(key + "&")) { f.SetValue(c, c.gameObject.GetComponent(ft)); continue; }
                     if (PrefabContent().ContainsKey(key + "^")) { f.SetValue(c, Ancestor(c.transform.parent, ft)); continue; }
+                    Object ancestor = Ancestor(c.gameObject, ft);
+                    if (ancestor != null) { f.SetValue(c, ancestor); continue; }
                     Object blank = Blank(c.gameObject, f.Name, ft, depth);
                     f.SetValue(c, blank);
                     if (PrefabContent().TryGetValue(key + "+", out rule))
@@ -313,6 +316,16 @@ namespace UnityEngine
         static bool IsObjectType(Type t)
         {
             return t == typeof(GameObject) || (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract);
+        }
+
+        /// <summary>A script of that type on a placeholder's parents: the prefab's reference back to its owner.</summary>
+        static Object Ancestor(GameObject go, Type type)
+        {
+            if (type.Assembly == typeof(Engine).Assembly) return null;
+            for (Transform t = go.transform.parent; t != null; t = t.parent)
+                foreach (Component c in t.gameObject.components)
+                    if (type.IsInstanceOfType(c)) return c;
+            return null;
         }
 
         internal static Object Blank(GameObject parent, string name, Type type, int depth)
