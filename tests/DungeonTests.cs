@@ -58,6 +58,18 @@ public class DungeonTests : GameTest
     }
 
     [Fact]
+    public void TileReplyReplacesItsTileOrAddsOne()
+    {
+        Run("open 91000", Map, "reply 521 DungeonModelResponse {\"DungeonMapID\":31,\"DungeonId\":3,\"DungeonType\":11,\"IsLock\":true}",
+            "reply 521 DungeonModelResponse {\"DungeonMapID\":36,\"DungeonId\":3,\"DungeonType\":12}");
+        Sent();
+        Run("send Dungeon31 OnClick", "send Dungeon36 OnClick");
+        Assert.Equal("当前据点未解锁", Tips());
+        Assert.Equal(new[] { "502 GVE_FightCreateRequest Type=0 Id=0 DungeonMapId=36 General_id=0 Target_id=0 IsAuto=False" }, Sent());
+        Assert.Equal(6, SceneManager.Instance.getSceneViewer<DungeonViewScript>(91000).fatherObj.transform.childCount);
+    }
+
+    [Fact]
     public void HintForABountyClaimsItOtherHintsShowAsTips()
     {
         Run("open 91000", Map, "reply 522 UIHintListResponse {\"Award_id\":33,\"UiHintList\":[\"x\"]}");
@@ -90,6 +102,9 @@ public class DungeonTests : GameTest
         view.panelEnemyLisy.GetComponentsInChildren<DungeonNormalItemScript>()[1].SendMessage("OnClick");
         Assert.Empty(Sent());
         Assert.Equal("副本已被击破，请重置后再试", Tips());
+        Run("reply 524 BossDungeonGeneralResponse {\"General_id\":8,\"DungeonGeneralModelResponse\":{\"General_id\":8,\"IsCanFight\":true}}");
+        view.panelEnemyLisy.GetComponentsInChildren<DungeonNormalItemScript>()[1].SendMessage("OnClick");
+        Assert.Equal(new[] { Boss(2, 10000, 5, 8) }, Sent());
     }
 
     [Fact]
