@@ -127,4 +127,95 @@ public class PackageTests : GameTest
         Assert.Equal(new[] { "103 PackageOperationRequest OperationType=4 General_id=11 Instance_id=502 Index=1 Num=10",
             "103 PackageOperationRequest OperationType=4 General_id=11 Instance_id=501 Index=0 Num=1" }, Sent());
     }
+
+    static string Dialog()
+    {
+        DialogManageView dialog = Screen<DialogManageView>(50002);
+        return dialog == null ? null : dialog.labelContent.text;
+    }
+
+    [Fact]
+    public void WearingChecksTheVocationOfTheSelectedGeneral()
+    {
+        PackageViewScript view = Open<PackageViewScript>(90620);
+        Sent();
+        Item(view, "pack-000").SendMessage("OnClick");
+        Run("send ItemDetailViewScript OnOperation 2");
+        Assert.Equal("职业不符,请选择合适武器", Dialog());
+        Assert.Empty(Sent());
+        System.Array.Find(view.GetComponentsInChildren<GeneralListItemViewScript>(), r => r.labelName.text == "张飞").SendMessage("OnActivate", true);
+        Run("send ItemDetailViewScript OnOperation 2", "tick 0.1");
+        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=0 General_id=12 Instance_id=0 Index=0 Num=-1",
+            "103 PackageOperationRequest OperationType=2 General_id=12 Instance_id=501 Index=0 Num=-1" }, Sent());
+        Assert.Null(Screen<ItemDetailViewScript>(60008));
+    }
+
+    [Fact]
+    public void TakingOffNeedsAFreeBagCell()
+    {
+        PackageViewScript view = Open<PackageViewScript>(90620);
+        Sent();
+        Item(view, "body-1").SendMessage("OnClick");
+        Run("send ItemDetailViewScript OnOperation 3");
+        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=3 General_id=11 Instance_id=601 Index=1 Num=-1" }, Sent());
+        Run(BagReply(0, 2, Sword, Pills), "tick 0.1");
+        Item(view, "body-1").SendMessage("OnClick");
+        Run("send ItemDetailViewScript OnOperation 3");
+        Assert.Equal("背包已满", Tip());
+        Assert.Empty(Sent());
+    }
+
+    [Fact]
+    public void LockedCellsUnlockAndFiltersNameTheCells()
+    {
+        PackageViewScript view = Open<PackageViewScript>(90620);
+        Sent();
+        Transform table = view.transform.Find("tablePackage");
+        table.Find("pack-012").SendMessage("OnActivate", true);
+        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=7 General_id=0 Instance_id=0 Index=12 Num=-1" }, Sent());
+        Run(BagReply(0, 13, Sword, Pills));
+        Assert.False(table.Find("pack-012").GetComponent<PackageItemCellViewScript>().IsLock);
+        Assert.True(table.Find("pack-013").GetComponent<PackageItemCellViewScript>().IsLock);
+        view.SendMessage("OnSwitchPackage", 2);
+        Assert.True(table.Find("A-pack-000").gameObject.activeSelf);
+        Assert.False(table.Find("pack-001").gameObject.activeSelf);
+        Assert.NotNull(table.Find("B-pack-002"));
+        Assert.NotNull(table.Find("C-pack-013"));
+        view.SendMessage("OnSwitchPackage", 3);
+        Assert.True(table.Find("A-pack-001").gameObject.activeSelf);
+        Assert.False(table.Find("A-pack-000").gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void LinksOpenAttributeRenameAndInheritance()
+    {
+        PackageViewScript view = Open<PackageViewScript>(90620);
+        Run("send PackageViewScript OnGeneralAttribute");
+        Assert.Equal(11, Screen<GeneralAttributeViewScript>(60038).Response.General_id);
+        Run(BagReply(0, 10, "{\"Index\":2,\"ItemId\":1812,\"InstanceID\":503,\"Nums\":1,\"ItemDetail\":{\"IconID\":5001}}"));
+        Item(view, "pack-002").SendMessage("OnClick");
+        Assert.NotNull(Screen<ChangeName>(60642));
+        PlayerManager.instance.SetProperty(Property.inherit_level, 40);
+        Run("send PackageViewScript ChuanCheng");
+        Assert.Equal("40级才能传承", Tip());
+        PlayerManager.instance.SetProperty(Property.inherit_level, 30);
+        Run("send PackageViewScript ChuanCheng", "tick 0.1");
+        Assert.Equal(11, Screen<InheritanceViewScript>(60118).GeneralId);
+        Assert.Null(Screen<PackageViewScript>(90620));
+    }
+
+    [Fact]
+    public void EmptyBodyCellOffersAQuickBuyThatMoneyMustCover()
+    {
+        PackageViewScript view = Open<PackageViewScript>(90620);
+        Sent();
+        PlayerManager.instance.SetProperty(Property.money, 100L);
+        view.bodyCells[0].SendMessage("OnActivate", true);
+        Assert.Equal("铜钱不足！", Tip());
+        PlayerManager.instance.SetProperty(Property.money, 1000L);
+        view.bodyCells[0].SendMessage("OnActivate", true);
+        Assert.Equal("是否花费500铜钱购买[ff0000]青铜剑[-]？", Dialog());
+        Run("send DialogManageView OnApply");
+        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=10 General_id=11 Instance_id=1001 Index=0 Num=-1" }, Sent());
+    }
 }
