@@ -323,11 +323,15 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Instantiate: clones the tree with its components; references inside the tree point at the clones.</summary>
+        /// <summary>
+        /// Instantiate: clones the tree with its components; references inside the tree point at the
+        /// clones. A clone of a placeholder is a whole prefab: its nesting starts again.
+        /// </summary>
         internal static GameObject Clone(GameObject original)
         {
             Dictionary<Object, Object> map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
             GameObject copy = CloneTree(original, null, map);
+            if (copy.placeholder > 0) copy.placeholder = 0;
             foreach (KeyValuePair<Object, Object> pair in map)
             {
                 Component from = pair.Key as Component;

@@ -66,7 +66,7 @@ namespace com.think.data.cache.package
                     {
                         if (listener is MonoBehaviour)
                         {
-                            ((MonoBehaviour)listener).SendMessage("UpdateUnLock", SendMessageOptions.DontRequireReceiver);
+                            ((MonoBehaviour)listener).SendMessage("UpdateUnLock", null, SendMessageOptions.DontRequireReceiver);
                         }
                     }
                 }
