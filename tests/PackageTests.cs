@@ -218,4 +218,98 @@ public class PackageTests : GameTest
         Run("send DialogManageView OnApply");
         Assert.Equal(new[] { "103 PackageOperationRequest OperationType=10 General_id=11 Instance_id=1001 Index=0 Num=-1" }, Sent());
     }
+
+    /// <summary>The bag is cached before the equipment screen opens; the screen opens its bag, then takes the generals and 关羽's body.</summary>
+    NewPackageViewer OpenEquipment()
+    {
+        GameCache.upgradeGeneralId = 0;
+        Run(BagReply(0, 10, Sword, Pills), "open 90621", "send NewPackageViewer OnOpenPackage 1", Generals, BagReply(11, 10, Armour), "tick 0.1");
+        return Screen<NewPackageViewer>(90621);
+    }
+
+    static PackageItemCellViewScript BagCell(NewPackageViewer view, int index)
+    {
+        return view.packageBag.gridPackage.transform.Find("pack-" + index).GetComponent<PackageItemCellViewScript>();
+    }
+
+    static int ActiveCells(NewPackageViewer view)
+    {
+        int n = 0;
+        foreach (Transform cell in view.packageBag.gridPackage.transform) if (cell.gameObject.activeSelf) n++;
+        return n;
+    }
+
+    [Fact]
+    public void EquipmentScreenShowsTheBodyAndOpensTheBagByType()
+    {
+        NewPackageViewer view = OpenEquipment();
+        Assert.Equal(601, view.cells[1].dataViewer.Response.InstanceID);
+        Assert.True(view.spriteCanAddItem[0].gameObject.activeSelf);
+        Assert.False(view.spriteCanAddItem[2].gameObject.activeSelf);
+        Assert.Equal(64, ActiveCells(view));
+        Assert.False(BagCell(view, 9).IsLock);
+        Assert.True(BagCell(view, 10).IsLock);
+        Assert.Equal("10712", view.packageBag.spritePackageTypeIcon.spriteName);
+        view.OnOpenPackage(2);
+        Assert.Equal(1, ActiveCells(view));
+        Assert.True(BagCell(view, 0).gameObject.activeSelf);
+        view.OnOpenPackage(3);
+        Assert.Equal(1, ActiveCells(view));
+        Assert.True(BagCell(view, 0).gameObject.activeSelf);
+        view.OnOpenPackage(4);
+        Assert.True(BagCell(view, 1).gameObject.activeSelf);
+        Sent();
+        System.Array.Find(view.GetComponentsInChildren<GeneralListItemViewScript>(), r => r.labelName.text == "张飞").SendMessage("OnActivate", true);
+        Run("tick 1.1");
+        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=0 General_id=12 Instance_id=0 Index=0 Num=0" }, Sent());
+        Assert.Null(view.cells[1].dataViewer);
+    }
+
+    [Fact]
+    public void EquipmentDetailUsesTakesOffAndUpgrades()
+    {
+        NewPackageViewer view = OpenEquipment();
+        Sent();
+        BagCell(view, 0).dataViewer.SendMessage("OnClick");
+        Assert.Same(view.currentGeneral, Screen<NewItemDetailViewer>(60240).General);
+        Run("send NewItemDetailViewer OnWear");
+        Assert.Equal("职业不符,请选择合适武器", Dialog());
+        Run("send NewItemDetailViewer OnOperation 1", "tick 0.1");
+        Assert.Null(Screen<NewItemDetailViewer>(60240));
+        view.cells[1].dataViewer.SendMessage("OnClick");
+        Run("send NewItemDetailViewer OnOperation 0");
+        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=4 General_id=11 Instance_id=501 Index=0 Num=0",
+            "103 PackageOperationRequest OperationType=3 General_id=11 Instance_id=601 Index=1 Num=0" }, Sent());
+        view.cells[1].dataViewer.SendMessage("OnClick");
+        Run("send NewItemDetailViewer OnOperation 2", "tick 0.1");
+        Assert.Equal(1002, GameCache.upgradeItemId);
+        Assert.NotNull(SceneManager.Instance.getSceneViewer<Transform>(60020));
+        Assert.Null(Screen<NewPackageViewer>(90621));
+    }
+
+    [Fact]
+    public void EmptyBodyCellOpensTheBagOnlyWhenAnItemFits()
+    {
+        NewPackageViewer view = OpenEquipment();
+        view.cells[2].SendMessage("OnActivate", true);
+        Assert.Equal("木有可更换的装备", Tip());
+        Assert.Equal("10712", view.packageBag.spritePackageTypeIcon.spriteName);
+        view.cells[0].SendMessage("OnActivate", true);
+        Assert.Equal("10713", view.packageBag.spritePackageTypeIcon.spriteName);
+    }
+
+    [Fact]
+    public void ItemUpdatesReachTheOpenBagAndTheBody()
+    {
+        NewPackageViewer view = OpenEquipment();
+        Run("reply 311 PlayerBagItemUpdateResponse {\"Type\":0,\"Bag\":{\"Index\":2,\"InstanceID\":503,\"Nums\":2,\"Type\":2,\"ItemDetail\":{\"IconID\":4002,\"BodyPart\":9}}}",
+            "reply 312 PlayerBagItemsUpdateListResponse {\"ItemsList\":[{\"Type\":0,\"Bag\":{\"Index\":3,\"GeneralID\":11,\"InstanceID\":602,\"Nums\":1,\"Type\":1,\"ItemDetail\":{\"IconID\":3004,\"BodyPart\":3}}}," +
+            "{\"Type\":1,\"Bag\":{\"Index\":1,\"GeneralID\":11,\"InstanceID\":601}},{\"Type\":1,\"Bag\":{\"Index\":0,\"InstanceID\":501}}]}");
+        Assert.Equal("4002", BagCell(view, 2).dataViewer.icon.spriteName);
+        Assert.Null(BagCell(view, 0).dataViewer);
+        Assert.Equal("3004", view.cells[3].dataViewer.icon.spriteName);
+        Assert.Null(view.cells[1].dataViewer);
+        Assert.Equal(new[] { 502, 503 }, PackageManager.instance.piPack.Bags.ConvertAll(g => g.Response.InstanceID));
+        Assert.Equal(new[] { 602 }, PackageManager.instance.GetPackageItemByOwnerUserId(11).Bags.ConvertAll(g => g.Response.InstanceID));
+    }
 }

@@ -34,8 +34,8 @@ namespace UnityEngine
             foreach (GameObject go in Engine.AllActive())
             {
                 if (type == typeof(GameObject)) return go;
-                Component c = go.GetComponent(type);
-                if (c != null) return c;
+                foreach (Component c in go.GetComponents<Component>())
+                    if (type.IsInstanceOfType(c)) return c;
             }
             return null;
         }
