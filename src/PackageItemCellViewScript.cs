@@ -1,16 +1,16 @@
 using UnityEngine;
 using com.think.messages;
+using com.think.data.prefab;
 
 /// <summary>
 /// A cell of the bag or of a general's body: it shows its lock and holds the item view placed in
-/// it (dataViewer), made from prefabItemData when an item is set.
+/// it (dataViewer), made from the item prefab when an item is set.
 /// </summary>
 public class PackageItemCellViewScript : MonoBehaviour
 {
     public UISprite spriteBackground;
     public GameObject objLock;
     public GameObject objLight;
-    public GameObject prefabItemData;
 
     private bool isLock;
     private PackageItemDataViewScript pidvs;
@@ -55,7 +55,7 @@ public class PackageItemCellViewScript : MonoBehaviour
             }
             if (pidvs == null)
             {
-                pidvs = Utils.getInst(gameObject, prefabItemData).GetComponent<PackageItemDataViewScript>();
+                pidvs = Utils.getInst(gameObject, PrefabComponentManager.instance.GetPrefabComponent(Param.PACKAGE_ITEM_DATA)).GetComponent<PackageItemDataViewScript>();
                 pidvs.CellViewer = this;
             }
             pidvs.Response = value;

@@ -4,4 +4,6 @@ public class Param
     /// <summary>The bag row of the general list; a general's row is this plus its General_type.</summary>
     public const int GENERAL_LIST_ITEM_TRAIT1 = 90600;
     public const int OTHER_Tip5 = 90610;
+    /// <summary>The item shown in a package cell.</summary>
+    public const int PACKAGE_ITEM_DATA = 90611;
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using com.think.data.cache;
 using com.think.data.cache.package;
 using com.think.data.cache.player;
 using com.think.messages;
@@ -311,5 +312,69 @@ public class PackageTests : GameTest
         Assert.Null(view.cells[1].dataViewer);
         Assert.Equal(new[] { 502, 503 }, PackageManager.instance.piPack.Bags.ConvertAll(g => g.Response.InstanceID));
         Assert.Equal(new[] { 602 }, PackageManager.instance.GetPackageItemByOwnerUserId(11).Bags.ConvertAll(g => g.Response.InstanceID));
+    }
+
+    [Fact]
+    public void FittingItemsWearOnTheGeneralAndLockedRowsUnlock()
+    {
+        Run("open 90622", "reply 314 PlayerBagResponse {\"General_id\":11,\"Bags\":[" + Sword + ",null]}");
+        PackageEquipmentViewer view = Screen<PackageEquipmentViewer>(90622);
+        NewPackageItem_Bag[] rows = view.grid.GetComponentsInChildren<NewPackageItem_Bag>();
+        Assert.Equal("青铜剑", rows[0].labelName.text);
+        Assert.Equal("[a97d44]等级[-]  0", rows[0].labelLv.text);
+        Assert.False(rows[1].labelName.gameObject.activeSelf);
+        rows[1].BagIndex = 3;
+        rows[1].SendMessage("OnSelection");
+        rows[0].SendMessage("OnSelection");
+        Run("tick 0.1");
+        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=7 General_id=0 Instance_id=0 Index=3 Num=-1",
+            "103 PackageOperationRequest OperationType=2 General_id=11 Instance_id=501 Index=0 Num=0" }, Sent());
+        Assert.Null(Screen<PackageEquipmentViewer>(90622));
+    }
+
+    [Fact]
+    public void WornItemDroppedOnTheRecycleZoneIsTakenOff()
+    {
+        NewPackageViewer view = OpenEquipment();
+        Sent();
+        Run("send RecycleScript OnDrop PackageItemDataViewScript");
+        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=3 General_id=11 Instance_id=601 Index=1 Num=0" }, Sent());
+        Assert.False(view.cells[1].dataViewer.gameObject.activeSelf);
+        Run(BagReply(0, 2, Sword, Pills), "send RecycleScript OnDrop PackageItemDataViewScript");
+        Assert.Equal("背包已满", Tip());
+        Assert.Empty(Sent());
+    }
+
+    [Fact]
+    public void BodyCellHintShowsWhenABagItemFitsIt()
+    {
+        Run(BagReply(0, 10, Sword));
+        PackageCell cell = Utils.getInst(null, (GameObject)Resources.Load("UI/Package/PackageCell")).GetComponent<PackageCell>();
+        cell.Type = 1;
+        cell.Index = 1;
+        cell.dataViewer = null;
+        Assert.False(cell.sirpteAddTip.gameObject.activeSelf);
+        cell.Index = 0;
+        cell.dataViewer = null;
+        Assert.True(cell.sirpteAddTip.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void ItemUpdatesChangeOnlyCachedPacksButReachListeners()
+    {
+        Run(BagReply(0, 10, Sword, Pills), BagReply(11, 10, Armour));
+        Listener listener = new Listener();
+        PackageManager.instance.regist(listener);
+        Run("reply 312 PlayerBagItemsUpdateListResponse {\"ItemsList\":[" +
+            "{\"Type\":2,\"Bag\":{\"Index\":1,\"InstanceID\":502,\"Nums\":4}}," +
+            "{\"Type\":1,\"Bag\":{\"Index\":5,\"InstanceID\":999}}," +
+            "{\"Type\":2,\"Bag\":{\"Index\":3,\"InstanceID\":504,\"Nums\":1}}," +
+            "{\"Type\":0,\"Bag\":{\"Index\":2,\"GeneralID\":77,\"InstanceID\":701}}]}");
+        Assert.Equal(new[] { "501:1", "502:4", "504:1" }, PackageManager.instance.piPack.Bags.ConvertAll(g => g.Response.InstanceID + ":" + g.Response.Nums));
+        Assert.Null(PackageManager.instance.GetPackageItemByOwnerUserId(77));
+        Assert.Single(PackageManager.instance.GetPackageItemByOwnerUserId(11).Bags);
+        PackageManager.instance.unregist(listener);
+        Assert.Equal(new[] { UpdateType.Update, UpdateType.Remove, UpdateType.Update, UpdateType.Add }, listener.Types);
+        Assert.Equal(701, ((GoodsItem)listener.Items[3]).Response.InstanceID);
     }
 }
