@@ -9,4 +9,6 @@ public class Param
     public const int MoraItem = 91020;
     /// <summary>A view tip row.</summary>
     public const int DungeonRewardItem = 91021;
+    /// <summary>The item shown in a package cell.</summary>
+    public const int PACKAGE_ITEM_DATA = 90611;
 }
