@@ -12,4 +12,6 @@ public class GameCache
     /// <summary>新建角色: the first entry with a new role.</summary>
     public static bool IsFirstRole;
     public static int cachedGold;
+    /// <summary>任务跳转: the scene id a quest opened, then its arguments.</summary>
+    public static int[] cachedSceneInfoFromTask;
 }

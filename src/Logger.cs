@@ -12,4 +12,14 @@ public class Logger
     {
         Debug.LogException(e);
     }
+
+    public static void Info(string message)
+    {
+        Debug.Log(message);
+    }
+
+    public static void Log(string message)
+    {
+        Debug.Log(message);
+    }
 }

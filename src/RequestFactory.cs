@@ -1,5 +1,7 @@
 using com.think.io;
 using com.think.messages;
+using com.think.network.message;
+using com.think.data.cache;
 
 /// <summary>Builds the request messages and sends them.</summary>
 public class RequestFactory
@@ -7,6 +9,9 @@ public class RequestFactory
     public const short LOGIN_REQUEST = 101;
     public const short SERVER_REQUEST = 102;
     public const short PACKAGE_OPERATION = 103;
+    public const short PLAYER_ORDNANCE = 450;
+    public const short PLAYER_ORDNANCE_BAG = 451;
+    public const short PLAYER_STAR_BAG = 452;
 
     public static void GetLoginRequest(byte operation, string account, string password, string newPassword, int channelId, string token)
     {
@@ -42,5 +47,48 @@ public class RequestFactory
         request.Instance_id = instanceId;
         request.Index = index;
         QueueCache.instance.sendRequest(new RequestWrapper(PACKAGE_OPERATION, request), true);
+    }
+
+    public static void GetPackageOperation(PackageRequestState state, int generalId, int instanceId, short index, UpdateItemType type)
+    {
+        GetPackageOperation((PackageOperationResponse.OperationType)state, generalId, instanceId, index);
+    }
+
+    public static void SendPlayerOrdnanceRequest(byte operation, byte businessman, int instanceId, byte index, int num, bool isAuto, byte containerType, int generalId)
+    {
+        PlayerOrdnanceRequest request = new PlayerOrdnanceRequest();
+        request.Operation = operation;
+        request.Businessman = businessman;
+        request.InstanceId = instanceId;
+        request.Index = index;
+        request.Num = num;
+        request.IsAuto = isAuto;
+        request.ContainerType = containerType;
+        request.GeneralId = generalId;
+        QueueCache.instance.sendRequest(new RequestWrapper(PLAYER_ORDNANCE, request), true);
+    }
+
+    public static void SendPlayerOrdnanceBagRequest(byte type, int generalId)
+    {
+        PlayerOrdnanceBagRequest request = new PlayerOrdnanceBagRequest();
+        request.Type = type;
+        request.GeneralId = generalId;
+        QueueCache.instance.sendRequest(new RequestWrapper(PLAYER_ORDNANCE_BAG, request), true);
+    }
+
+    public static void SendPlayerStarBagRequest(byte operation, int generalId, int starId, int index, int nums, int protectionId, int luckyId, bool autoBuyProtection, bool autoBuyLucky, int times)
+    {
+        PlayerStarBagRequest request = new PlayerStarBagRequest();
+        request.Operation = operation;
+        request.General_id = generalId;
+        request.Star_id = starId;
+        request.Index = index;
+        request.Nums = nums;
+        request.ProtectionId = protectionId;
+        request.LuckyId = luckyId;
+        request.AutoBuyProtection = autoBuyProtection;
+        request.AutoBuyLucky = autoBuyLucky;
+        request.Times = times;
+        QueueCache.instance.sendRequest(new RequestWrapper(PLAYER_STAR_BAG, request), true);
     }
 }

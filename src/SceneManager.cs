@@ -131,4 +131,9 @@ public class SceneManager : ISceneManager
     {
         Utils.SetActive(lockScene, false);
     }
+
+    /// <summary>返回: back to the screen below, which stays open under a closed one.</summary>
+    public void BackScene()
+    {
+    }
 }

@@ -28,4 +28,19 @@ public class SceneViewer : MonoBehaviour
     {
         SceneManager.RemoveScene(SceneId);
     }
+
+    private System.Collections.Generic.List<string> tipQueue = new System.Collections.Generic.List<string>();
+
+    /// <summary>提示: shows the text as a tip; the tip of index n comes n times 2 s later.</summary>
+    public void appendTip(string content, int index)
+    {
+        tipQueue.Add(content);
+        Invoke("NextTip", index * 2f);
+    }
+
+    void NextTip()
+    {
+        SceneManager.AddTips(tipQueue[0]);
+        tipQueue.RemoveAt(0);
+    }
 }

@@ -75,4 +75,40 @@ public class Utils
         }
         return texture;
     }
+
+    public static GameObject getInst(GameObject parent, Object prefab)
+    {
+        return getInst(parent, (GameObject)prefab);
+    }
+
+    /// <summary>Instantiates under parent, placed where the transform at is.</summary>
+    public static GameObject getInst(GameObject parent, Object prefab, Transform at)
+    {
+        GameObject go = getInst(parent, prefab);
+        go.transform.position = at.position;
+        return go;
+    }
+
+    public static void ChangeGeneralSpriteIcon(UISprite sprite, string icon)
+    {
+        sprite.spriteName = icon;
+    }
+
+    /// <summary>Large amounts in 万 (ten thousands).</summary>
+    public static string dataConversion(long value)
+    {
+        return value >= 100000 ? value / 10000 + "万" : value.ToString();
+    }
+
+    /// <summary>The colour as NGUI's hex code, rrggbb.</summary>
+    public static string ColorToStringBy16(Color color)
+    {
+        return ((int)(color.r * 255)).ToString("x2") + ((int)(color.g * 255)).ToString("x2") + ((int)(color.b * 255)).ToString("x2");
+    }
+
+    /// <summary>Milliseconds since 1970.</summary>
+    public static long getCurrentTime()
+    {
+        return System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+    }
 }

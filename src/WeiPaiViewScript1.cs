@@ -16,8 +16,10 @@ public class WeiPaiViewScript1 : SceneViewer,PlayerPropertyUpdater
 	public ListExchangeOrdnanceResponse Response{
 		set{
 			this.response=value;
-			// Items are added to the grid without removing earlier ones, so setting this twice
-			// duplicates the list.
+			// Earlier rows are removed first, so setting this again replaces the list.
+			foreach(Transform row in grid.transform){
+				Destroy(row.gameObject);
+			}
 			Init();
 		}
 		get{

@@ -17,6 +17,7 @@ namespace UnityEngine
         public static void Destroy(Object obj) { Engine.DestroyLater(obj); }
         public static void Destroy(Object obj, float t) { Engine.DestroyLater(obj); }
         public static void DestroyImmediate(Object obj) { Engine.DestroyNow(obj); }
+        public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) { Engine.DestroyNow(obj); }
 
         public static Object Instantiate(Object original)
         {

@@ -78,6 +78,14 @@ namespace com.think.io
 				// 警告
 				DialogManager.instance.Warning = (WarningResponse)QueueCache.instance.GetResponse (211);
 				break;
+			case 459:
+				// 兑换军械列表
+				WeiPaiViewScript1 exchange = SceneManager.Instance.getSceneViewer<WeiPaiViewScript1> (60027);
+				ListExchangeOrdnanceResponse exchangeList = (ListExchangeOrdnanceResponse)QueueCache.instance.GetResponse (459);
+				if (exchange != null) {
+					exchange.Response = exchangeList;
+				}
+				break;
 			}
 		}
 

@@ -1,0 +1,7 @@
+using com.think.messages;
+
+/// <summary>The detail screen of an ordnance item.</summary>
+public class WeiPaiItemDetailScript : SceneViewer
+{
+    public OrdnanceBagResponse Response { get; set; }
+}

@@ -1,0 +1,43 @@
+using System;
+using Thrift.Protocol;
+namespace com.think.messages {
+  /// <summary>
+  /// One ordnance that fragments can buy.
+  /// </summary>
+  [Serializable]
+  public class ExchangeOrdnanceResponse : TBase
+  {
+
+    public ExchangeOrdnanceResponse() {
+    }
+
+    public void Read (TProtocol iprot)
+    {
+      TField field;
+      iprot.ReadStructBegin();
+      while (true)
+      {
+        field = iprot.ReadFieldBegin();
+        if (field.Type == TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          default: 
+            TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(TProtocol oprot) {
+      TStruct struc = new TStruct("ExchangeOrdnanceResponse");
+      oprot.WriteStructBegin(struc);
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+  }
+}
