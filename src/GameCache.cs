@@ -14,4 +14,8 @@ public class GameCache
     public static int cachedGold;
     /// <summary>任务跳转: the scene id a quest opened, then its arguments.</summary>
     public static int[] cachedSceneInfoFromTask;
+    /// <summary>远征: the expedition scene is open.</summary>
+    public static bool IsYuanZhen;
+    /// <summary>The world map is open.</summary>
+    public static bool IsWorldMap;
 }

@@ -1,7 +1,5 @@
 using com.think.io;
 using com.think.messages;
-using com.think.network.message;
-using com.think.data.cache;
 
 /// <summary>Builds the request messages and sends them.</summary>
 public class RequestFactory
@@ -9,9 +7,6 @@ public class RequestFactory
     public const short LOGIN_REQUEST = 101;
     public const short SERVER_REQUEST = 102;
     public const short PACKAGE_OPERATION = 103;
-    public const short PLAYER_ORDNANCE = 450;
-    public const short PLAYER_ORDNANCE_BAG = 451;
-    public const short PLAYER_STAR_BAG = 452;
 
     public static void GetLoginRequest(byte operation, string account, string password, string newPassword, int channelId, string token)
     {
@@ -49,7 +44,22 @@ public class RequestFactory
         QueueCache.instance.sendRequest(new RequestWrapper(PACKAGE_OPERATION, request), true);
     }
 
-    public static void GetPackageOperation(PackageRequestState state, int generalId, int instanceId, short index, UpdateItemType type)
+    public const short QUEST_REQUEST = 600;
+    public const short AWARD_MENU_REQUEST = 601;
+    public const short OPRATION_REQUEST = 602;
+
+    public static void SendOprationRequest(int id)
+    {
+        OprationRequest request = new OprationRequest();
+        request.Id = id;
+        QueueCache.instance.sendRequest(new RequestWrapper(OPRATION_REQUEST, request), true);
+    }
+
+    public const short PLAYER_ORDNANCE = 450;
+    public const short PLAYER_ORDNANCE_BAG = 451;
+    public const short PLAYER_STAR_BAG = 452;
+
+    public static void GetPackageOperation(com.think.network.message.PackageRequestState state, int generalId, int instanceId, short index, com.think.data.cache.UpdateItemType type)
     {
         GetPackageOperation((PackageOperationResponse.OperationType)state, generalId, instanceId, index);
     }

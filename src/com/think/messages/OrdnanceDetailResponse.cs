@@ -48,8 +48,8 @@ namespace com.think.messages {
       }
     }
 
-    private int _trait;
-    public int Trait {
+    private byte _trait;
+    public byte Trait {
       get {
         return _trait;
       }
@@ -152,8 +152,8 @@ namespace com.think.messages {
             }
             break;
           case 3:
-            if (field.Type == TType.I32) {
-              Trait = iprot.ReadI32();
+            if (field.Type == TType.Byte) {
+              Trait = iprot.ReadByte();
             } else { 
               TProtocolUtil.Skip(iprot, field.Type);
             }
@@ -253,10 +253,10 @@ namespace com.think.messages {
       }
       if (__isset.trait) {
         field.Name = "trait";
-        field.Type = TType.I32;
+        field.Type = TType.Byte;
         field.ID = 3;
         oprot.WriteFieldBegin(field);
-        oprot.WriteI32(Trait);
+        oprot.WriteByte(Trait);
         oprot.WriteFieldEnd();
       }
       if (__isset.iconId) {
