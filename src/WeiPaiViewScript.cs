@@ -332,10 +332,10 @@ public class WeiPaiViewScript : SceneViewer,PlayerPropertyUpdater
 	}
 	private void callTip(){
 		if(messages!=null && messages.Count>0){
-			// messages[0] is read on every pass and nothing is ever removed from messages, so the
-			// same first entry is passed each time with a rising i.
+			// Each entry is passed with its position i, so the tips show in turn. Nothing is ever
+			// removed from messages, so earlier entries show again.
 			for(int i=0,j=messages.Count;i<j;i++){
-				string content=messages[0];
+				string content=messages[i];
 				appendTip(content,i);
 			}
 		}
