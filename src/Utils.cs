@@ -100,6 +100,12 @@ public class Utils
         return null;
     }
 
+    /// <summary>A sum for display: from 100000 on in 万 (rounded down), else as it is.</summary>
+    public static string dataConversion(long value)
+    {
+        return value >= 100000 ? value / 10000 + "万" : value.ToString();
+    }
+
     public static GameObject getInst(GameObject parent, Object prefab)
     {
         return getInst(parent, (GameObject)prefab);
@@ -116,12 +122,6 @@ public class Utils
     public static void ChangeGeneralSpriteIcon(UISprite sprite, string icon)
     {
         sprite.spriteName = icon;
-    }
-
-    /// <summary>Large amounts in 万 (ten thousands).</summary>
-    public static string dataConversion(long value)
-    {
-        return value >= 100000 ? value / 10000 + "万" : value.ToString();
     }
 
     /// <summary>The colour as NGUI's hex code, rrggbb.</summary>

@@ -1,9 +1,9 @@
-namespace com.think.messages {
-  /// <summary>
-  /// Constants: the prefab ids of the rows and effects (lines of the prefab table).
-  /// </summary>
-  public class Param
-  {
+/// <summary>The ids of the prefabs in the prefab table that are not screens.</summary>
+public class Param
+{
+    /// <summary>The bag row of the general list; a general's row is this plus its General_type.</summary>
+    public const int GENERAL_LIST_ITEM_TRAIT1 = 90600;
+    public const int OTHER_Tip5 = 90610;
     public const int WEIPAI_ITEM_HUMT = 90910;
     public const int OTHER_Tip1 = 90911;
     public const int WEIPAI_ITEM_DUIHUAN = 90912;
@@ -11,5 +11,4 @@ namespace com.think.messages {
     public const int GENERAL_STAR_SYNTHESIS_1 = 90914;
     public const int GENERAL_STAR_SYNTHESIS_2 = 90915;
     public const int GENERAL_STAR_SYNTHESIS_3 = 90916;
-  }
 }
