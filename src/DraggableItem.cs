@@ -4,4 +4,16 @@ using UnityEngine;
 public class DraggableItem : MonoBehaviour
 {
     public bool SkipDragSelf { get; set; }
+
+    /// <summary>A drag that ends on nothing that takes the item: it goes back.</summary>
+    protected virtual void Drop()
+    {
+        Back();
+    }
+
+    /// <summary>Puts the item back in its place under its parent.</summary>
+    public void Back()
+    {
+        transform.localPosition = Vector3.zero;
+    }
 }

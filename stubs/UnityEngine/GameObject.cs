@@ -127,6 +127,13 @@ namespace UnityEngine
         /// <summary>The first active object of that name.</summary>
         public static GameObject Find(string name)
         {
+            int slash = name.IndexOf('/');
+            if (slash > 0)
+            {
+                GameObject top = Find(name.Substring(0, slash));
+                Transform t = top == null ? null : top.transform.Find(name.Substring(slash + 1));
+                return t != null && t.gameObject.activeInHierarchy ? t.gameObject : null;
+            }
             foreach (GameObject go in Engine.AllActive())
                 if (go.name == name) return go;
             return null;

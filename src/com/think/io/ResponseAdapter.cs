@@ -94,6 +94,86 @@ namespace com.think.io
 					exchange.Response = exchangeList;
 				}
 				break;
+			case 453:
+				// 军械背包
+				PlayerOrdnanceBagResponse ordnanceBag = (PlayerOrdnanceBagResponse)QueueCache.instance.GetResponse (453);
+				WeiPaiViewScript weiPai = SceneManager.Instance.getSceneViewer<WeiPaiViewScript> (60025);
+				WeiPaiPackageViewScript weiPaiPackage = SceneManager.Instance.getSceneViewer<WeiPaiPackageViewScript> (50111);
+				if (weiPai != null) {
+					weiPai.Response = ordnanceBag;
+				}
+				if (weiPaiPackage != null) {
+					weiPaiPackage.Response = ordnanceBag;
+				}
+				break;
+			case 454:
+				// 军械商人
+				OrdnanceBusinessmanResponse businessman = (OrdnanceBusinessmanResponse)QueueCache.instance.GetResponse (454);
+				weiPai = SceneManager.Instance.getSceneViewer<WeiPaiViewScript> (60025);
+				if (weiPai != null) {
+					weiPai.UpdateOrdnanceBusinessmanResponse (businessman);
+				}
+				break;
+			case 455:
+				// 添加军械
+				OrdnanceBagResponse ordnance = (OrdnanceBagResponse)QueueCache.instance.GetResponse (455);
+				weiPai = SceneManager.Instance.getSceneViewer<WeiPaiViewScript> (60025);
+				weiPaiPackage = SceneManager.Instance.getSceneViewer<WeiPaiPackageViewScript> (50111);
+				if (weiPai != null) {
+					weiPai.AddOrdnanceBagResponse (ordnance);
+				}
+				if (weiPaiPackage != null) {
+					weiPaiPackage.AddOrdnanceBagResponse (ordnance);
+				}
+				break;
+			case 456:
+				// 移除军械
+				DeletePlayerOrdnanceResponse deleteOrdnance = (DeletePlayerOrdnanceResponse)QueueCache.instance.GetResponse (456);
+				weiPai = SceneManager.Instance.getSceneViewer<WeiPaiViewScript> (60025);
+				weiPaiPackage = SceneManager.Instance.getSceneViewer<WeiPaiPackageViewScript> (50111);
+				if (weiPai != null) {
+					weiPai.DelPlayerOrdnanceResponse (deleteOrdnance, true, false);
+				}
+				if (weiPaiPackage != null) {
+					weiPaiPackage.DelPlayerOrdnanceResponse (deleteOrdnance);
+				}
+				break;
+			case 457:
+				// 批量移除军械
+				ListDeletePlayerOrdnanceResponse deleteList = (ListDeletePlayerOrdnanceResponse)QueueCache.instance.GetResponse (457);
+				weiPai = SceneManager.Instance.getSceneViewer<WeiPaiViewScript> (60025);
+				weiPaiPackage = SceneManager.Instance.getSceneViewer<WeiPaiPackageViewScript> (50111);
+				if (weiPai != null) {
+					weiPai.DelListResponse = deleteList;
+				}
+				if (weiPaiPackage != null) {
+					weiPaiPackage.DelListPlayerOrdnanceResponse (deleteList);
+				}
+				break;
+			case 458:
+				// 一键索取
+				weiPai = SceneManager.Instance.getSceneViewer<WeiPaiViewScript> (60025);
+				PlayerYiJianOrdnanceBagResponse yiJian = (PlayerYiJianOrdnanceBagResponse)QueueCache.instance.GetResponse (458);
+				if (weiPai != null) {
+					weiPai.YiJianReResponse = yiJian;
+				}
+				break;
+			case 460:
+				// 军牌列表
+				GeneralStarSynthesisViewer synthesis = SceneManager.Instance.getSceneViewer<GeneralStarSynthesisViewer> (90900);
+				PlayerStarBagResponse starList = (PlayerStarBagResponse)QueueCache.instance.GetResponse (460);
+				if (synthesis != null) {
+					synthesis.StarList = starList;
+				}
+				break;
+			case 461:
+				// 军牌更新
+				synthesis = SceneManager.Instance.getSceneViewer<GeneralStarSynthesisViewer> (90900);
+				StarBagResponse starBag = (StarBagResponse)QueueCache.instance.GetResponse (461);
+				if (synthesis != null) {
+					synthesis.StarBag = starBag;
+				}
+				break;
 			}
 		}
 

@@ -25,6 +25,7 @@ namespace com.think.messages {
       public bool singleGoodsType;
       public bool requiedVocation;
       public bool isUpgrade;
+      public bool wish_probability;
     }
 
     private int _itemId;
@@ -148,6 +149,17 @@ namespace com.think.messages {
       }
     }
 
+    private int _wish_probability;
+    public int Wish_probability {
+      get {
+        return _wish_probability;
+      }
+      set {
+        __isset.wish_probability = true;
+        this._wish_probability = value;
+      }
+    }
+
     public void Read (TProtocol iprot)
     {
       TField field;
@@ -233,6 +245,13 @@ namespace com.think.messages {
           case 11:
             if (field.Type == TType.Bool) {
               IsUpgrade = iprot.ReadBool();
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 12:
+            if (field.Type == TType.I32) {
+              Wish_probability = iprot.ReadI32();
             } else { 
               TProtocolUtil.Skip(iprot, field.Type);
             }
@@ -336,6 +355,14 @@ namespace com.think.messages {
         field.ID = 11;
         oprot.WriteFieldBegin(field);
         oprot.WriteBool(IsUpgrade);
+        oprot.WriteFieldEnd();
+      }
+      if (__isset.wish_probability) {
+        field.Name = "wish_probability";
+        field.Type = TType.I32;
+        field.ID = 12;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI32(Wish_probability);
         oprot.WriteFieldEnd();
       }
       oprot.WriteFieldStop();

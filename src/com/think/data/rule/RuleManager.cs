@@ -20,5 +20,22 @@ namespace com.think.data.rule
                 autoBuyItemMap[item.index] = item;
             }
         }
+
+        /// <summary>专属兵法: the lowest general type whose exclusive ordnance slot opens.</summary>
+        public byte generalOrdnanceTrait = 4;
+
+        private Dictionary<string, string> extraVals;
+
+        /// <summary>附加规则: the rule value or text of that id, from Resources/json/ExtraVal; null when there is none.</summary>
+        public string GetExtraVal(int id)
+        {
+            if (extraVals == null)
+            {
+                TextAsset text = Resources.Load("json/ExtraVal") as TextAsset;
+                extraVals = JsonMapper.ToObject<Dictionary<string, string>>(text.text);
+            }
+            string value;
+            return extraVals.TryGetValue(id.ToString(), out value) ? value : null;
+        }
     }
 }
