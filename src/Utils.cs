@@ -111,12 +111,10 @@ public class Utils
         return getInst(parent, (GameObject)prefab);
     }
 
-    /// <summary>Instantiates under parent, placed where the transform at is.</summary>
-    public static GameObject getInst(GameObject parent, Object prefab, Transform at)
+    /// <summary>Instantiates the prefab as an active child of the transform given (not of parent).</summary>
+    public static GameObject getInst(GameObject parent, Object prefab, Transform transform)
     {
-        GameObject go = getInst(parent, prefab);
-        go.transform.position = at.position;
-        return go;
+        return getInst(transform.gameObject, prefab);
     }
 
     public static void ChangeGeneralSpriteIcon(UISprite sprite, string icon)

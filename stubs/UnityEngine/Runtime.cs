@@ -132,7 +132,7 @@ namespace UnityEngine
             return go;
         }
 
-        /// <summary>The game's MonoBehaviour of that name (or a stand-in's, withStubs), or null.</summary>
+        /// <summary>The game's MonoBehaviour of that name (or, withStubs, a stand-in's component), or null.</summary>
         internal static Type Script(string name, bool withStubs = false)
         {
             foreach (System.Reflection.Assembly a in AppDomain.CurrentDomain.GetAssemblies())
@@ -141,7 +141,7 @@ namespace UnityEngine
                 Type[] types;
                 try { types = a.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { types = e.Types; }
                 foreach (Type t in types)
-                    if (t != null && t.Name == name && t.IsSubclassOf(typeof(MonoBehaviour)) && !t.IsAbstract) return t;
+                    if (t != null && t.Name == name && t.IsSubclassOf(withStubs ? typeof(Component) : typeof(MonoBehaviour)) && !t.IsAbstract) return t;
             }
             return null;
         }

@@ -86,6 +86,30 @@ namespace com.think.io
 				// 冷却更新
 				com.think.data.cache.cd.CDTimeManager.instance.UpdateCDTimeResponse ((CDTimeResponse)QueueCache.instance.GetResponse (361));
 				break;
+			case 310:
+				// 背包
+				com.think.data.cache.package.PackageManager.instance.Response = (PlayerBagResponse)QueueCache.instance.GetResponse (310);
+				break;
+			case 311:
+				// 背包物品更新
+				com.think.data.cache.package.PackageManager.instance.UpdateItem ((PlayerBagItemUpdateResponse)QueueCache.instance.GetResponse (311));
+				break;
+			case 312:
+				// 背包物品更新列表
+				com.think.data.cache.package.PackageManager.instance.UpdateItems ((PlayerBagItemsUpdateListResponse)QueueCache.instance.GetResponse (312));
+				break;
+			case 313:
+				// 武将移除
+				GeneralManager.instance.RemoveGeneral (((GeneralResponse)QueueCache.instance.GetResponse (313)).General_id);
+				break;
+			case 314:
+				// 可装备物品
+				PlayerBagResponse fitting = (PlayerBagResponse)QueueCache.instance.GetResponse (314);
+				PackageEquipmentViewer equipment = SceneManager.Instance.getSceneViewer<PackageEquipmentViewer> (90622);
+				if (equipment != null) {
+					equipment.SetItemList (fitting.Bags, fitting.General_id);
+				}
+				break;
 			case 459:
 				// 兑换军械列表
 				WeiPaiViewScript1 exchange = SceneManager.Instance.getSceneViewer<WeiPaiViewScript1> (60027);
@@ -172,28 +196,6 @@ namespace com.think.io
 				StarBagResponse starBag = (StarBagResponse)QueueCache.instance.GetResponse (461);
 				if (synthesis != null) {
 					synthesis.StarBag = starBag;
-			case 310:
-				// 背包
-				com.think.data.cache.package.PackageManager.instance.Response = (PlayerBagResponse)QueueCache.instance.GetResponse (310);
-				break;
-			case 311:
-				// 背包物品更新
-				com.think.data.cache.package.PackageManager.instance.UpdateItem ((PlayerBagItemUpdateResponse)QueueCache.instance.GetResponse (311));
-				break;
-			case 312:
-				// 背包物品更新列表
-				com.think.data.cache.package.PackageManager.instance.UpdateItems ((PlayerBagItemsUpdateListResponse)QueueCache.instance.GetResponse (312));
-				break;
-			case 313:
-				// 武将移除
-				GeneralManager.instance.RemoveGeneral (((GeneralResponse)QueueCache.instance.GetResponse (313)).General_id);
-				break;
-			case 314:
-				// 可装备物品
-				PlayerBagResponse fitting = (PlayerBagResponse)QueueCache.instance.GetResponse (314);
-				PackageEquipmentViewer equipment = SceneManager.Instance.getSceneViewer<PackageEquipmentViewer> (90622);
-				if (equipment != null) {
-					equipment.SetItemList (fitting.Bags, fitting.General_id);
 				}
 				break;
 			}
