@@ -9,4 +9,11 @@ public class Param
     public const int MoraItem = 91020;
     /// <summary>A view tip row.</summary>
     public const int DungeonRewardItem = 91021;
+    public const int WEIPAI_ITEM_HUMT = 90910;
+    public const int OTHER_Tip1 = 90911;
+    public const int WEIPAI_ITEM_DUIHUAN = 90912;
+    public const int WEIPAI_ITEM_PACKAGE = 90913;
+    public const int GENERAL_STAR_SYNTHESIS_1 = 90914;
+    public const int GENERAL_STAR_SYNTHESIS_2 = 90915;
+    public const int GENERAL_STAR_SYNTHESIS_3 = 90916;
 }

@@ -70,12 +70,6 @@ public class SceneViewer : MonoBehaviour
         Destroy(tip, 1f);
     }
 
-    /// <summary>提示: shows the tip text; the type is the tip's style.</summary>
-    public void appendTip(string text, int type)
-    {
-        SceneManager.AddTips(text);
-    }
-
     public virtual void setFocus() { }
 
     public virtual void _OnReset() { }
@@ -115,4 +109,19 @@ public class SceneViewer : MonoBehaviour
     }
 
     protected virtual void EndViewTips() { }
+
+    private System.Collections.Generic.List<string> tipQueue = new System.Collections.Generic.List<string>();
+
+    /// <summary>提示: shows the text as a tip; the tip of index n comes n times 2 s later.</summary>
+    public void appendTip(string content, int index)
+    {
+        tipQueue.Add(content);
+        Invoke("NextTip", index * 2f);
+    }
+
+    void NextTip()
+    {
+        SceneManager.AddTips(tipQueue[0]);
+        tipQueue.RemoveAt(0);
+    }
 }

@@ -130,6 +130,18 @@ public class Utils
         generalIcons.Remove(icon);
     }
 
+    /// <summary>Instantiates the prefab as an active child of the transform given (not of parent).</summary>
+    public static GameObject getInst(GameObject parent, Object prefab, Transform transform)
+    {
+        return getInst(transform.gameObject, prefab);
+    }
+
+    /// <summary>The colour as NGUI's hex code, rrggbb.</summary>
+    public static string ColorToStringBy16(Color color)
+    {
+        return ((int)(color.r * 255)).ToString("x2") + ((int)(color.g * 255)).ToString("x2") + ((int)(color.b * 255)).ToString("x2");
+    }
+
     /// <summary>Milliseconds since 1970.</summary>
     public static long getCurrentTime()
     {

@@ -106,6 +106,7 @@ public class GeneralTrainTests : GameTest
         Run("reply 363 PlayerTrainListResponse {\"Consume_exploit\":100}", "send TrainSquartView OnSpurt");
         Assert.Equal("花费军功100", view.labelCostExploit.text);
         Assert.Empty(Sent());
+        Run("tick 26.1");
         Assert.Equal("军功不足", GameObject.Find("Tips").GetComponent<UILabel>().text);
         Run("reply 363 PlayerTrainListResponse {\"Consume_exploit\":99}", "send TrainSquartView OnSpurt");
         Assert.Equal(new[] { "350 PlayerTrainRequest Operation=6 Site=0 General_id=7" }, Sent());
