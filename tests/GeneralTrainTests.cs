@@ -260,4 +260,38 @@ public class GeneralTrainTests : GameTest
         Assert.Equal("急训", viewer.labelType.text);
         Assert.Equal(2, list.CDList.Count);
     }
+
+    [Fact]
+    public void FormationCellsPlaceUnlockAndRaiseSupport()
+    {
+        Run("open 90702");
+        GeneralResponse general = General(7, "关羽", 3, 30, 120);
+        general.General_type = 1;
+        Generals(general);
+        Run("reply 366 PlayerEmbattleResponse {\"Next_site\":4,\"Next_require\":\"10级开启\",\"Lock_cells\":[4,5]," +
+            "\"ZhuList\":[{\"Cell\":9,\"CurProb\":40,\"NextProb\":50,\"NeedMoney\":20},{\"Cell\":10,\"CurProb\":100}]}", "tick 0.1");
+        MatrixViewScript view = Viewer<MatrixViewScript>(90702);
+        Sent();
+        Assert.Equal("10级开启", view.matrix[4].labelLock.text);
+        Assert.Equal("", view.matrix[5].labelLock.text);
+        Assert.Equal("40%", view.matrix[9].mCurProbLabel.text);
+        Assert.True(view.matrix[9].mBtnAdd.activeSelf);
+        Assert.False(view.matrix[10].mBtnAdd.activeSelf);
+
+        Run("send matrix2 OnDrop GeneralListItemViewScript");
+        Assert.Equal(new[] { "352 PlayerEmbattleRequest General_id=7 Cell=2 Operation=1" }, Sent());
+        Assert.Equal("关羽", view.matrix[2].GeneralListItemViewer.labelName.text);
+        Assert.Equal(2, GeneralManager.instance.GetGeneralById(7).Cell);
+
+        Run("send matrix9 OnDrop GeneralListItemViewScript", "tick 0.1");
+        Assert.Empty(Sent());
+        Assert.Null(view.matrix[9].GeneralListItemViewer);
+        Assert.Equal("最后一个武将不能助阵", GameObject.Find("Tips").GetComponent<UILabel>().text);
+
+        Run("send matrix4 OnClick", "send matrix2 OnClick", "send matrix9 AddZhuMatrix");
+        Assert.Equal(new[] { "352 PlayerEmbattleRequest General_id=0 Cell=4 Operation=4", "352 PlayerEmbattleRequest General_id=0 Cell=9 Operation=5" }, Sent());
+        Assert.False(view.matrix[4].collider.enabled);
+        Run("tick 3");
+        Assert.True(view.matrix[4].collider.enabled);
+    }
 }

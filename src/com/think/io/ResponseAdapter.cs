@@ -118,6 +118,14 @@ namespace com.think.io
 					squartView.TrainResponse = squartCost;
 				}
 				break;
+			case 366:
+				// 布阵信息
+				PlayerEmbattleResponse embattle = (PlayerEmbattleResponse)QueueCache.instance.GetResponse (366);
+				MatrixViewScript matrixView = SceneManager.Instance.getSceneViewer<MatrixViewScript> (90702);
+				if (matrixView != null) {
+					matrixView.Response = embattle;
+				}
+				break;
 			case 520:
 				// 副本地图
 				GameCache.dungeonMapResponse = (DungeonMapResponse)QueueCache.instance.GetResponse (520);
