@@ -14,6 +14,8 @@ public class GameCache
     public static int cachedGold;
     /// <summary>The function that opened the current screen (60205: from the general-seeking screen).</summary>
     public static int Save_Function_Id;
+    /// <summary>任务跳转: the scene id a quest opened, then its arguments.</summary>
+    public static int[] cachedSceneInfoFromTask;
     /// <summary>远征: the expedition scene is open.</summary>
     public static bool IsYuanZhen;
     /// <summary>The world map is open.</summary>
@@ -29,8 +31,6 @@ public class GameCache
     public static int dungeonMapID;
     /// <summary>The general a task points at in the hero dungeon, 0 for none.</summary>
     public static int dungeonTargerId;
-    /// <summary>From a task: scene id, dungeon id, dungeon map id.</summary>
-    public static int[] cachedSceneInfoFromTask;
     /// <summary>The player's id, as entering the game set it.</summary>
     public static int playerUserid
     {

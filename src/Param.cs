@@ -11,4 +11,11 @@ public class Param
     public const int DungeonRewardItem = 91021;
     /// <summary>The item shown in a package cell.</summary>
     public const int PACKAGE_ITEM_DATA = 90611;
+    public const int WEIPAI_ITEM_HUMT = 90910;
+    public const int OTHER_Tip1 = 90911;
+    public const int WEIPAI_ITEM_DUIHUAN = 90912;
+    public const int WEIPAI_ITEM_PACKAGE = 90913;
+    public const int GENERAL_STAR_SYNTHESIS_1 = 90914;
+    public const int GENERAL_STAR_SYNTHESIS_2 = 90915;
+    public const int GENERAL_STAR_SYNTHESIS_3 = 90916;
 }

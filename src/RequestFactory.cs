@@ -196,4 +196,51 @@ public class RequestFactory
         request.Type = type;
         QueueCache.instance.sendRequest(new RequestWrapper(INQUIRES_FIGHT_REQUEST, request), true);
     }
+
+    public const short PLAYER_ORDNANCE = 450;
+    public const short PLAYER_ORDNANCE_BAG = 451;
+    public const short PLAYER_STAR_BAG = 452;
+
+    public static void GetPackageOperation(com.think.network.message.PackageRequestState state, int generalId, int instanceId, short index, com.think.data.cache.UpdateItemType type)
+    {
+        GetPackageOperation((PackageOperationResponse.OperationType)state, generalId, instanceId, index);
+    }
+
+    public static void SendPlayerOrdnanceRequest(byte operation, byte businessman, int instanceId, byte index, int num, bool isAuto, byte containerType, int generalId)
+    {
+        PlayerOrdnanceRequest request = new PlayerOrdnanceRequest();
+        request.Operation = operation;
+        request.Businessman = businessman;
+        request.InstanceId = instanceId;
+        request.Index = index;
+        request.Num = num;
+        request.IsAuto = isAuto;
+        request.ContainerType = containerType;
+        request.GeneralId = generalId;
+        QueueCache.instance.sendRequest(new RequestWrapper(PLAYER_ORDNANCE, request), true);
+    }
+
+    public static void SendPlayerOrdnanceBagRequest(byte type, int generalId)
+    {
+        PlayerOrdnanceBagRequest request = new PlayerOrdnanceBagRequest();
+        request.Type = type;
+        request.GeneralId = generalId;
+        QueueCache.instance.sendRequest(new RequestWrapper(PLAYER_ORDNANCE_BAG, request), true);
+    }
+
+    public static void SendPlayerStarBagRequest(byte operation, int generalId, int starId, int index, int nums, int protectionId, int luckyId, bool autoBuyProtection, bool autoBuyLucky, int times)
+    {
+        PlayerStarBagRequest request = new PlayerStarBagRequest();
+        request.Operation = operation;
+        request.General_id = generalId;
+        request.Star_id = starId;
+        request.Index = index;
+        request.Nums = nums;
+        request.ProtectionId = protectionId;
+        request.LuckyId = luckyId;
+        request.AutoBuyProtection = autoBuyProtection;
+        request.AutoBuyLucky = autoBuyLucky;
+        request.Times = times;
+        QueueCache.instance.sendRequest(new RequestWrapper(PLAYER_STAR_BAG, request), true);
+    }
 }

@@ -32,10 +32,42 @@ public class SceneViewer : MonoBehaviour
         SceneManager.RemoveScene(SceneId);
     }
 
-    /// <summary>提示: shows the tip text; the type is the tip's style.</summary>
-    public void appendTip(string text, int type)
+    /// <summary>Registers the screen with the managers whose listener it is.</summary>
+    protected virtual void registUpdateListener()
     {
-        SceneManager.AddTips(text);
+        if (this is IPackageUpdater)
+        {
+            PackageManager.instance.regist((IUpdater)this);
+        }
+    }
+
+    protected virtual void unregistUpdateListener()
+    {
+        if (this is IPackageUpdater)
+        {
+            PackageManager.instance.unregist((IUpdater)this);
+        }
+    }
+
+    /// <summary>A part of the screen, as its prefab holds it: a placeholder screen gets a blank one.</summary>
+    public T GetComponentView<T>() where T : Component
+    {
+        T view = GetComponentInChildren<T>();
+        if (view == null)
+        {
+            GameObject go = new GameObject(typeof(T).Name);
+            go.transform.parent = transform;
+            view = go.AddComponent<T>();
+        }
+        return view;
+    }
+
+    /// <summary>Shows the tip prefab with the text on the object for a second.</summary>
+    public void AddViewTip2(int prefabId, GameObject target, string text)
+    {
+        GameObject tip = Utils.getInst(target, PrefabComponentManager.instance.GetPrefabComponent(prefabId));
+        tip.GetComponent<UILabel>().text = text;
+        Destroy(tip, 1f);
     }
 
     public virtual void setFocus() { }
@@ -78,41 +110,18 @@ public class SceneViewer : MonoBehaviour
 
     protected virtual void EndViewTips() { }
 
-    /// <summary>Registers the screen with the managers whose listener it is.</summary>
-    protected virtual void registUpdateListener()
+    private System.Collections.Generic.List<string> tipQueue = new System.Collections.Generic.List<string>();
+
+    /// <summary>提示: shows the text as a tip; the tip of index n comes n times 2 s later.</summary>
+    public void appendTip(string content, int index)
     {
-        if (this is IPackageUpdater)
-        {
-            PackageManager.instance.regist((IUpdater)this);
-        }
+        tipQueue.Add(content);
+        Invoke("NextTip", index * 2f);
     }
 
-    protected virtual void unregistUpdateListener()
+    void NextTip()
     {
-        if (this is IPackageUpdater)
-        {
-            PackageManager.instance.unregist((IUpdater)this);
-        }
-    }
-
-    /// <summary>A part of the screen, as its prefab holds it: a placeholder screen gets a blank one.</summary>
-    public T GetComponentView<T>() where T : Component
-    {
-        T view = GetComponentInChildren<T>();
-        if (view == null)
-        {
-            GameObject go = new GameObject(typeof(T).Name);
-            go.transform.parent = transform;
-            view = go.AddComponent<T>();
-        }
-        return view;
-    }
-
-    /// <summary>Shows the tip prefab with the text on the object for a second.</summary>
-    public void AddViewTip2(int prefabId, GameObject target, string text)
-    {
-        GameObject tip = Utils.getInst(target, PrefabComponentManager.instance.GetPrefabComponent(prefabId));
-        tip.GetComponent<UILabel>().text = text;
-        Destroy(tip, 1f);
+        SceneManager.AddTips(tipQueue[0]);
+        tipQueue.RemoveAt(0);
     }
 }
