@@ -87,6 +87,7 @@ public class DungeonTests : GameTest
     [Fact]
     public void HeroDungeonListsEnemiesOneByOneThenFightsAndResets()
     {
+        GameCache.cachedSceneInfoFromTask = null;
         Run("open 91001");
         Assert.Equal(new[] { Boss(1, 10000, 0, 0) }, Sent());
         Run(Bosses, "tick 0.05");
@@ -168,5 +169,21 @@ public class DungeonTests : GameTest
             Assert.Equal(new[] { Dungeon(2, 3, 7, 31) }, sent);
             Assert.Null(SceneManager.Instance.getSceneViewer(91003));
         }
+    }
+
+    [Fact]
+    public void MoraCountdownPicksByItself()
+    {
+        GameCache.CurrentDungeonId = 3;
+        Run("open 91011", "open 91003", "reply 525 DungeonGeneralModelResponse {\"General_id\":7}", "tick 10");
+        Assert.Empty(Sent());
+        Assert.Equal("1", SceneManager.Instance.getSceneViewer<FightEventMoraViewScript>(91003).mItem.labelMoreTime.text);
+        List<string> sent = new List<string>();
+        for (int i = 0; i < 60 && sent.Count == 0; i++)
+        {
+            Run("tick 1");
+            sent = Sent();
+        }
+        Assert.Matches("^501 DungeonRequest Type=[29] DungeonId=3 General_id=7 ", Assert.Single(sent));
     }
 }
