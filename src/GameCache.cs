@@ -16,6 +16,10 @@ public class GameCache
     public static PlayerCityResponse playerCities;
     /// <summary>The fight result waits while a replay is asked.</summary>
     public static bool IsLockFightResult;
+    /// <summary>The function that opened the current screen (60205: from the general-seeking screen).</summary>
+    public static int Save_Function_Id;
+    /// <summary>任务跳转: the scene id a quest opened, then its arguments.</summary>
+    public static int[] cachedSceneInfoFromTask;
     /// <summary>远征: the expedition scene is open.</summary>
     public static bool IsYuanZhen;
     /// <summary>The world map is open.</summary>
@@ -28,4 +32,16 @@ public class GameCache
     public static int upgradeGeneralId;
     /// <summary>The item that the refining screen opens with.</summary>
     public static int upgradeItemId;
+
+    /// <summary>副本地图: the last dungeon map reply, until the map screen closes.</summary>
+    public static DungeonMapResponse dungeonMapResponse;
+    public static int CurrentDungeonId;
+    public static int dungeonMapID;
+    /// <summary>The general a task points at in the hero dungeon, 0 for none.</summary>
+    public static int dungeonTargerId;
+    /// <summary>The player's id, as entering the game set it.</summary>
+    public static int playerUserid
+    {
+        get { return com.think.data.cache.player.PlayerManager.instance.Player_UserId; }
+    }
 }

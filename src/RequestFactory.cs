@@ -57,6 +57,36 @@ public class RequestFactory
         QueueCache.instance.sendRequest(new RequestWrapper(YEEPAY_REQUEST, request), true);
     }
 
+    public const short PLAYER_TRAIN_REQUEST = 350;
+    public const short INVESTITURE_REQUEST = 351;
+    public const short PLAYER_EMBATTLE_REQUEST = 352;
+
+    public static void GetPlayerTrainRequest(byte operation, byte site, int generalId)
+    {
+        PlayerTrainRequest request = new PlayerTrainRequest();
+        request.Operation = operation;
+        request.Site = site;
+        request.General_id = generalId;
+        QueueCache.instance.sendRequest(new RequestWrapper(PLAYER_TRAIN_REQUEST, request), true);
+    }
+
+    public static void sendInvestitureRequest(byte type, int generalId)
+    {
+        InvestitureRequest request = new InvestitureRequest();
+        request.Type = type;
+        request.General_id = generalId;
+        QueueCache.instance.sendRequest(new RequestWrapper(INVESTITURE_REQUEST, request), true);
+    }
+
+    public static void GetPlayerEmbattleRequest(int generalId, byte cell, byte operation)
+    {
+        PlayerEmbattleRequest request = new PlayerEmbattleRequest();
+        request.General_id = generalId;
+        request.Cell = cell;
+        request.Operation = operation;
+        QueueCache.instance.sendRequest(new RequestWrapper(PLAYER_EMBATTLE_REQUEST, request), true);
+    }
+
     public const short QUEST_REQUEST = 600;
     public const short AWARD_MENU_REQUEST = 601;
     public const short OPRATION_REQUEST = 602;
@@ -152,6 +182,77 @@ public class RequestFactory
         QueueCache.instance.sendRequest(new RequestWrapper(NEW_CROSS_SERVER_KINGS_FIGHT, request), true);
     }
 
+    public const short DUNGEON_REQUEST = 501;
+    public const short GVE_FIGHT_CREATE = 502;
+    public const short BUY_REQUEST = 503;
+    public const short BOSS_DUNGEON_REQUEST = 504;
+    public const short MINING_REQUEST = 505;
+
+    /// <summary>副本请求; checkLoading locks the screen while it waits.</summary>
+    public static void SendDungeonRequest(byte type, int dungeonId, int generalId, int dungeonMapId, bool isChecked, int num, bool checkLoading)
+    {
+        QueueCache.instance.sendRequest(new RequestWrapper(DUNGEON_REQUEST, GetDungeonRequest(type, dungeonId, generalId, dungeonMapId, isChecked, num)), checkLoading);
+    }
+
+    /// <summary>A dungeon event's result, packed in data.</summary>
+    public static void SendDungeonEventRequest(byte type, int dungeonId, int generalId, int dungeonMapId, bool isChecked, int num, bool checkLoading, int data)
+    {
+        DungeonRequest request = GetDungeonRequest(type, dungeonId, generalId, dungeonMapId, isChecked, num);
+        request.Data = data;
+        QueueCache.instance.sendRequest(new RequestWrapper(DUNGEON_REQUEST, request), checkLoading);
+    }
+
+    private static DungeonRequest GetDungeonRequest(byte type, int dungeonId, int generalId, int dungeonMapId, bool isChecked, int num)
+    {
+        DungeonRequest request = new DungeonRequest();
+        request.Type = type;
+        request.DungeonId = dungeonId;
+        request.General_id = generalId;
+        request.DungeonMapId = dungeonMapId;
+        request.IsChecked = isChecked;
+        request.Num = num;
+        return request;
+    }
+
+    public static void GetGVE_FightCreateRequest(out RequestWrapper wrapper, byte type, int id, int dungeonMapId, int generalId, int targetId, bool isAuto, bool checkLoading)
+    {
+        GVE_FightCreateRequest request = new GVE_FightCreateRequest();
+        request.Type = type;
+        request.Id = id;
+        request.DungeonMapId = dungeonMapId;
+        request.General_id = generalId;
+        request.Target_id = targetId;
+        request.IsAuto = isAuto;
+        wrapper = new RequestWrapper(GVE_FIGHT_CREATE, request);
+    }
+
+    public static void SendBuyRequest(byte type, int num)
+    {
+        BuyRequest request = new BuyRequest();
+        request.Type = type;
+        request.Num = num;
+        QueueCache.instance.sendRequest(new RequestWrapper(BUY_REQUEST, request), true);
+    }
+
+    public static void GetBossDungeonRequest(byte type, int dungeonId, int dungeonMapId, int generalId, bool checkLoading)
+    {
+        BossDungeonRequest request = new BossDungeonRequest();
+        request.Type = type;
+        request.DungeonId = dungeonId;
+        request.DungeonMapId = dungeonMapId;
+        request.General_id = generalId;
+        QueueCache.instance.sendRequest(new RequestWrapper(BOSS_DUNGEON_REQUEST, request), checkLoading);
+    }
+
+    public static void SendMiningRequest(byte type, byte eventType, int id)
+    {
+        MiningRequest request = new MiningRequest();
+        request.Type = type;
+        request.EventType = eventType;
+        request.Id = id;
+        QueueCache.instance.sendRequest(new RequestWrapper(MINING_REQUEST, request), false);
+    }
+
     public static void sendInquiresFightRequest(int fightId, byte type)
     {
         InquiresFightRequest request = new InquiresFightRequest();
@@ -165,5 +266,52 @@ public class RequestFactory
         DrumRequest request = new DrumRequest();
         request.Type = type;
         QueueCache.instance.sendRequest(new RequestWrapper(DRUM, request), true);
+    }
+
+    public const short PLAYER_ORDNANCE = 450;
+    public const short PLAYER_ORDNANCE_BAG = 451;
+    public const short PLAYER_STAR_BAG = 452;
+
+    public static void GetPackageOperation(com.think.network.message.PackageRequestState state, int generalId, int instanceId, short index, com.think.data.cache.UpdateItemType type)
+    {
+        GetPackageOperation((PackageOperationResponse.OperationType)state, generalId, instanceId, index);
+    }
+
+    public static void SendPlayerOrdnanceRequest(byte operation, byte businessman, int instanceId, byte index, int num, bool isAuto, byte containerType, int generalId)
+    {
+        PlayerOrdnanceRequest request = new PlayerOrdnanceRequest();
+        request.Operation = operation;
+        request.Businessman = businessman;
+        request.InstanceId = instanceId;
+        request.Index = index;
+        request.Num = num;
+        request.IsAuto = isAuto;
+        request.ContainerType = containerType;
+        request.GeneralId = generalId;
+        QueueCache.instance.sendRequest(new RequestWrapper(PLAYER_ORDNANCE, request), true);
+    }
+
+    public static void SendPlayerOrdnanceBagRequest(byte type, int generalId)
+    {
+        PlayerOrdnanceBagRequest request = new PlayerOrdnanceBagRequest();
+        request.Type = type;
+        request.GeneralId = generalId;
+        QueueCache.instance.sendRequest(new RequestWrapper(PLAYER_ORDNANCE_BAG, request), true);
+    }
+
+    public static void SendPlayerStarBagRequest(byte operation, int generalId, int starId, int index, int nums, int protectionId, int luckyId, bool autoBuyProtection, bool autoBuyLucky, int times)
+    {
+        PlayerStarBagRequest request = new PlayerStarBagRequest();
+        request.Operation = operation;
+        request.General_id = generalId;
+        request.Star_id = starId;
+        request.Index = index;
+        request.Nums = nums;
+        request.ProtectionId = protectionId;
+        request.LuckyId = luckyId;
+        request.AutoBuyProtection = autoBuyProtection;
+        request.AutoBuyLucky = autoBuyLucky;
+        request.Times = times;
+        QueueCache.instance.sendRequest(new RequestWrapper(PLAYER_STAR_BAG, request), true);
     }
 }

@@ -236,7 +236,8 @@ namespace UnityEngine
 
         /// <summary>
         /// Gives each empty GameObject or Component field that Unity would fill from the prefab a
-        /// blank child placeholder (arrays and lists get 12 of them), down to three levels.
+        /// blank child placeholder (arrays and lists get 12 of them), down to three levels; a field typed
+        /// as a game script that a parent carries points at that parent's.
         /// </summary>
         internal static void FillPlaceholder(Component c, int depth)
         {
@@ -261,7 +262,8 @@ namespace UnityEngine
                 {
                     if (f.GetValue(c) is IList existing && existing.Count > 0) continue;
                     IList list = (IList)Activator.CreateInstance(ft);
-                    for (int i = 0; i < 12; i++) list.Add(Blank(c.gameObject, f.Name + i, ft.GetGenericArguments()[0], depth));
+                    int n = PrefabContent().TryGetValue(key, out rule) ? int.Parse(rule) : 12;
+                    for (int i = 0; i < n; i++) list.Add(Blank(c.gameObject, f.Name + i, ft.GetGenericArguments()[0], depth));
                     f.SetValue(c, list);
                 }
                 else if (IsObjectType(ft) && ReferenceEquals(f.GetValue(c), null))
@@ -273,11 +275,17 @@ namespace UnityEngine
                     f.SetValue(c, blank);
                     if (PrefabContent().TryGetValue(key + "+", out rule))
                         (blank as GameObject ?? ((Component)blank).gameObject).AddComponent(Resources.Script(rule, true));
+                    if (PrefabContent().TryGetValue(key + ">", out rule))
+                    {
+                        string[] children = rule.Split(',');
+                        for (int i = 0; i < children.Length; i++)
+                            Blank(blank as GameObject ?? ((Component)blank).gameObject, children[i] + i, Resources.Script(children[i]), depth + 1);
+                    }
                 }
             }
             if (PrefabContent().TryGetValue(name + "+", out rule))
                 foreach (string child in rule.Split(','))
-                    Blank(c.gameObject, child, Resources.Script(child), depth);
+                    Blank(c.gameObject, child, Resources.Script(child, true), depth);
         }
 
         static Dictionary<string, string> prefabContent;
@@ -288,7 +296,8 @@ namespace UnityEngine
         /// carries Child), "Script.field&" (the field's component is on the script's own object),
         /// "Script.field^" (the field points at the nearest parent carrying its type), "Script+A,B"
         /// (children carrying A and B, which the script finds by search), "Script&A,B" (its own
-        /// object also carries A and B).
+        /// object also carries A and B), "Script.field>A,B" (the field's object has children carrying A
+        /// and B, named A0 and B1). "Script.field=N" sizes a list as it does an array.
         /// </summary>
         static Dictionary<string, string> PrefabContent()
         {
@@ -298,7 +307,7 @@ namespace UnityEngine
             if (table == null) return prefabContent;
             foreach (string line in table.text.Split('\n'))
             {
-                int i = line.IndexOfAny(new[] { '=', '+', '&', '^' });
+                int i = line.IndexOfAny(new[] { '=', '+', '&', '^', '>' });
                 if (i > 0) prefabContent[line.Substring(0, line[i] == '=' ? i : i + 1)] = line.Substring(i + 1).Trim();
             }
             return prefabContent;
@@ -342,11 +351,15 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Instantiate: clones the tree with its components; references inside the tree point at the clones.</summary>
+        /// <summary>
+        /// Instantiate: clones the tree with its components; references inside the tree point at the
+        /// clones. A clone of a placeholder is a whole prefab: its nesting starts again.
+        /// </summary>
         internal static GameObject Clone(GameObject original)
         {
             Dictionary<Object, Object> map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
             GameObject copy = CloneTree(original, null, map);
+            if (copy.placeholder > 0) copy.placeholder = 0;
             foreach (KeyValuePair<Object, Object> pair in map)
             {
                 Component from = pair.Key as Component;

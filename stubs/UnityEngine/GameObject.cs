@@ -34,6 +34,7 @@ namespace UnityEngine
 
         public Transform transform { get { return (Transform)components[0]; } }
         public GameObject gameObject { get { return this; } }
+        public Collider collider { get { Collider[] c = GetComponents<Collider>(); return c.Length > 0 ? c[0] : null; } }
         public bool activeSelf { get { return activeSelfValue; } }
         public bool activeInHierarchy
         {
@@ -62,6 +63,9 @@ namespace UnityEngine
             return c;
         }
 
+        /// <summary>Adds the game's script of that class name.</summary>
+        public Component AddComponent(string className) { return AddComponent(Resources.Script(className)); }
+
         public Component GetComponent(Type type)
         {
             foreach (Component c in components)
@@ -86,7 +90,7 @@ namespace UnityEngine
         public T GetComponentInChildren<T>()
         {
             T[] all = GetComponentsInChildren<T>(false);
-            if (all.Length == 0 && placeholder >= 0) return GetComponent<T>();
+            if (all.Length == 0 && placeholder >= 0 && activeInHierarchy) return GetComponent<T>();
             return all.Length > 0 ? all[0] : default(T);
         }
         public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
@@ -128,6 +132,13 @@ namespace UnityEngine
         /// <summary>The first active object of that name.</summary>
         public static GameObject Find(string name)
         {
+            int slash = name.IndexOf('/');
+            if (slash > 0)
+            {
+                GameObject top = Find(name.Substring(0, slash));
+                Transform t = top == null ? null : top.transform.Find(name.Substring(slash + 1));
+                return t != null && t.gameObject.activeInHierarchy ? t.gameObject : null;
+            }
             foreach (GameObject go in Engine.AllActive())
                 if (go.name == name) return go;
             return null;

@@ -18,6 +18,7 @@ namespace UnityEngine
         public static void Destroy(Object obj, float t) { Engine.DestroyAfter(obj, t); }
         public static void DestroyImmediate(Object obj) { Engine.DestroyNow(obj); }
         public static void DestroyObject(Object obj) { Engine.DestroyLater(obj); }
+        public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) { Engine.DestroyNow(obj); }
 
         public static Object Instantiate(Object original)
         {
@@ -34,8 +35,8 @@ namespace UnityEngine
             foreach (GameObject go in Engine.AllActive())
             {
                 if (type == typeof(GameObject)) return go;
-                Component c = go.GetComponent(type);
-                if (c != null) return c;
+                foreach (Component c in go.GetComponents<Component>())
+                    if (type.IsInstanceOfType(c)) return c;
             }
             return null;
         }
