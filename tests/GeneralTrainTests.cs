@@ -170,11 +170,10 @@ public class GeneralTrainTests : GameTest
     [Fact]
     public void InvestitureShowsProgressAndAdvancesOnlyWhenReady()
     {
+        Run("open 90701");
         GeneralResponse general = General(7, "关羽", 3, 30, 120);
         Generals(general);
-        InvestitureViewSript view = SceneManager.Instance.loadScene<InvestitureViewSript>(90701);
-        Run("tick 0.1");
-        view.SendMessage("OnActivateGeneral", general);
+        InvestitureViewSript view = Viewer<InvestitureViewSript>(90701);
         Assert.Equal(new[] { "351 InvestitureRequest Type=0 General_id=7" }, Sent());
         Assert.Equal("关羽", view.currentInvestiture.labelGeneralName.text);
 
