@@ -152,6 +152,17 @@ public class PackageTests : GameTest
     }
 
     [Fact]
+    public void SellingMovesTheItemToTheShopAndSendsTheSale()
+    {
+        PackageViewScript view = Open<PackageViewScript>(90620);
+        Sent();
+        Item(view, "pack-001").SendMessage("OnClick");
+        Run("send ItemDetailViewScript OnOperation 4", "tick 1.1");
+        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=5 General_id=11 Instance_id=502 Index=1 Num=-1" }, Sent());
+        Assert.Null(view.transform.Find("tablePackage/pack-001").GetComponent<PackageItemCellViewScript>().dataViewer);
+    }
+
+    [Fact]
     public void TakingOffNeedsAFreeBagCell()
     {
         PackageViewScript view = Open<PackageViewScript>(90620);

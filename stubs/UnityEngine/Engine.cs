@@ -334,6 +334,7 @@ namespace UnityEngine
             if (copy.placeholder > 0) copy.placeholder = 0;
             foreach (KeyValuePair<Object, Object> pair in map)
             {
+                if (pair.Value is GameObject) ((GameObject)pair.Value).inScene = true;
                 Component from = pair.Key as Component;
                 if (from == null || from is Transform) continue;
                 foreach (FieldInfo f in SerializedFields(from.GetType()))
