@@ -16,4 +16,6 @@ public class Param
     public const int GENERAL_STAR_SYNTHESIS_1 = 90914;
     public const int GENERAL_STAR_SYNTHESIS_2 = 90915;
     public const int GENERAL_STAR_SYNTHESIS_3 = 90916;
+    /// <summary>The item shown in a package cell.</summary>
+    public const int PACKAGE_ITEM_DATA = 90611;
 }
