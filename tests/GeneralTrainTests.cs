@@ -61,6 +61,7 @@ public class GeneralTrainTests : GameTest
         Assert.Equal(3, Site(3).Response.Site);
         Assert.Equal(5, Site(5).Site);
         Assert.Equal(new Dictionary<byte, int> { { 1, 7 } }, TrainView.GeneralIds);
+        Assert.True(Site(1).trainGeneralInfo.labelName.gameObject.activeSelf);
 
         Run("reply 364 PlayerTrainResponse {\"Site\":1,\"General_id\":0}");
         Assert.Empty(TrainView.GeneralIds);
@@ -75,7 +76,7 @@ public class GeneralTrainTests : GameTest
         Assert.Equal(7, TrainView.GeneralIds[2]);
 
         Run("send TrainView OnSpurt");
-        Assert.NotNull(SceneManager.Instance.getSceneViewer<Transform>(60037));
+        Assert.NotNull(Viewer<TrainSquartView>(60037));
     }
 
     [Fact]
