@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using com.think.data.cache.cd;
 using com.think.data.cache.general;
 using com.think.messages;
 using GameServer;
@@ -60,6 +61,7 @@ public class GeneralTrainTests : GameTest
         Assert.Equal(3, Site(3).Response.Site);
         Assert.Equal(5, Site(5).Site);
         Assert.Equal(new Dictionary<byte, int> { { 1, 7 } }, TrainView.GeneralIds);
+        Assert.True(Site(1).trainGeneralInfo.labelName.gameObject.activeSelf);
 
         Run("reply 364 PlayerTrainResponse {\"Site\":1,\"General_id\":0}");
         Assert.Empty(TrainView.GeneralIds);
@@ -74,7 +76,7 @@ public class GeneralTrainTests : GameTest
         Assert.Equal(7, TrainView.GeneralIds[2]);
 
         Run("send TrainView OnSpurt");
-        Assert.NotNull(SceneManager.Instance.getSceneViewer<Transform>(60037));
+        Assert.NotNull(Viewer<TrainSquartView>(60037));
     }
 
     [Fact]
@@ -170,11 +172,10 @@ public class GeneralTrainTests : GameTest
     [Fact]
     public void InvestitureShowsProgressAndAdvancesOnlyWhenReady()
     {
+        Run("open 90701");
         GeneralResponse general = General(7, "关羽", 3, 30, 120);
         Generals(general);
-        InvestitureViewSript view = SceneManager.Instance.loadScene<InvestitureViewSript>(90701);
-        Run("tick 0.1");
-        view.SendMessage("OnActivateGeneral", general);
+        InvestitureViewSript view = Viewer<InvestitureViewSript>(90701);
         Assert.Equal(new[] { "351 InvestitureRequest Type=0 General_id=7" }, Sent());
         Assert.Equal("关羽", view.currentInvestiture.labelGeneralName.text);
 
@@ -293,5 +294,22 @@ public class GeneralTrainTests : GameTest
         Assert.False(view.matrix[4].collider.enabled);
         Run("tick 3");
         Assert.True(view.matrix[4].collider.enabled);
+    }
+
+    [Fact]
+    public void CooldownCacheKeysByIdAndTypeAndAListReplacesIt()
+    {
+        Run(TwoCooldowns);
+        Cooldown(1, 4, 5, 1);
+        CDTimeManager cds = CDTimeManager.instance;
+        Assert.Equal("急训", cds.GetCDTimeResonseById(1, 3).Name);
+        Assert.Equal(4, cds.GetCDTimeResonseById(1, 4).Type);
+        Cooldown(1, 4, 0, 0);
+        Assert.Null(cds.GetCDTimeResonseById(1, 4));
+        cds.RemoveCDTimeById(1);
+        Assert.Null(cds.GetCDTimeResponseByType(3));
+        Assert.Equal(2, cds.GetCDTimeResponseByType(5).Id);
+        Run("reply 360 PlayerCDTime {\"CdTimeList\":[]}");
+        Assert.Null(cds.GetCDTimeResponseByType(5));
     }
 }
