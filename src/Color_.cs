@@ -32,4 +32,9 @@ public class Color_
             default: return Color.white;
         }
     }
+
+    public static Color GetColor(int r, int g, int b)
+    {
+        return new Color(r / 255f, g / 255f, b / 255f);
+    }
 }

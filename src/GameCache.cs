@@ -20,4 +20,20 @@ public class GameCache
     public static int upgradeGeneralId;
     /// <summary>The item that the refining screen opens with.</summary>
     public static int upgradeItemId;
+    /// <summary>找材料: the material that the task guide looks for.</summary>
+    public static int materialId;
+    /// <summary>属性名: attribute id to name.</summary>
+    public static readonly System.Collections.Generic.Dictionary<byte, string> PropertiesNameMapping = new System.Collections.Generic.Dictionary<byte, string>
+    {
+        { 1, "武力" }, { 2, "智谋" }, { 3, "绝技" }, { 4, "兵力" }, { 5, "先攻" }, { 6, "普攻" }, { 7, "普防" },
+        { 8, "策功" }, { 9, "策防" }, { 10, "战攻" }, { 11, "战防" }, { 12, "闪避" }, { 13, "暴击" }, { 14, "格挡" },
+        { 16, "等级" }, { 21, "星级" }, { 31, "命中" }, { 32, "韧性" }, { 33, "破击" },
+    };
+    /// <summary>洗练颜色: colour index (1-based) to its hex.</summary>
+    public static readonly System.Collections.Generic.Dictionary<byte, string> UpgradeColorsMapping = new System.Collections.Generic.Dictionary<byte, string>
+    {
+        { 1, "FFFFFF" }, { 2, "00FF00" }, { 3, "0000FF" }, { 4, "FF0000" }, { 5, "8000FF" }, { 6, "FFFF00" },
+    };
+    /// <summary>主城: the buildings, as the city reply gives them.</summary>
+    public static PlayerCityResponse playerCities;
 }

@@ -71,9 +71,8 @@ public class IntensifyViewScript : SceneViewer,IUpdater,IPackageUpdater
     protected override void _OnAwake()
     {
         base._OnAwake();
-        // The three arrays are indexed together, so tweenintensifyAnimation and intensifyColor
-        // must have at least as many entries as textIntensifyAnimation.
-        for (int i = 0, count = textIntensifyAnimation.Length; i < count; i++)
+        // The three arrays are indexed together, as far as intensifyColor has rows.
+        for (int i = 0, count = intensifyColor.GetLength(0); i < count; i++)
         {
             textIntensifyAnimation[i].color = intensifyColor[i, 0];
             tweenintensifyAnimation[i].enabled = false;
@@ -321,7 +320,7 @@ public class IntensifyViewScript : SceneViewer,IUpdater,IPackageUpdater
     void StartIntensifyAnimation()
     {
         //文字动画
-        for(int i=0,count =textIntensifyAnimation.Length;i<count;i++){
+        for(int i=0,count =intensifyColor.GetLength(0);i<count;i++){
             textIntensifyAnimation [i].color = intensifyColor [i,1];//颜色由暗变亮
             AddTweenRotation(textIntensifyAnimation[i].gameObject,intensifyAnimationAngle [i]);
         }
@@ -384,7 +383,7 @@ public class IntensifyViewScript : SceneViewer,IUpdater,IPackageUpdater
     }
     void StartIntensifyAnimation2()//恢复文字颜色 按属性数量生成飘字
     {
-        for (int i = 0, count = textIntensifyAnimation.Length; i < count; i++)
+        for (int i = 0, count = intensifyColor.GetLength(0); i < count; i++)
         {
             textIntensifyAnimation[i].color = intensifyColor[i, 0];
         }

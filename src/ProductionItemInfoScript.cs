@@ -784,10 +784,9 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 				{
 					RequestFactory.SendEquipmentWashRequest(8, this.itemDetail.InstanceID, null, 255, 0);
 				}
-				// The size of 3 matches the three lock checkboxes. More checkboxes would overflow
-				// this array.
+				// The size of 3 matches the three lock checkboxes.
 				bool[] lockedList = new bool[3];
-				for (int i = 0; i < this.checkBoxItems.Length; i++)
+				for (int i = 0; i < lockedList.Length; i++)
 				{
 					lockedList[i] = this.checkBoxItems[i].isChecked;
 				}

@@ -86,4 +86,38 @@ public class RequestFactory
         request.Item_id = itemId;
         QueueCache.instance.sendRequest(new RequestWrapper(SPECIAL_EQUIPMENT_REQUEST, request), true);
     }
+
+    public const short EQUIPMENT_INTENSIFY = 401;
+    public const short EQUIPMENT_SYNTHESIZE = 402;
+    public const short EQUIPMENT_WASH = 403;
+
+    public static void GetEquipmentIntensifyRequest(out RequestWrapper wrapper, byte type, int instanceId)
+    {
+        EquipmentIntensifyRequest request = new EquipmentIntensifyRequest();
+        request.Type = type;
+        request.InstanceId = instanceId;
+        wrapper = new RequestWrapper(EQUIPMENT_INTENSIFY, request);
+    }
+
+    public static void GetEquipmentSynthesizeRequest(byte type, int instanceId)
+    {
+        EquipmentSynthesizeRequest request = new EquipmentSynthesizeRequest();
+        request.Type = type;
+        request.InstanceId = instanceId;
+        QueueCache.instance.sendRequest(new RequestWrapper(EQUIPMENT_SYNTHESIZE, request), true);
+    }
+
+    public static void SendEquipmentWashRequest(byte type, int instanceId, Thrift.Collections.THashSet<byte> lockIndexes, byte index, byte buyType)
+    {
+        EquipmentWashRequest request = new EquipmentWashRequest();
+        request.Type = type;
+        request.InstanceId = instanceId;
+        if (lockIndexes != null)
+        {
+            request.LockIndexes = lockIndexes;
+        }
+        request.Index = index;
+        request.BuyType = buyType;
+        QueueCache.instance.sendRequest(new RequestWrapper(EQUIPMENT_WASH, request), true);
+    }
 }

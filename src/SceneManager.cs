@@ -180,4 +180,10 @@ public class SceneManager : ISceneManager
     {
         loadScene(int.Parse(uid));
     }
+
+    /// <summary>任务指引 from a material: opens the screen that the material's find-map names.</summary>
+    public void GetTaskGuide(string uid, bool isGuide)
+    {
+        GetTaskGuide(uid);
+    }
 }

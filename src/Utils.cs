@@ -105,4 +105,12 @@ public class Utils
     {
         return value >= 100000 ? value / 10000 + "万" : value.ToString();
     }
+
+    /// <summary>As getInst, placed at position.</summary>
+    public static GameObject getInst(GameObject parent, GameObject prefab, Vector3 position)
+    {
+        GameObject go = getInst(parent, prefab);
+        go.transform.localPosition = position;
+        return go;
+    }
 }

@@ -21,6 +21,7 @@ namespace UnityEngine
         static readonly List<Object> toDestroy = new List<Object>();
         class Scheduled { public MonoBehaviour target; public string method; public float at; public float repeat; }
         static readonly List<Scheduled> invokes = new List<Scheduled>();
+        static readonly Dictionary<Object, float> delayedDestroys = new Dictionary<Object, float>();
 
         public static IList<GameObject> Roots { get { return roots.AsReadOnly(); } }
 
@@ -57,6 +58,8 @@ namespace UnityEngine
                     Call(b, "Update", null);
                 }
             }
+            foreach (KeyValuePair<Object, float> d in new List<KeyValuePair<Object, float>>(delayedDestroys))
+                if (d.Value <= Time.time + 0.0001f) { delayedDestroys.Remove(d.Key); DestroyLater(d.Key); }
             EndOfFrame();
         }
 
@@ -77,6 +80,7 @@ namespace UnityEngine
             foreach (GameObject go in roots.ToArray()) DestroyNow(go);
             toDestroy.Clear();
             invokes.Clear();
+            delayedDestroys.Clear();
             Time.time = 0;
         }
 
@@ -110,6 +114,11 @@ namespace UnityEngine
         internal static void DestroyLater(Object o)
         {
             if (!ReferenceEquals(o, null) && !toDestroy.Contains(o)) toDestroy.Add(o);
+        }
+
+        internal static void DestroyAfter(Object o, float t)
+        {
+            if (t > 0) delayedDestroys[o] = Time.time + t; else DestroyLater(o);
         }
 
         internal static void DestroyNow(Object o)
@@ -251,12 +260,24 @@ namespace UnityEngine
 
         static Object Blank(GameObject parent, string name, Type type, int depth)
         {
+            Component root = PrefabRoot(parent, type);
+            if (root != null) return root;
             GameObject child = new GameObject(name, false);
             child.placeholder = depth + 1;
             child.transform.SetParent(parent.transform);
             if (type == typeof(GameObject)) return child;
             if (type == typeof(Transform)) return child.transform;
             return child.AddComponent(type);
+        }
+
+        /// <summary>A field of the type of the prefab root's script points at that script, as the prefab wires it.</summary>
+        static Component PrefabRoot(GameObject go, Type type)
+        {
+            while (go != null && go.placeholder > 0) go = go.transform.parent == null ? null : go.transform.parent.gameObject;
+            if (go == null || go.placeholder != 0 || !typeof(MonoBehaviour).IsAssignableFrom(type)) return null;
+            foreach (Component c in go.components)
+                if (type.IsInstanceOfType(c)) return c;
+            return null;
         }
 
         /// <summary>The fields Unity serializes: public ones and [SerializeField] ones, below the engine's own classes.</summary>

@@ -15,7 +15,7 @@ namespace UnityEngine
         public virtual string name { get { return mName; } set { mName = value; } }
 
         public static void Destroy(Object obj) { Engine.DestroyLater(obj); }
-        public static void Destroy(Object obj, float t) { Engine.DestroyLater(obj); }
+        public static void Destroy(Object obj, float t) { Engine.DestroyAfter(obj, t); }
         public static void DestroyImmediate(Object obj) { Engine.DestroyNow(obj); }
         public static void DestroyObject(Object obj) { Engine.DestroyLater(obj); }
 

@@ -8,5 +8,6 @@ namespace Thrift.Collections
     /// <summary>The set type of Thrift set fields: a plain hash set.</summary>
     public class THashSet<T> : HashSet<T>
     {
+        public override string ToString() { return "{" + string.Join(",", this) + "}"; }
     }
 }

@@ -86,8 +86,93 @@ namespace com.think.io
 				// 冷却更新
 				com.think.data.cache.cd.CDTimeManager.instance.UpdateCDTimeResponse ((CDTimeResponse)QueueCache.instance.GetResponse (361));
 				break;
+			case 410:
+				// 装备强化
+				EquipmentIntensifyResponse intensifyResponse = (EquipmentIntensifyResponse)QueueCache.instance.GetResponse (410);
+				IntensifyViewScript intensify = SceneManager.Instance.getSceneViewer<IntensifyViewScript> (60015);
+				if (intensify != null) {
+					intensify.Refresh (intensifyResponse);
+				}
+				break;
+			case 411:
+				// 装备合成: the item with its materials, or the crafted item, updates the bag
+				PlayerBagItemUpdateResponse synthesized = new PlayerBagItemUpdateResponse ();
+				synthesized.Type = (byte)com.think.data.cache.UpdateType.Update;
+				synthesized.Bag = ((EquipmentSynthesizeResponse)QueueCache.instance.GetResponse (411)).BagResponse;
+				com.think.data.cache.package.PackageManager.instance.UpdateItem (synthesized);
+				break;
+			case 412:
+				// 洗练基础数据
+				EquipmentWashBaseDataResponse washBaseData = (EquipmentWashBaseDataResponse)QueueCache.instance.GetResponse (412);
+				if (WashPanel () != null) {
+					WashPanel ().EquipmentWashBaseDataResponse = washBaseData;
+				}
+				break;
+			case 413:
+				// 开光
+				EquipmentWashOpenResponse washOpen = (EquipmentWashOpenResponse)QueueCache.instance.GetResponse (413);
+				if (WashPanel () != null) {
+					WashPanel ().UnlockXiLian (washOpen);
+				}
+				break;
+			case 414:
+				// 洗练结果
+				EquipmentWashResponse washed = (EquipmentWashResponse)QueueCache.instance.GetResponse (414);
+				if (WashPanel () != null) {
+					WashPanel ().parent.OnXiLianItem (washed.BagResponse);
+					WashPanel ().OnShowXiLian ();
+				}
+				break;
+			case 415:
+				// 洗练进阶
+				EquipmentWashResponse upgraded = (EquipmentWashResponse)QueueCache.instance.GetResponse (415);
+				if (WashPanel () != null) {
+					WashPanel ().parent.OnXiLianItem (upgraded.BagResponse);
+					WashPanel ().PlayJinJieAnimation ();
+				}
+				break;
+			case 416:
+				// 洗练石商店
+				WashStoneShopResponse washStoneShop = (WashStoneShopResponse)QueueCache.instance.GetResponse (416);
+				if (WashPanel () != null) {
+					WashPanel ().WashStoneShopResponse = washStoneShop;
+				}
+				break;
+			case 417:
+				// 洗练石购买
+				WashStoneBuyResponse washStoneBuy = (WashStoneBuyResponse)QueueCache.instance.GetResponse (417);
+				if (WashPanel () != null) {
+					WashPanel ().WashStoneBuyResponse = washStoneBuy;
+				}
+				break;
+			case 418:
+				// 材料详情
+				MaterialResponse material = (MaterialResponse)QueueCache.instance.GetResponse (418);
+				ProductionItemMateriaDetailScript materialDetail = SceneManager.Instance.getSceneViewer<ProductionItemMateriaDetailScript> (60021);
+				if (materialDetail != null) {
+					materialDetail.Response = material;
+				}
+				break;
+			case 419:
+				// 批量洗练
+				EquipmentWashBatchResponse washBatch = (EquipmentWashBatchResponse)QueueCache.instance.GetResponse (419);
+				UpgradeXiLianAllViewer xiLianAll = SceneManager.Instance.getSceneViewer<UpgradeXiLianAllViewer> (60807);
+				if (xiLianAll != null) {
+					xiLianAll.Response = washBatch;
+				}
+				break;
+			case 420:
+				// 主城建筑
+				GameCache.playerCities = (PlayerCityResponse)QueueCache.instance.GetResponse (420);
+				break;
 			}
 		}
 
+		/// <summary>The refining panel of the open refining screen, or null.</summary>
+		private static ProductionItemInfoScript WashPanel ()
+		{
+			ProductionViewScript production = SceneManager.Instance.getSceneViewer<ProductionViewScript> (60020);
+			return production == null ? null : production.itemInfo;
+		}
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Thrift.Protocol;
 namespace com.think.messages {
   /// <summary>
@@ -25,6 +26,12 @@ namespace com.think.messages {
       public bool singleGoodsType;
       public bool requiedVocation;
       public bool isUpgrade;
+      public bool instanceID;
+      public bool icon_frame;
+      public bool intensifyLevel;
+      public bool attributeMap;
+      public bool material;
+      public bool equipWashBase;
     }
 
     private int _itemId;
@@ -148,6 +155,72 @@ namespace com.think.messages {
       }
     }
 
+    private int _instanceID;
+    public int InstanceID {
+      get {
+        return _instanceID;
+      }
+      set {
+        __isset.instanceID = true;
+        this._instanceID = value;
+      }
+    }
+
+    private int _icon_frame;
+    public int Icon_frame {
+      get {
+        return _icon_frame;
+      }
+      set {
+        __isset.icon_frame = true;
+        this._icon_frame = value;
+      }
+    }
+
+    private int _intensifyLevel;
+    public int IntensifyLevel {
+      get {
+        return _intensifyLevel;
+      }
+      set {
+        __isset.intensifyLevel = true;
+        this._intensifyLevel = value;
+      }
+    }
+
+    private Dictionary<byte, int> _attributeMap;
+    public Dictionary<byte, int> AttributeMap {
+      get {
+        return _attributeMap;
+      }
+      set {
+        __isset.attributeMap = true;
+        this._attributeMap = value;
+      }
+    }
+
+    private SynthesizeMaterialResponse _material;
+    public SynthesizeMaterialResponse Material {
+      get {
+        return _material;
+      }
+      set {
+        __isset.material = true;
+        this._material = value;
+      }
+    }
+
+    private EquipWashBaseResponse _equipWashBase;
+    public EquipWashBaseResponse EquipWashBase {
+      get {
+        return _equipWashBase;
+      }
+      set {
+        __isset.equipWashBase = true;
+        this._equipWashBase = value;
+      }
+    }
+
     public void Read (TProtocol iprot)
     {
       TField field;
@@ -233,6 +306,62 @@ namespace com.think.messages {
           case 11:
             if (field.Type == TType.Bool) {
               IsUpgrade = iprot.ReadBool();
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 12:
+            if (field.Type == TType.I32) {
+              InstanceID = iprot.ReadI32();
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 13:
+            if (field.Type == TType.I32) {
+              Icon_frame = iprot.ReadI32();
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 14:
+            if (field.Type == TType.I32) {
+              IntensifyLevel = iprot.ReadI32();
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 15:
+            if (field.Type == TType.Map) {
+              {
+                AttributeMap = new Dictionary<byte, int>();
+                TMap _map0 = iprot.ReadMapBegin();
+                for( int _i1 = 0; _i1 < _map0.Count; ++_i1)
+                {
+                  byte _key2;
+                  int _val3;
+                  _key2 = iprot.ReadByte();
+                  _val3 = iprot.ReadI32();
+                  AttributeMap[_key2] = _val3;
+                }
+                iprot.ReadMapEnd();
+              }
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 16:
+            if (field.Type == TType.Struct) {
+              Material = new SynthesizeMaterialResponse();
+              Material.Read(iprot);
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 17:
+            if (field.Type == TType.Struct) {
+              EquipWashBase = new EquipWashBaseResponse();
+              EquipWashBase.Read(iprot);
             } else { 
               TProtocolUtil.Skip(iprot, field.Type);
             }
@@ -336,6 +465,62 @@ namespace com.think.messages {
         field.ID = 11;
         oprot.WriteFieldBegin(field);
         oprot.WriteBool(IsUpgrade);
+        oprot.WriteFieldEnd();
+      }
+      if (__isset.instanceID) {
+        field.Name = "instanceID";
+        field.Type = TType.I32;
+        field.ID = 12;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI32(InstanceID);
+        oprot.WriteFieldEnd();
+      }
+      if (__isset.icon_frame) {
+        field.Name = "icon_frame";
+        field.Type = TType.I32;
+        field.ID = 13;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI32(Icon_frame);
+        oprot.WriteFieldEnd();
+      }
+      if (__isset.intensifyLevel) {
+        field.Name = "intensifyLevel";
+        field.Type = TType.I32;
+        field.ID = 14;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI32(IntensifyLevel);
+        oprot.WriteFieldEnd();
+      }
+      if (AttributeMap != null && __isset.attributeMap) {
+        field.Name = "attributeMap";
+        field.Type = TType.Map;
+        field.ID = 15;
+        oprot.WriteFieldBegin(field);
+        {
+          oprot.WriteMapBegin(new TMap(TType.Byte, TType.I32, AttributeMap.Count));
+          foreach (byte _iter4 in AttributeMap.Keys)
+          {
+            oprot.WriteByte(_iter4);
+            oprot.WriteI32(AttributeMap[_iter4]);
+          }
+          oprot.WriteMapEnd();
+        }
+        oprot.WriteFieldEnd();
+      }
+      if (Material != null && __isset.material) {
+        field.Name = "material";
+        field.Type = TType.Struct;
+        field.ID = 16;
+        oprot.WriteFieldBegin(field);
+        Material.Write(oprot);
+        oprot.WriteFieldEnd();
+      }
+      if (EquipWashBase != null && __isset.equipWashBase) {
+        field.Name = "equipWashBase";
+        field.Type = TType.Struct;
+        field.ID = 17;
+        oprot.WriteFieldBegin(field);
+        EquipWashBase.Write(oprot);
         oprot.WriteFieldEnd();
       }
       oprot.WriteFieldStop();
