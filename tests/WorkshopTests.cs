@@ -12,7 +12,7 @@ public class WorkshopTests : GameTest
     {
         ItemDetailResponse detail = new ItemDetailResponse();
         detail.InstanceID = instanceId;
-        detail.ItemId = instanceId / 10;
+        detail.ItemId = instanceId * 10;
         detail.GoodsName = name;
         detail.IntensifyLevel = level;
         detail.AttributeMap = new Dictionary<byte, int>();
@@ -33,6 +33,47 @@ public class WorkshopTests : GameTest
         bag.ItemId = itemId;
         bag.ItemDetail.ItemId = itemId;
         bag.Nums = nums;
+        return bag;
+    }
+
+    static BagResponse Craftable(BagResponse bag, params int[] materials)
+    {
+        SynthesizeMaterialResponse material = new SynthesizeMaterialResponse();
+        material.GoodsName = bag.ItemDetail.GoodsName + "·改";
+        material.AttributeMap = new Dictionary<byte, int>(bag.ItemDetail.AttributeMap);
+        material.MaterialList = new List<MaterialResponse>();
+        for (int i = 0; i < materials.Length; i += 2)
+        {
+            MaterialResponse m = new MaterialResponse();
+            m.MaterialId = materials[i];
+            m.Nums = materials[i + 1];
+            m.Name = "玄铁" + i;
+            m.Description = "铸造之用#西市有售";
+            m.FindMap = "60044";
+            material.MaterialList.Add(m);
+        }
+        bag.ItemDetail.Material = material;
+        return bag;
+    }
+
+    static BagResponse Washable(BagResponse bag, byte isOpen, int minLevel, int stars, int troughs)
+    {
+        EquipWashBaseResponse wash = new EquipWashBaseResponse();
+        wash.IsOpen = isOpen;
+        wash.MinPlayerLvl = minLevel;
+        wash.Levle = stars;
+        wash.ConsumeGold = 50;
+        wash.EquipWashTroughResponseList = new List<EquipWashTroughResponse>();
+        for (int i = 0; i < troughs; i++)
+        {
+            EquipWashTroughResponse trough = new EquipWashTroughResponse();
+            trough.Index = (byte)i;
+            trough.AttributeIndex = (byte)(6 + i);
+            trough.CurValue = 30 + i;
+            trough.ReferenceValue = "10-50";
+            wash.EquipWashTroughResponseList.Add(trough);
+        }
+        bag.ItemDetail.EquipWashBase = wash;
         return bag;
     }
 
@@ -95,5 +136,113 @@ public class WorkshopTests : GameTest
         Assert.DoesNotContain("等级 +", Show());
         Assert.DoesNotContain("星级 +", Show());
         Assert.Contains("Equip5001 label=\"青龙刀 +4\"", Show());
+    }
+
+    static string Text(string name) { return Find<UILabel>(name).text; }
+
+    [Fact]
+    public void EnhanceLimitsDisableTheButtonsWithTheirReason()
+    {
+        EnterGame(100, 30);
+        Bag(0, Equip(5001, "青龙刀", 3, 16, 200), Equip(5002, "白虎甲", 3, 16, 50), Equip(5003, "朱雀扇", 12, 16, 50));
+        Run("open 60015", "send IntensifyViewScript OnActivatePackage", "send equipUpdate OnSelect 5002");
+        Assert.Equal("西市等级不足", Text("labelLimit"));
+        City(10);
+        Run("send equipUpdate OnSelect 5001");
+        Assert.Equal("铜钱不够", Text("labelLimit"));
+        Assert.False(Find<UIButtonEventScript>("buttonIntensify").isEnable);
+        Run("send buttonIntensify OnClick");
+        Assert.Empty(Sent());
+        Run("send equipUpdate OnSelect 5003");
+        Assert.Equal("西市等级不足", Text("labelLimit"));
+        Run("send equipUpdate OnSelect 5002");
+        Assert.False(GameObject.Find("labelLimit") != null);
+        Assert.True(Find<UIButtonEventScript>("buttonIntensify5").isEnable);
+    }
+
+    [Fact]
+    public void EnhanceGainsEndWithTheFightCapacityAndAnotherOwnersUpdateIsIgnored()
+    {
+        EnterGame(1000, 30, 0, 100);
+        City(10);
+        Bag(0, Equip(5001, "青龙刀", 3, 6, 100));
+        Run("open 60015", "send IntensifyViewScript OnActivatePackage", "send equipUpdate OnSelect 5001");
+        Run("reply 203 UpdatePLayerAttributeListResponse {\"AttrList\":[{\"Attribute_id\":57,\"Attribute_value\":130}]}");
+        Goods(Equip(5001, "青龙刀", 4, 6, 110, 8, 5));
+        Run("tick 1.05");
+        Assert.Contains("[00ff00]普攻 + 10", Show());
+        Run("tick 0.5");
+        Assert.Contains("[00ff00]策功 + 5", Show());
+        Run("tick 0.5");
+        Assert.Contains("[00ff00]战力 + 30", Show());
+
+        BagResponse worn = Equip(6001, "铁甲", 1);
+        worn.GeneralID = 9;
+        PlayerBagResponse body = new PlayerBagResponse();
+        body.General_id = 9;
+        body.Bags = new List<BagResponse> { worn };
+        PackageManager.instance.Response = body;
+        Assert.DoesNotContain("Equip6001", Show());
+    }
+
+    [Fact]
+    public void RefiningScreenSelectsTheUpgradeItemElseAsksForTheFirstOnesMaterials()
+    {
+        EnterGame(1000, 30);
+        Bag(0, Equip(5001, "青龙刀", 3, 6, 100), Craftable(Equip(5002, "白虎甲", 5, 7, 80), 1408, 3), Stuff(7001, 1408, 2), Stuff(7002, 1408, 2));
+        GameCache.upgradeItemId = 50020;
+        Run("open 60020", "send ProductionViewScript OnActivatePackage");
+        Assert.Equal("白虎甲", Text("labelAttributes10"));
+        Assert.Equal("白虎甲·改", Text("labelAttributes11"));
+        Assert.Equal("4", Text("labelDate1"));
+        Assert.Equal("/3", Text("labelDate0"));
+        Assert.Contains("Equip5001 label=\"青龙刀 +3\"", Show());
+        Assert.Contains("403 EquipmentWashRequest Type=0 InstanceId=0 LockIndexes= Index=255 BuyType=0", Sent());
+
+        GameCache.upgradeItemId = 0;
+        Run("send ProductionViewScript OnActivatePackage");
+        Assert.Equal(new[] { "402 EquipmentSynthesizeRequest Type=0 InstanceId=5001" }, Sent());
+        Server.Reply(411, new EquipmentSynthesizeResponse { BagResponse = Craftable(Equip(5001, "青龙刀", 3, 6, 100), 1408, 9) });
+        Assert.Equal("青龙刀·改", Text("labelAttributes11"));
+        Assert.Equal("/9", Text("labelDate0"));
+
+        GeneralResponse general = new GeneralResponse();
+        general.General_id = 9;
+        Find<ProductionViewScript>("ProductionViewScript").SendMessage("OnActivateGeneral", general);
+        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=0 General_id=9 Instance_id=0 Index=0 Num=-1" }, Sent());
+        Run("send ProductionViewScript OnGeneralAttribute");
+        Assert.Same(general, SceneManager.Instance.getSceneViewer<GeneralAttributeViewScript>(60038).Response);
+    }
+
+    [Fact]
+    public void CraftChecksShortMaterialsUnlessWithGoldAndOpensTheMaterialPopup()
+    {
+        EnterGame(1000, 40);
+        Bag(0, Craftable(Equip(5002, "白虎甲", 5, 7, 80), 1408, 3, 1409, 1), Stuff(7001, 1408, 2), Stuff(7002, 1409, 1));
+        GameCache.upgradeItemId = 50020;
+        Run("open 60020", "send ProductionViewScript OnActivatePackage");
+        Sent();
+        Assert.Equal("2", Text("labelDate1"));
+        Assert.Equal(Color_.GetColor(255, 91, 80), Find<UILabel>("labelDate1").color);
+        Assert.Equal(Color_.GetColor(147, 255, 80), Find<UILabel>("labelDate3").color);
+
+        Run("send itemInfo OnIntensify 1");
+        Assert.Empty(Sent());
+        Assert.NotNull(GameObject.Find("objHasNumTips"));
+        Assert.NotNull(GameObject.Find("spriteCheckMack0"));
+        Assert.Null(GameObject.Find("spriteCheckMack1"));
+        Run("tick 3.05");
+        Assert.Null(GameObject.Find("objHasNumTips"));
+        Run("send itemInfo OnIntensify 2");
+        Assert.Equal(new[] { "402 EquipmentSynthesizeRequest Type=1 InstanceId=5002" }, Sent());
+
+        Run("send itemInfo OnSelectionItem 1");
+        Assert.Equal("玄铁0", Text("labelAttributes0"));
+        Assert.Equal("铸造之用", Text("labelAttributes1"));
+        Assert.Equal("西市有售", Text("labelAttributes2"));
+        Run("send ProductionItemMateriaDetailScript OnToView");
+        Assert.Null(SceneManager.Instance.getSceneViewer(60021));
+        Assert.Equal(1408, GameCache.materialId);
+        Assert.NotNull(SceneManager.Instance.getSceneViewer(60044));
     }
 }

@@ -60,6 +60,8 @@ public partial class UICheckbox : MonoBehaviour
                 eventReceiver.SendMessage(functionName, value, SendMessageOptions.DontRequireReceiver);
         }
     }
+    /// <summary>A tap toggles it.</summary>
+    void OnClick() { isChecked = !isChecked; }
 }
 
 public partial class UISlider : MonoBehaviour

@@ -231,11 +231,11 @@ namespace UnityEngine
 
         /// <summary>
         /// Gives each empty GameObject or Component field that Unity would fill from the prefab a
-        /// blank child placeholder (arrays get 12 of them), down to three levels.
+        /// blank child placeholder (arrays get 12 of them), down to four levels.
         /// </summary>
         internal static void FillPlaceholder(Component c, int depth)
         {
-            if (depth >= 3) return;
+            if (depth >= 4) return;
             foreach (FieldInfo f in SerializedFields(c.GetType()))
             {
                 Type ft = f.FieldType;
