@@ -245,4 +245,90 @@ public class WorkshopTests : GameTest
         Assert.Equal(1408, GameCache.materialId);
         Assert.NotNull(SceneManager.Instance.getSceneViewer(60044));
     }
+
+    void OpenRefining(params BagResponse[] bags)
+    {
+        Bag(0, bags);
+        GameCache.upgradeItemId = 0;
+        Run("open 60020", "send ProductionViewScript OnActivatePackage");
+        Sent();
+    }
+
+    [Fact]
+    public void RefineOpensTheTroughsThenLocksTwoAndRefinesWithTheirCost()
+    {
+        EnterGame(1000, 30, 5);
+        OpenRefining(Washable(Craftable(Equip(5003, "朱雀扇", 5, 6, 80), 1408, 1), 0, 20, 0, 0));
+        Assert.NotNull(GameObject.Find("btnUnlockXiLian"));
+        Run("send itemInfo OnUnlockXiLian");
+        Assert.Equal("洗炼之前需要对装备进行开光，你需要花费[FFC000]50[-]元宝，确定吗？", SceneManager.Instance.getSceneViewer<DialogManageView>(50002).labelContent.text);
+        Run("send DialogManageView OnApply");
+        Assert.Equal(new[] { "403 EquipmentWashRequest Type=1 InstanceId=5003 LockIndexes= Index=255 BuyType=0" }, Sent());
+
+        Server.Reply(413, new EquipmentWashOpenResponse { InstanceId = 5003, BagResponse = Washable(Craftable(Equip(5003, "朱雀扇", 5, 6, 80), 1408, 1), 1, 20, 7, 3) });
+        Assert.Equal("100", Text("labelValue"));
+        Run("tick 2.3");
+        Assert.Equal("普攻+30(10-50)", Text("labelItems0"));
+        Assert.Equal("策功+32(10-50)", Text("labelItems2"));
+        Assert.Equal("10210", Find<UISprite>("itemsList1").spriteName);
+        Assert.Equal("10209", Find<UISprite>("itemsList2").spriteName);
+
+        Run("reply 412 EquipmentWashBaseDataResponse {\"BatchWashMinVip\":6,\"LockTroughGoodNum\":2}");
+        Assert.Equal("本次洗练花费1个洗练石", Text("labelCostTip"));
+        Run("send itemInfo OnLockXiLianItems 1", "send checkBoxItems0 OnClick", "send itemInfo OnLockXiLianItems 3", "send checkBoxItems2 OnClick");
+        Assert.Equal("本次洗练花费5个洗练石(其中4个用于锁定)", Text("labelCostTip"));
+        Assert.Null(GameObject.Find("checkBoxItems11"));
+        Run("send itemInfo OnXiLian");
+        Assert.Equal(new[] { "403 EquipmentWashRequest Type=2 InstanceId=5003 LockIndexes={0,2} Index=255 BuyType=0" }, Sent());
+
+        BagResponse refined = Washable(Craftable(Equip(5003, "朱雀扇", 5, 6, 80), 1408, 1), 1, 20, 7, 3);
+        refined.ItemDetail.EquipWashBase.EquipWashTroughResponseList[1].CurValue = 45;
+        Server.Reply(414, new EquipmentWashResponse { BagResponse = refined });
+        Assert.Equal("普防+45(10-50)", Text("labelItems1"));
+        Assert.True(Find<UICheckbox>("checkBoxItems0").isChecked);
+    }
+
+    [Fact]
+    public void RefiningTipsBatchUpgradeAndStoneShop()
+    {
+        EnterGame(1000, 30, 5);
+        OpenRefining(Washable(Craftable(Equip(5003, "朱雀扇", 5, 6, 80), 1408, 1), 1, 20, 7, 3));
+        Run("reply 412 EquipmentWashBaseDataResponse {\"BatchWashMinVip\":6,\"LockTroughGoodNum\":2}",
+            "reply 203 UpdatePLayerAttributeListResponse {\"AttrList\":[{\"Attribute_id\":104,\"Attribute_value\":3}]}");
+        Assert.Equal("亲，今日你还剩3次免费洗炼", Text("labelCostTip"));
+
+        Run("send itemInfo OnXiLianAll");
+        Assert.Equal("对不起，你需要到达VIP6", Text("Tips"));
+        Assert.Empty(Sent());
+        Run("reply 203 UpdatePLayerAttributeListResponse {\"AttrList\":[{\"Attribute_id\":34,\"Attribute_value\":6}]}", "send itemInfo OnXiLianAll");
+        Assert.Equal(new[] { "403 EquipmentWashRequest Type=8 InstanceId=5003 LockIndexes= Index=255 BuyType=0" }, Sent());
+        EquipmentWashBatchResponse batch = new EquipmentWashBatchResponse();
+        batch.WashList = new List<EquipWashBaseResponse> { Washable(Equip(1, "", 0), 1, 0, 0, 2).ItemDetail.EquipWashBase };
+        Server.Reply(419, batch);
+        Assert.Equal("[FFFFFF]普防+31[-] ", Find<UpgradeXiLianAllItem>("itemList0").labelItems[1].text);
+        SceneManager.Instance.RemoveScene(60807);
+
+        Run("send itemInfo OnJinJie", "send itemInfo OnOpenXiLianAdd");
+        Assert.Equal(new[] { "403 EquipmentWashRequest Type=3 InstanceId=5003 LockIndexes= Index=255 BuyType=0",
+            "403 EquipmentWashRequest Type=6 InstanceId=0 LockIndexes= Index=255 BuyType=0" }, Sent());
+        Run("reply 416 WashStoneShopResponse {\"StoreResponse\":{\"ItemDetail\":{\"GoodsName\":\"洗练石\"}},\"PriceBy1\":2,\"PriceBy10\":18,\"PriceBy100\":150}");
+        Assert.Equal("洗练石购买", Text("labelTitle"));
+        Run("send EasyGoodsBuyViewer OnBuy 2");
+        Assert.Equal(new[] { "403 EquipmentWashRequest Type=7 InstanceId=0 LockIndexes= Index=255 BuyType=1" }, Sent());
+        Run("reply 417 WashStoneBuyResponse {\"WashStoneNum\":20}");
+        Assert.Equal("20", Text("labelXiLianShi"));
+    }
+
+    [Fact]
+    public void RefiningBelowItsLevelShowsTheLevelInsteadOfOpening()
+    {
+        EnterGame(1000, 30, 5);
+        OpenRefining(Washable(Craftable(Equip(5003, "朱雀扇", 5, 6, 80), 1408, 1), 0, 40, 0, 0));
+        Assert.Equal("40级开启", Text("labelUnlockLevel"));
+        Assert.NotNull(GameObject.Find("goLock"));
+        Assert.Null(GameObject.Find("btnUnlockXiLian"));
+        Run("send itemInfo OnUnlockXiLian");
+        Assert.Equal("对不起，你需要达到玩家[FFC000]40[-]级。", Text("Tips"));
+        Assert.Null(SceneManager.Instance.getSceneViewer(50002));
+    }
 }
