@@ -85,18 +85,26 @@ public class WorkshopTests : GameTest
 
     static void Bag(int owner, params BagResponse[] bags)
     {
-        PlayerBagResponse reply = new PlayerBagResponse();
-        reply.General_id = owner;
-        reply.Bags = new List<BagResponse>(bags);
-        PackageManager.instance.Response = reply;
+        foreach (BagResponse bag in bags) bag.GeneralID = owner;
+        Server.Reply(310, new PlayerBagResponse { General_id = owner, Bags = new List<BagResponse>(bags) });
     }
 
     static void Goods(BagResponse bag)
     {
-        PlayerBagItemUpdateResponse reply = new PlayerBagItemUpdateResponse();
-        reply.Type = (byte)UpdateType.Update;
-        reply.Bag = bag;
-        PackageManager.instance.UpdateItem(reply);
+        Server.Reply(311, new PlayerBagItemUpdateResponse { Type = (byte)UpdateType.Update, Bag = bag });
+    }
+
+    /// <summary>A list of one general; each test takes its own id, as the manager keeps the packs it has seen.</summary>
+    static GeneralResponse Generals(int id)
+    {
+        GeneralResponse general = new GeneralResponse();
+        general.General_id = id;
+        general.General_type = 1;
+        general.Name = "关羽";
+        general.BaseProp = new BasePropertyResponse();
+        general.AdvProp = new AdvPropertyResponse();
+        Server.Reply(204, new GeneralListResponse { GeneralList = new List<GeneralResponse> { general } });
+        return general;
     }
 
     void City(int marketLevel)
@@ -117,9 +125,16 @@ public class WorkshopTests : GameTest
         EnterGame(1000, 30);
         City(10);
         Bag(0, Equip(5001, "青龙刀", 3, 6, 100, 16, 200), Stuff(7001, 1408, 5));
-        Run("open 60015", "send IntensifyViewScript OnActivatePackage");
+        Run("open 60015");
+        Generals(11);
         Assert.Contains("Equip5001 label=\"青龙刀 +3\"", Show());
         Assert.DoesNotContain("Equip7001", Show());
+        Run("send GeneralListItemViewScript OnClick");
+        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=0 General_id=11 Instance_id=0 Index=0 Num=-1" }, Sent());
+        Bag(11, Equip(6001, "铁甲", 1));
+        Assert.Contains("Equip6001", Show());
+        Assert.DoesNotContain("Equip5001", Show());
+        Run("send BagItem OnClick");
 
         Run("send equipUpdate OnSelect 5001", "send IntensifyViewScript OnIntensify 1",
             "send IntensifyViewScript OnIntensify 5", "send IntensifyViewScript OnIntensify 6");
@@ -176,12 +191,7 @@ public class WorkshopTests : GameTest
         Run("tick 0.5");
         Assert.Contains("[00ff00]战力 + 30", Show());
 
-        BagResponse worn = Equip(6001, "铁甲", 1);
-        worn.GeneralID = 9;
-        PlayerBagResponse body = new PlayerBagResponse();
-        body.General_id = 9;
-        body.Bags = new List<BagResponse> { worn };
-        PackageManager.instance.Response = body;
+        Bag(13, Equip(6001, "铁甲", 1));
         Assert.DoesNotContain("Equip6001", Show());
     }
 
@@ -206,12 +216,13 @@ public class WorkshopTests : GameTest
         Assert.Equal("青龙刀·改", Text("labelAttributes11"));
         Assert.Equal("/9", Text("labelDate0"));
 
-        GeneralResponse general = new GeneralResponse();
-        general.General_id = 9;
-        Find<ProductionViewScript>("ProductionViewScript").SendMessage("OnActivateGeneral", general);
-        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=0 General_id=9 Instance_id=0 Index=0 Num=-1" }, Sent());
         Run("send ProductionViewScript OnGeneralAttribute");
-        Assert.Same(general, SceneManager.Instance.getSceneViewer<GeneralAttributeViewScript>(60038).Response);
+        Assert.Null(SceneManager.Instance.getSceneViewer(60038));
+        Generals(12);
+        Run("send GeneralListItemViewScript OnClick");
+        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=0 General_id=12 Instance_id=0 Index=0 Num=-1" }, Sent());
+        Run("send ProductionViewScript OnGeneralAttribute");
+        Assert.Equal(12, SceneManager.Instance.getSceneViewer<GeneralAttributeViewScript>(60038).Response.General_id);
     }
 
     [Fact]
@@ -277,7 +288,8 @@ public class WorkshopTests : GameTest
         Assert.Equal("本次洗练花费1个洗练石", Text("labelCostTip"));
         Run("send itemInfo OnLockXiLianItems 1", "send checkBoxItems0 OnClick", "send itemInfo OnLockXiLianItems 3", "send checkBoxItems2 OnClick");
         Assert.Equal("本次洗练花费5个洗练石(其中4个用于锁定)", Text("labelCostTip"));
-        Assert.Null(GameObject.Find("checkBoxItems11"));
+        Assert.Null(GameObject.Find("checkBoxItems1"));
+        Assert.NotNull(GameObject.Find("checkBoxItems2"));
         Run("send itemInfo OnXiLian");
         Assert.Equal(new[] { "403 EquipmentWashRequest Type=2 InstanceId=5003 LockIndexes={0,2} Index=255 BuyType=0" }, Sent());
 
