@@ -86,7 +86,7 @@ public class WorkshopTests : GameTest
     static void Bag(int owner, params BagResponse[] bags)
     {
         foreach (BagResponse bag in bags) bag.GeneralID = owner;
-        Server.Reply(310, new PlayerBagResponse { General_id = owner, Bags = new List<BagResponse>(bags) });
+        Server.Reply(310, new PlayerBagResponse { General_id = owner, Bags = new List<BagResponse>(bags), UnLockNum = 64 });
     }
 
     static void Goods(BagResponse bag)
