@@ -46,7 +46,7 @@ public static class Host
                 break;
             case "reply":
                 Type type = typeof(SceneManager).Assembly.GetType("com.think.messages." + words[2]);
-                Server.Reply(short.Parse(words[1]), JsonMapper.ToObject(words.Length > 3 ? words[3] : "{}", type));
+                Server.Reply(short.Parse(words[1]), FromJson(words.Length > 3 ? words[3] : "{}", type));
                 Engine.Frame();
                 break;
             case "sent":
@@ -57,6 +57,37 @@ public static class Host
                 break;
         }
         return true;
+    }
+
+    /// <summary>LitJson fills the message; one with a byte-keyed map, which LitJson can't fill, is filled from the parsed tree.</summary>
+    static object FromJson(string json, Type type)
+    {
+        try { return JsonMapper.ToObject(json, type); }
+        catch (ArgumentException) { return Fill(JsonMapper.ToObject(json), type); }
+    }
+
+    static object Fill(JsonData data, Type type)
+    {
+        if (data == null) return null;
+        if (data.IsArray)
+        {
+            System.Collections.IList list = (System.Collections.IList)Activator.CreateInstance(type);
+            for (int i = 0; i < data.Count; i++) list.Add(Fill(data[i], type.GetGenericArguments()[0]));
+            return list;
+        }
+        if (!data.IsObject)
+        {
+            object value = data.IsString ? (string)data : data.IsBoolean ? (bool)data : data.IsDouble ? (double)data : data.IsLong ? (long)data : (object)(int)data;
+            return Convert.ChangeType(value, type);
+        }
+        object o = Activator.CreateInstance(type);
+        System.Collections.IDictionary map = o as System.Collections.IDictionary;
+        foreach (string key in data.Keys)
+        {
+            if (map != null) map[Convert.ChangeType(key, type.GetGenericArguments()[0])] = Fill(data[key], type.GetGenericArguments()[1]);
+            else type.GetProperty(key).SetValue(o, Fill(data[key], type.GetProperty(key).PropertyType));
+        }
+        return o;
     }
 
     static GameObject Target(string name, TextWriter output)
