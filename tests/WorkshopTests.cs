@@ -173,6 +173,12 @@ public class WorkshopTests : GameTest
         Run("send equipUpdate OnSelect 5002");
         Assert.False(GameObject.Find("labelLimit") != null);
         Assert.True(Find<UIButtonEventScript>("buttonIntensify5").isEnable);
+
+        Server.Reply(410, new EquipmentIntensifyResponse { BagResponse = Equip(5003, "朱雀扇", 13, 16, 50) });
+        Assert.Equal("白虎甲 +3", Text("labelName"));
+        Assert.Contains("Equip5003 label=\"朱雀扇 +13\"", Show());
+        Server.Reply(410, new EquipmentIntensifyResponse { BagResponse = Equip(5002, "白虎甲", 4, 16, 50) });
+        Assert.Equal("白虎甲 +4", Text("labelName"));
     }
 
     [Fact]
@@ -251,6 +257,8 @@ public class WorkshopTests : GameTest
         Assert.Equal("玄铁0", Text("labelAttributes0"));
         Assert.Equal("铸造之用", Text("labelAttributes1"));
         Assert.Equal("西市有售", Text("labelAttributes2"));
+        Server.Reply(418, new MaterialResponse { MaterialId = 1408, Name = "精铁", Description = "炼制之用", FindMap = "60044" });
+        Assert.Equal("精铁", Text("labelAttributes0"));
         Run("send ProductionItemMateriaDetailScript OnToView");
         Assert.Null(SceneManager.Instance.getSceneViewer(60021));
         Assert.Equal(1408, GameCache.materialId);
