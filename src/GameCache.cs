@@ -12,6 +12,10 @@ public class GameCache
     /// <summary>新建角色: the first entry with a new role.</summary>
     public static bool IsFirstRole;
     public static int cachedGold;
+    /// <summary>主城: the buildings.</summary>
+    public static PlayerCityResponse playerCities;
+    /// <summary>The fight result waits while a replay is asked.</summary>
+    public static bool IsLockFightResult;
     /// <summary>远征: the expedition scene is open.</summary>
     public static bool IsYuanZhen;
     /// <summary>The world map is open.</summary>
@@ -34,6 +38,4 @@ public class GameCache
     {
         { 1, "FFFFFF" }, { 2, "00FF00" }, { 3, "0000FF" }, { 4, "FF0000" }, { 5, "8000FF" }, { 6, "FFFF00" },
     };
-    /// <summary>主城: the buildings, as the city reply gives them.</summary>
-    public static PlayerCityResponse playerCities;
 }

@@ -302,7 +302,7 @@ public class GeneralsListScript : ComponentViewer, IDroppable, IUpdater {
         }
 
         foreach (GeneralListItemViewScript it in listItems) {
-            if (it.Response.General_id == GameCache.upgradeGeneralId) {
+            if (!it.IsBag && it.Response.General_id == GameCache.upgradeGeneralId) {
                 GameCache.upgradeGeneralId = 0;
                 return it.GetComponent<UICheckbox>();
             }

@@ -186,4 +186,12 @@ public class SceneManager : ISceneManager
     {
         GetTaskGuide(uid);
     }
+
+    public const int RECHARGE_SCENE = 91109;
+
+    /// <summary>充值: opens the recharge scene.</summary>
+    public void Recharge(int type)
+    {
+        loadScene(RECHARGE_SCENE);
+    }
 }

@@ -69,4 +69,9 @@ public class SceneViewer : MonoBehaviour
         tip.GetComponent<UILabel>().text = text;
         Destroy(tip, 1f);
     }
+
+    public void OnClose()
+    {
+        OnBack();
+    }
 }

@@ -109,7 +109,7 @@ public class WorkshopTests : GameTest
 
     void City(int marketLevel)
     {
-        Run("reply 420 PlayerCityResponse {\"ConstructResponseList\":[{\"ConstructType\":3,\"Level\":40},{\"ConstructType\":7,\"Level\":" + marketLevel + "}]}");
+        Run("reply 565 PlayerCityResponse {\"ConstructResponseList\":[{\"ConstructType\":3,\"Level\":40},{\"ConstructType\":7,\"Level\":" + marketLevel + "}]}");
     }
 
     string Show()
@@ -126,12 +126,12 @@ public class WorkshopTests : GameTest
         City(10);
         Bag(0, Equip(5001, "青龙刀", 3, 6, 100, 16, 200), Stuff(7001, 1408, 5));
         Run("open 60015");
-        Generals(11);
+        Generals(80811);
         Assert.Contains("Equip5001 label=\"青龙刀 +3\"", Show());
         Assert.DoesNotContain("Equip7001", Show());
         Run("send GeneralListItemViewScript OnClick");
-        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=0 General_id=11 Instance_id=0 Index=0 Num=-1" }, Sent());
-        Bag(11, Equip(6001, "铁甲", 1));
+        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=0 General_id=80811 Instance_id=0 Index=0 Num=-1" }, Sent());
+        Bag(80811, Equip(6001, "铁甲", 1));
         Assert.Contains("Equip6001", Show());
         Assert.DoesNotContain("Equip5001", Show());
         Run("send BagItem OnClick");
@@ -197,7 +197,7 @@ public class WorkshopTests : GameTest
         Run("tick 0.5");
         Assert.Contains("[00ff00]战力 + 30", Show());
 
-        Bag(13, Equip(6001, "铁甲", 1));
+        Bag(80813, Equip(6001, "铁甲", 1));
         Assert.DoesNotContain("Equip6001", Show());
     }
 
@@ -224,11 +224,11 @@ public class WorkshopTests : GameTest
 
         Run("send ProductionViewScript OnGeneralAttribute");
         Assert.Null(SceneManager.Instance.getSceneViewer(60038));
-        Generals(12);
-        Run("send GeneralListItemViewScript OnClick");
-        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=0 General_id=12 Instance_id=0 Index=0 Num=-1" }, Sent());
+        GameCache.upgradeGeneralId = 80812;
+        Generals(80812);
+        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=0 General_id=80812 Instance_id=0 Index=0 Num=-1" }, Sent());
         Run("send ProductionViewScript OnGeneralAttribute");
-        Assert.Equal(12, SceneManager.Instance.getSceneViewer<GeneralAttributeViewScript>(60038).Response.General_id);
+        Assert.Equal(80812, SceneManager.Instance.getSceneViewer<GeneralAttributeViewScript>(60038).Response.General_id);
     }
 
     [Fact]

@@ -129,6 +129,7 @@ public partial class UIDraggablePanel : MonoBehaviour
     public void SetDragAmount(float x, float y, bool updateScrollbars) { }
     public void UpdateScrollbars(bool recalculateBounds) { }
     public void MoveAbsolute(Vector3 absolute) { MoveRelative(absolute); }
+    public UIPanel panel { get { return GetComponent<UIPanel>(); } }
 }
 
 public partial class UIDragPanelContents : MonoBehaviour

@@ -236,7 +236,7 @@ namespace UnityEngine
 
         /// <summary>
         /// Gives each empty GameObject or Component field that Unity would fill from the prefab a
-        /// blank child placeholder (arrays get 12 of them), down to three levels.
+        /// blank child placeholder (arrays and lists get 12 of them), down to three levels.
         /// </summary>
         internal static void FillPlaceholder(Component c, int depth)
         {
@@ -257,6 +257,13 @@ namespace UnityEngine
                     for (int i = 0; i < n; i++) arr.SetValue(Blank(c.gameObject, f.Name + i, ft.GetElementType(), depth), i);
                     f.SetValue(c, arr);
                 }
+                else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && IsObjectType(ft.GetGenericArguments()[0]))
+                {
+                    if (f.GetValue(c) is IList existing && existing.Count > 0) continue;
+                    IList list = (IList)Activator.CreateInstance(ft);
+                    for (int i = 0; i < 12; i++) list.Add(Blank(c.gameObject, f.Name + i, ft.GetGenericArguments()[0], depth));
+                    f.SetValue(c, list);
+                }
                 else if (IsObjectType(ft) && ReferenceEquals(f.GetValue(c), null))
                 {
                     if (PrefabContent().ContainsKey(key + "&")) { f.SetValue(c, c.gameObject.GetComponent(ft)); continue; }
@@ -264,7 +271,7 @@ namespace UnityEngine
                     Object blank = Blank(c.gameObject, f.Name, ft, depth);
                     f.SetValue(c, blank);
                     if (PrefabContent().TryGetValue(key + "+", out rule))
-                        (blank as GameObject ?? ((Component)blank).gameObject).AddComponent(Resources.Script(rule));
+                        (blank as GameObject ?? ((Component)blank).gameObject).AddComponent(Resources.Script(rule, true));
                 }
             }
             if (PrefabContent().TryGetValue(name + "+", out rule))
@@ -309,7 +316,7 @@ namespace UnityEngine
             return t == typeof(GameObject) || (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract);
         }
 
-        static Object Blank(GameObject parent, string name, Type type, int depth)
+        internal static Object Blank(GameObject parent, string name, Type type, int depth)
         {
             GameObject child = new GameObject(name, false);
             child.placeholder = depth + 1;

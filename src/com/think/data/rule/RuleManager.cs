@@ -20,5 +20,10 @@ namespace com.think.data.rule
                 autoBuyItemMap[item.index] = item;
             }
         }
+
+        /// <summary>支付开关: 1 pays through the SDK, 2 through the special channel, other pays not.</summary>
+        public int openPay = 1;
+        /// <summary>支付方式 handed to the SDK.</summary>
+        public int payType;
     }
 }
