@@ -224,8 +224,9 @@ public class WorkshopTests : GameTest
 
         Run("send ProductionViewScript OnGeneralAttribute");
         Assert.Null(SceneManager.Instance.getSceneViewer(60038));
-        GameCache.upgradeGeneralId = 80812;
+        GameCache.upgradeGeneralId = 80899;
         Generals(80812);
+        Run("send GeneralListItemViewScript OnClick");
         Assert.Equal(new[] { "103 PackageOperationRequest OperationType=0 General_id=80812 Instance_id=0 Index=0 Num=-1" }, Sent());
         Run("send ProductionViewScript OnGeneralAttribute");
         Assert.Equal(80812, SceneManager.Instance.getSceneViewer<GeneralAttributeViewScript>(60038).Response.General_id);

@@ -11,22 +11,7 @@ namespace com.think.messages {
     public EquipmentIntensifyResponse() {
     }
 
-    public Isset __isset;
-    [Serializable]
-    public struct Isset {
-      public bool bagResponse;
-    }
-
-    private BagResponse _bagResponse;
-    public BagResponse BagResponse {
-      get {
-        return _bagResponse;
-      }
-      set {
-        __isset.bagResponse = true;
-        this._bagResponse = value;
-      }
-    }
+    public BagResponse BagResponse { get; set; }
 
     public void Read (TProtocol iprot)
     {
@@ -40,14 +25,6 @@ namespace com.think.messages {
         }
         switch (field.ID)
         {
-          case 1:
-            if (field.Type == TType.Struct) {
-              BagResponse = new BagResponse();
-              BagResponse.Read(iprot);
-            } else { 
-              TProtocolUtil.Skip(iprot, field.Type);
-            }
-            break;
           default: 
             TProtocolUtil.Skip(iprot, field.Type);
             break;
@@ -60,15 +37,6 @@ namespace com.think.messages {
     public void Write(TProtocol oprot) {
       TStruct struc = new TStruct("EquipmentIntensifyResponse");
       oprot.WriteStructBegin(struc);
-      TField field = new TField();
-      if (BagResponse != null && __isset.bagResponse) {
-        field.Name = "bagResponse";
-        field.Type = TType.Struct;
-        field.ID = 1;
-        oprot.WriteFieldBegin(field);
-        BagResponse.Write(oprot);
-        oprot.WriteFieldEnd();
-      }
       oprot.WriteFieldStop();
       oprot.WriteStructEnd();
     }

@@ -11,34 +11,8 @@ namespace com.think.messages {
     public EquipmentSynthesizeRequest() {
     }
 
-    public Isset __isset;
-    [Serializable]
-    public struct Isset {
-      public bool type;
-      public bool instanceId;
-    }
-
-    private byte _type;
-    public byte Type {
-      get {
-        return _type;
-      }
-      set {
-        __isset.type = true;
-        this._type = value;
-      }
-    }
-
-    private int _instanceId;
-    public int InstanceId {
-      get {
-        return _instanceId;
-      }
-      set {
-        __isset.instanceId = true;
-        this._instanceId = value;
-      }
-    }
+    public byte Type { get; set; }
+    public int InstanceId { get; set; }
 
     public void Read (TProtocol iprot)
     {
@@ -52,20 +26,6 @@ namespace com.think.messages {
         }
         switch (field.ID)
         {
-          case 1:
-            if (field.Type == TType.Byte) {
-              Type = iprot.ReadByte();
-            } else { 
-              TProtocolUtil.Skip(iprot, field.Type);
-            }
-            break;
-          case 2:
-            if (field.Type == TType.I32) {
-              InstanceId = iprot.ReadI32();
-            } else { 
-              TProtocolUtil.Skip(iprot, field.Type);
-            }
-            break;
           default: 
             TProtocolUtil.Skip(iprot, field.Type);
             break;
@@ -78,23 +38,6 @@ namespace com.think.messages {
     public void Write(TProtocol oprot) {
       TStruct struc = new TStruct("EquipmentSynthesizeRequest");
       oprot.WriteStructBegin(struc);
-      TField field = new TField();
-      if (__isset.type) {
-        field.Name = "type";
-        field.Type = TType.Byte;
-        field.ID = 1;
-        oprot.WriteFieldBegin(field);
-        oprot.WriteByte(Type);
-        oprot.WriteFieldEnd();
-      }
-      if (__isset.instanceId) {
-        field.Name = "instanceId";
-        field.Type = TType.I32;
-        field.ID = 2;
-        oprot.WriteFieldBegin(field);
-        oprot.WriteI32(InstanceId);
-        oprot.WriteFieldEnd();
-      }
       oprot.WriteFieldStop();
       oprot.WriteStructEnd();
     }

@@ -11,34 +11,8 @@ namespace com.think.messages {
     public EquipmentWashBaseDataResponse() {
     }
 
-    public Isset __isset;
-    [Serializable]
-    public struct Isset {
-      public bool batchWashMinVip;
-      public bool lockTroughGoodNum;
-    }
-
-    private int _batchWashMinVip;
-    public int BatchWashMinVip {
-      get {
-        return _batchWashMinVip;
-      }
-      set {
-        __isset.batchWashMinVip = true;
-        this._batchWashMinVip = value;
-      }
-    }
-
-    private int _lockTroughGoodNum;
-    public int LockTroughGoodNum {
-      get {
-        return _lockTroughGoodNum;
-      }
-      set {
-        __isset.lockTroughGoodNum = true;
-        this._lockTroughGoodNum = value;
-      }
-    }
+    public int BatchWashMinVip { get; set; }
+    public int LockTroughGoodNum { get; set; }
 
     public void Read (TProtocol iprot)
     {
@@ -52,20 +26,6 @@ namespace com.think.messages {
         }
         switch (field.ID)
         {
-          case 1:
-            if (field.Type == TType.I32) {
-              BatchWashMinVip = iprot.ReadI32();
-            } else { 
-              TProtocolUtil.Skip(iprot, field.Type);
-            }
-            break;
-          case 2:
-            if (field.Type == TType.I32) {
-              LockTroughGoodNum = iprot.ReadI32();
-            } else { 
-              TProtocolUtil.Skip(iprot, field.Type);
-            }
-            break;
           default: 
             TProtocolUtil.Skip(iprot, field.Type);
             break;
@@ -78,23 +38,6 @@ namespace com.think.messages {
     public void Write(TProtocol oprot) {
       TStruct struc = new TStruct("EquipmentWashBaseDataResponse");
       oprot.WriteStructBegin(struc);
-      TField field = new TField();
-      if (__isset.batchWashMinVip) {
-        field.Name = "batchWashMinVip";
-        field.Type = TType.I32;
-        field.ID = 1;
-        oprot.WriteFieldBegin(field);
-        oprot.WriteI32(BatchWashMinVip);
-        oprot.WriteFieldEnd();
-      }
-      if (__isset.lockTroughGoodNum) {
-        field.Name = "lockTroughGoodNum";
-        field.Type = TType.I32;
-        field.ID = 2;
-        oprot.WriteFieldBegin(field);
-        oprot.WriteI32(LockTroughGoodNum);
-        oprot.WriteFieldEnd();
-      }
       oprot.WriteFieldStop();
       oprot.WriteStructEnd();
     }

@@ -12,22 +12,7 @@ namespace com.think.messages {
     public EquipmentWashBatchResponse() {
     }
 
-    public Isset __isset;
-    [Serializable]
-    public struct Isset {
-      public bool washList;
-    }
-
-    private List<EquipWashBaseResponse> _washList;
-    public List<EquipWashBaseResponse> WashList {
-      get {
-        return _washList;
-      }
-      set {
-        __isset.washList = true;
-        this._washList = value;
-      }
-    }
+    public List<EquipWashBaseResponse> WashList { get; set; }
 
     public void Read (TProtocol iprot)
     {
@@ -41,24 +26,6 @@ namespace com.think.messages {
         }
         switch (field.ID)
         {
-          case 1:
-            if (field.Type == TType.List) {
-              {
-                WashList = new List<EquipWashBaseResponse>();
-                TList _list0 = iprot.ReadListBegin();
-                for( int _i1 = 0; _i1 < _list0.Count; ++_i1)
-                {
-                  EquipWashBaseResponse _elem2 = new EquipWashBaseResponse();
-                  _elem2 = new EquipWashBaseResponse();
-                  _elem2.Read(iprot);
-                  WashList.Add(_elem2);
-                }
-                iprot.ReadListEnd();
-              }
-            } else { 
-              TProtocolUtil.Skip(iprot, field.Type);
-            }
-            break;
           default: 
             TProtocolUtil.Skip(iprot, field.Type);
             break;
@@ -71,22 +38,6 @@ namespace com.think.messages {
     public void Write(TProtocol oprot) {
       TStruct struc = new TStruct("EquipmentWashBatchResponse");
       oprot.WriteStructBegin(struc);
-      TField field = new TField();
-      if (WashList != null && __isset.washList) {
-        field.Name = "washList";
-        field.Type = TType.List;
-        field.ID = 1;
-        oprot.WriteFieldBegin(field);
-        {
-          oprot.WriteListBegin(new TList(TType.Struct, WashList.Count));
-          foreach (EquipWashBaseResponse _iter3 in WashList)
-          {
-            _iter3.Write(oprot);
-          }
-          oprot.WriteListEnd();
-        }
-        oprot.WriteFieldEnd();
-      }
       oprot.WriteFieldStop();
       oprot.WriteStructEnd();
     }

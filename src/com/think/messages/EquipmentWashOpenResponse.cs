@@ -11,34 +11,8 @@ namespace com.think.messages {
     public EquipmentWashOpenResponse() {
     }
 
-    public Isset __isset;
-    [Serializable]
-    public struct Isset {
-      public bool instanceId;
-      public bool bagResponse;
-    }
-
-    private int _instanceId;
-    public int InstanceId {
-      get {
-        return _instanceId;
-      }
-      set {
-        __isset.instanceId = true;
-        this._instanceId = value;
-      }
-    }
-
-    private BagResponse _bagResponse;
-    public BagResponse BagResponse {
-      get {
-        return _bagResponse;
-      }
-      set {
-        __isset.bagResponse = true;
-        this._bagResponse = value;
-      }
-    }
+    public int InstanceId { get; set; }
+    public BagResponse BagResponse { get; set; }
 
     public void Read (TProtocol iprot)
     {
@@ -52,21 +26,6 @@ namespace com.think.messages {
         }
         switch (field.ID)
         {
-          case 1:
-            if (field.Type == TType.I32) {
-              InstanceId = iprot.ReadI32();
-            } else { 
-              TProtocolUtil.Skip(iprot, field.Type);
-            }
-            break;
-          case 2:
-            if (field.Type == TType.Struct) {
-              BagResponse = new BagResponse();
-              BagResponse.Read(iprot);
-            } else { 
-              TProtocolUtil.Skip(iprot, field.Type);
-            }
-            break;
           default: 
             TProtocolUtil.Skip(iprot, field.Type);
             break;
@@ -79,23 +38,6 @@ namespace com.think.messages {
     public void Write(TProtocol oprot) {
       TStruct struc = new TStruct("EquipmentWashOpenResponse");
       oprot.WriteStructBegin(struc);
-      TField field = new TField();
-      if (__isset.instanceId) {
-        field.Name = "instanceId";
-        field.Type = TType.I32;
-        field.ID = 1;
-        oprot.WriteFieldBegin(field);
-        oprot.WriteI32(InstanceId);
-        oprot.WriteFieldEnd();
-      }
-      if (BagResponse != null && __isset.bagResponse) {
-        field.Name = "bagResponse";
-        field.Type = TType.Struct;
-        field.ID = 2;
-        oprot.WriteFieldBegin(field);
-        BagResponse.Write(oprot);
-        oprot.WriteFieldEnd();
-      }
       oprot.WriteFieldStop();
       oprot.WriteStructEnd();
     }

@@ -11,22 +11,7 @@ namespace com.think.messages {
     public StoreResponse() {
     }
 
-    public Isset __isset;
-    [Serializable]
-    public struct Isset {
-      public bool itemDetail;
-    }
-
-    private ItemDetailResponse _itemDetail;
-    public ItemDetailResponse ItemDetail {
-      get {
-        return _itemDetail;
-      }
-      set {
-        __isset.itemDetail = true;
-        this._itemDetail = value;
-      }
-    }
+    public ItemDetailResponse ItemDetail { get; set; }
 
     public void Read (TProtocol iprot)
     {
@@ -40,14 +25,6 @@ namespace com.think.messages {
         }
         switch (field.ID)
         {
-          case 1:
-            if (field.Type == TType.Struct) {
-              ItemDetail = new ItemDetailResponse();
-              ItemDetail.Read(iprot);
-            } else { 
-              TProtocolUtil.Skip(iprot, field.Type);
-            }
-            break;
           default: 
             TProtocolUtil.Skip(iprot, field.Type);
             break;
@@ -60,15 +37,6 @@ namespace com.think.messages {
     public void Write(TProtocol oprot) {
       TStruct struc = new TStruct("StoreResponse");
       oprot.WriteStructBegin(struc);
-      TField field = new TField();
-      if (ItemDetail != null && __isset.itemDetail) {
-        field.Name = "itemDetail";
-        field.Type = TType.Struct;
-        field.ID = 1;
-        oprot.WriteFieldBegin(field);
-        ItemDetail.Write(oprot);
-        oprot.WriteFieldEnd();
-      }
       oprot.WriteFieldStop();
       oprot.WriteStructEnd();
     }

@@ -11,22 +11,7 @@ namespace com.think.messages {
     public WashStoneBuyResponse() {
     }
 
-    public Isset __isset;
-    [Serializable]
-    public struct Isset {
-      public bool washStoneNum;
-    }
-
-    private int _washStoneNum;
-    public int WashStoneNum {
-      get {
-        return _washStoneNum;
-      }
-      set {
-        __isset.washStoneNum = true;
-        this._washStoneNum = value;
-      }
-    }
+    public int WashStoneNum { get; set; }
 
     public void Read (TProtocol iprot)
     {
@@ -40,13 +25,6 @@ namespace com.think.messages {
         }
         switch (field.ID)
         {
-          case 1:
-            if (field.Type == TType.I32) {
-              WashStoneNum = iprot.ReadI32();
-            } else { 
-              TProtocolUtil.Skip(iprot, field.Type);
-            }
-            break;
           default: 
             TProtocolUtil.Skip(iprot, field.Type);
             break;
@@ -59,15 +37,6 @@ namespace com.think.messages {
     public void Write(TProtocol oprot) {
       TStruct struc = new TStruct("WashStoneBuyResponse");
       oprot.WriteStructBegin(struc);
-      TField field = new TField();
-      if (__isset.washStoneNum) {
-        field.Name = "washStoneNum";
-        field.Type = TType.I32;
-        field.ID = 1;
-        oprot.WriteFieldBegin(field);
-        oprot.WriteI32(WashStoneNum);
-        oprot.WriteFieldEnd();
-      }
       oprot.WriteFieldStop();
       oprot.WriteStructEnd();
     }
