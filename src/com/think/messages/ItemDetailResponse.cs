@@ -26,6 +26,7 @@ namespace com.think.messages {
       public bool singleGoodsType;
       public bool requiedVocation;
       public bool isUpgrade;
+      public bool wish_probability;
       public bool instanceID;
       public bool icon_frame;
       public bool intensifyLevel;
@@ -152,6 +153,17 @@ namespace com.think.messages {
       set {
         __isset.isUpgrade = true;
         this._isUpgrade = value;
+      }
+    }
+
+    private int _wish_probability;
+    public int Wish_probability {
+      get {
+        return _wish_probability;
+      }
+      set {
+        __isset.wish_probability = true;
+        this._wish_probability = value;
       }
     }
 
@@ -312,26 +324,33 @@ namespace com.think.messages {
             break;
           case 12:
             if (field.Type == TType.I32) {
-              InstanceID = iprot.ReadI32();
+              Wish_probability = iprot.ReadI32();
             } else { 
               TProtocolUtil.Skip(iprot, field.Type);
             }
             break;
           case 13:
             if (field.Type == TType.I32) {
-              Icon_frame = iprot.ReadI32();
+              InstanceID = iprot.ReadI32();
             } else { 
               TProtocolUtil.Skip(iprot, field.Type);
             }
             break;
           case 14:
             if (field.Type == TType.I32) {
-              IntensifyLevel = iprot.ReadI32();
+              Icon_frame = iprot.ReadI32();
             } else { 
               TProtocolUtil.Skip(iprot, field.Type);
             }
             break;
           case 15:
+            if (field.Type == TType.I32) {
+              IntensifyLevel = iprot.ReadI32();
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 16:
             if (field.Type == TType.Map) {
               {
                 AttributeMap = new Dictionary<byte, int>();
@@ -350,7 +369,7 @@ namespace com.think.messages {
               TProtocolUtil.Skip(iprot, field.Type);
             }
             break;
-          case 16:
+          case 17:
             if (field.Type == TType.Struct) {
               Material = new SynthesizeMaterialResponse();
               Material.Read(iprot);
@@ -358,7 +377,7 @@ namespace com.think.messages {
               TProtocolUtil.Skip(iprot, field.Type);
             }
             break;
-          case 17:
+          case 18:
             if (field.Type == TType.Struct) {
               EquipWashBase = new EquipWashBaseResponse();
               EquipWashBase.Read(iprot);
@@ -467,10 +486,18 @@ namespace com.think.messages {
         oprot.WriteBool(IsUpgrade);
         oprot.WriteFieldEnd();
       }
+      if (__isset.wish_probability) {
+        field.Name = "wish_probability";
+        field.Type = TType.I32;
+        field.ID = 12;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI32(Wish_probability);
+        oprot.WriteFieldEnd();
+      }
       if (__isset.instanceID) {
         field.Name = "instanceID";
         field.Type = TType.I32;
-        field.ID = 12;
+        field.ID = 13;
         oprot.WriteFieldBegin(field);
         oprot.WriteI32(InstanceID);
         oprot.WriteFieldEnd();
@@ -478,7 +505,7 @@ namespace com.think.messages {
       if (__isset.icon_frame) {
         field.Name = "icon_frame";
         field.Type = TType.I32;
-        field.ID = 13;
+        field.ID = 14;
         oprot.WriteFieldBegin(field);
         oprot.WriteI32(Icon_frame);
         oprot.WriteFieldEnd();
@@ -486,7 +513,7 @@ namespace com.think.messages {
       if (__isset.intensifyLevel) {
         field.Name = "intensifyLevel";
         field.Type = TType.I32;
-        field.ID = 14;
+        field.ID = 15;
         oprot.WriteFieldBegin(field);
         oprot.WriteI32(IntensifyLevel);
         oprot.WriteFieldEnd();
@@ -494,7 +521,7 @@ namespace com.think.messages {
       if (AttributeMap != null && __isset.attributeMap) {
         field.Name = "attributeMap";
         field.Type = TType.Map;
-        field.ID = 15;
+        field.ID = 16;
         oprot.WriteFieldBegin(field);
         {
           oprot.WriteMapBegin(new TMap(TType.Byte, TType.I32, AttributeMap.Count));
@@ -510,7 +537,7 @@ namespace com.think.messages {
       if (Material != null && __isset.material) {
         field.Name = "material";
         field.Type = TType.Struct;
-        field.ID = 16;
+        field.ID = 17;
         oprot.WriteFieldBegin(field);
         Material.Write(oprot);
         oprot.WriteFieldEnd();
@@ -518,7 +545,7 @@ namespace com.think.messages {
       if (EquipWashBase != null && __isset.equipWashBase) {
         field.Name = "equipWashBase";
         field.Type = TType.Struct;
-        field.ID = 17;
+        field.ID = 18;
         oprot.WriteFieldBegin(field);
         EquipWashBase.Write(oprot);
         oprot.WriteFieldEnd();
