@@ -253,6 +253,13 @@ public class WorkshopTests : GameTest
         Assert.Null(GameObject.Find("objHasNumTips"));
         Run("send itemInfo OnIntensify 2");
         Assert.Equal(new[] { "402 EquipmentSynthesizeRequest Type=1 InstanceId=5002" }, Sent());
+        BagResponse crafted = Craftable(Equip(5002, "白虎战甲", 6, 7, 120), 1408, 5);
+        crafted.ItemId = crafted.ItemDetail.ItemId = 50021;
+        Server.Reply(411, new EquipmentSynthesizeResponse { BagResponse = crafted });
+        Assert.Equal("白虎甲", Text("labelAttributes10"));
+        Run("tick 1.55");
+        Assert.Equal("白虎战甲", Text("labelAttributes10"));
+        Assert.Equal("/5", Text("labelDate0"));
 
         Run("send itemInfo OnSelectionItem 1");
         Assert.Equal("玄铁0", Text("labelAttributes0"));
