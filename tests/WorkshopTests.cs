@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using com.think.data.cache;
-using com.think.data.cache.package;
 using com.think.messages;
 using GameServer;
 using UnityEngine;
@@ -95,7 +94,7 @@ public class WorkshopTests : GameTest
     }
 
     /// <summary>A list of one general; each test takes its own id, as the manager keeps the packs it has seen.</summary>
-    static GeneralResponse Generals(int id)
+    static void Generals(int id)
     {
         GeneralResponse general = new GeneralResponse();
         general.General_id = id;
@@ -104,7 +103,6 @@ public class WorkshopTests : GameTest
         general.BaseProp = new BasePropertyResponse();
         general.AdvProp = new AdvPropertyResponse();
         Server.Reply(204, new GeneralListResponse { GeneralList = new List<GeneralResponse> { general } });
-        return general;
     }
 
     void City(int marketLevel)
@@ -171,7 +169,7 @@ public class WorkshopTests : GameTest
         Run("send equipUpdate OnSelect 5003");
         Assert.Equal("西市等级不足", Text("labelLimit"));
         Run("send equipUpdate OnSelect 5002");
-        Assert.False(GameObject.Find("labelLimit") != null);
+        Assert.Null(GameObject.Find("labelLimit"));
         Assert.True(Find<UIButtonEventScript>("buttonIntensify5").isEnable);
 
         Server.Reply(410, new EquipmentIntensifyResponse { BagResponse = Equip(5003, "朱雀扇", 13, 16, 50) });
