@@ -211,4 +211,10 @@ public class SceneManager : ISceneManager
     public void PlaySound(int musicId, bool loop)
     {
     }
+
+    /// <summary>任务指引 from a material: opens the screen that the material's find-map names.</summary>
+    public void GetTaskGuide(string uid, bool isGuide)
+    {
+        GetTaskGuide(uid);
+    }
 }

@@ -61,6 +61,14 @@ public partial class UICheckbox : MonoBehaviour
                 eventReceiver.SendMessage(functionName, value, SendMessageOptions.DontRequireReceiver);
         }
     }
+    /// <summary>A tap toggles it; in a radio group (radioButtonRoot) it checks it and unchecks the others.</summary>
+    void OnClick()
+    {
+        if (radioButtonRoot == null || optionCanBeNone) { isChecked = !isChecked; return; }
+        foreach (UICheckbox cb in radioButtonRoot.GetComponentsInChildren<UICheckbox>(true))
+            if (cb != this && cb.radioButtonRoot == radioButtonRoot) cb.isChecked = false;
+        isChecked = true;
+    }
 }
 
 public partial class UISlider : MonoBehaviour

@@ -1,0 +1,46 @@
+using System;
+using Thrift.Protocol;
+namespace com.think.messages {
+  /// <summary>
+  /// 装备强化请求: Type 0 once, 1 five times, 2 with gold.
+  /// </summary>
+  [Serializable]
+  public class EquipmentIntensifyRequest : TBase
+  {
+
+    public EquipmentIntensifyRequest() {
+    }
+
+    public byte Type { get; set; }
+    public int InstanceId { get; set; }
+
+    public void Read (TProtocol iprot)
+    {
+      TField field;
+      iprot.ReadStructBegin();
+      while (true)
+      {
+        field = iprot.ReadFieldBegin();
+        if (field.Type == TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          default: 
+            TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(TProtocol oprot) {
+      TStruct struc = new TStruct("EquipmentIntensifyRequest");
+      oprot.WriteStructBegin(struc);
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+  }
+}

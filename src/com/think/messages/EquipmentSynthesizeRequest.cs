@@ -1,0 +1,46 @@
+using System;
+using Thrift.Protocol;
+namespace com.think.messages {
+  /// <summary>
+  /// 装备合成请求: Type 0 asks for the item's materials, 1 crafts it.
+  /// </summary>
+  [Serializable]
+  public class EquipmentSynthesizeRequest : TBase
+  {
+
+    public EquipmentSynthesizeRequest() {
+    }
+
+    public byte Type { get; set; }
+    public int InstanceId { get; set; }
+
+    public void Read (TProtocol iprot)
+    {
+      TField field;
+      iprot.ReadStructBegin();
+      while (true)
+      {
+        field = iprot.ReadFieldBegin();
+        if (field.Type == TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          default: 
+            TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(TProtocol oprot) {
+      TStruct struc = new TStruct("EquipmentSynthesizeRequest");
+      oprot.WriteStructBegin(struc);
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+  }
+}

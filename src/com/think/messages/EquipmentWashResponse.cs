@@ -1,0 +1,45 @@
+using System;
+using Thrift.Protocol;
+namespace com.think.messages {
+  /// <summary>
+  /// The item after refining or upgrading its troughs.
+  /// </summary>
+  [Serializable]
+  public class EquipmentWashResponse : TBase
+  {
+
+    public EquipmentWashResponse() {
+    }
+
+    public BagResponse BagResponse { get; set; }
+
+    public void Read (TProtocol iprot)
+    {
+      TField field;
+      iprot.ReadStructBegin();
+      while (true)
+      {
+        field = iprot.ReadFieldBegin();
+        if (field.Type == TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          default: 
+            TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(TProtocol oprot) {
+      TStruct struc = new TStruct("EquipmentWashResponse");
+      oprot.WriteStructBegin(struc);
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+  }
+}
