@@ -125,10 +125,17 @@ namespace UnityEngine
         }
 
         /// <summary>The first active object of that name.</summary>
+        /// <summary>The first active object of that name; "a/b" names b under a, as in Unity.</summary>
         public static GameObject Find(string name)
         {
+            string[] path = name.Split('/');
             foreach (GameObject go in Engine.AllActive())
-                if (go.name == name) return go;
+            {
+                Transform t = go.transform;
+                int i = path.Length - 1;
+                while (i >= 0 && t != null && t.name == path[i]) { t = t.parent; i--; }
+                if (i < 0) return go;
+            }
             return null;
         }
     }
