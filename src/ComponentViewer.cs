@@ -1,8 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// The base of a part of a screen: ParentViewer is the screen it sits in (unless set), and it
-/// takes that screen's scene id unless one is set.
+/// The base of a part of a screen: ParentViewer is the screen it sits in (unless set), found when
+/// it wakes or, if it had no parent then, when asked; it takes that screen's scene id unless one
+/// is set.
 /// </summary>
 public class ComponentViewer : MonoBehaviour
 {
@@ -13,9 +14,9 @@ public class ComponentViewer : MonoBehaviour
     {
         get
         {
-            if (parentViewer == null && transform.parent != null)
+            if (parentViewer == null)
             {
-                parentViewer = NGUITools.FindInParents<SceneViewer>(transform.parent.gameObject);
+                FindParentViewer();
             }
             return parentViewer;
         }
@@ -31,5 +32,23 @@ public class ComponentViewer : MonoBehaviour
     {
         get { return sceneId; }
         set { __id = value; }
+    }
+
+    void Awake()
+    {
+        InitSceneId();
+    }
+
+    protected virtual void InitSceneId()
+    {
+        FindParentViewer();
+    }
+
+    private void FindParentViewer()
+    {
+        if (transform.parent != null)
+        {
+            parentViewer = NGUITools.FindInParents<SceneViewer>(transform.parent.gameObject);
+        }
     }
 }
