@@ -243,9 +243,13 @@ namespace UnityEngine
                 if (ft.IsArray && IsObjectType(ft.GetElementType()))
                 {
                     if (f.GetValue(c) is Array existing && existing.Length > 0) continue;
-                    int n = PrefabContent().TryGetValue(key, out rule) ? int.Parse(rule) : 12;
+                    int n = PrefabContent().TryGetValue(key, out rule) ? int.Parse(rule.TrimEnd('/')) : 12;
                     Array arr = Array.CreateInstance(ft.GetElementType(), n);
-                    for (int i = 0; i < n; i++) arr.SetValue(Blank(c.gameObject, f.Name + i, ft.GetElementType(), depth), i);
+                    for (int i = 0; i < n; i++)
+                    {
+                        GameObject parent = rule != null && rule.EndsWith("/") ? (GameObject)Blank(c.gameObject, f.Name + i, typeof(GameObject), depth) : c.gameObject;
+                        arr.SetValue(Blank(parent, f.Name + i, ft.GetElementType(), depth), i);
+                    }
                     f.SetValue(c, arr);
                 }
                 else if (IsObjectType(ft) && ReferenceEquals(f.GetValue(c), null))
@@ -254,6 +258,7 @@ namespace UnityEngine
                     if (PrefabContent().ContainsKey(key + "^")) { f.SetValue(c, Ancestor(c.transform.parent, ft)); continue; }
                     Object blank = Blank(c.gameObject, f.Name, ft, depth);
                     f.SetValue(c, blank);
+                    if (blank is UILabel && PrefabContent().TryGetValue(key, out rule)) ((UILabel)blank).text = rule;
                     if (PrefabContent().TryGetValue(key + "+", out rule))
                         (blank as GameObject ?? ((Component)blank).gameObject).AddComponent(Resources.Script(rule));
                 }
@@ -279,7 +284,8 @@ namespace UnityEngine
         /// carries Child), "Script.field&" (the field's component is on the script's own object),
         /// "Script.field^" (the field points at the nearest parent carrying its type), "Script+A,B"
         /// (children carrying A and B, which the script finds by search), "Script&A,B" (its own
-        /// object also carries A and B).
+        /// object also carries A and B), "Script.field=N/" (an array of N, each in a blank parent of
+        /// its own, as a button holds its sprite), "Script.label=Text" (a label's text).
         /// </summary>
         static Dictionary<string, string> PrefabContent()
         {
