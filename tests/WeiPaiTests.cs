@@ -1,4 +1,8 @@
 using System.Collections.Generic;
+using System.Linq;
+using com.think.data.cache.player;
+using com.think.messages;
+using GameServer;
 using UnityEngine;
 using Xunit;
 
@@ -13,6 +17,156 @@ public class Receiver : MonoBehaviour
 public class WeiPaiTests : GameTest
 {
     static string Tip() { return Find<UILabel>("Tips") == null ? null : Find<UILabel>("Tips").text; }
+
+    static OrdnanceBagResponse Item(int id, byte index, byte container, string name, byte trait, params byte[] attributes)
+    {
+        OrdnanceBagResponse item = new OrdnanceBagResponse();
+        item.InstanceId = id;
+        item.OrdnanceId = id;
+        item.Index = index;
+        item.ContainerType = container;
+        item.OrdnanceDetail = new OrdnanceDetailResponse();
+        item.OrdnanceDetail.Name = name;
+        item.OrdnanceDetail.Level = 1;
+        item.OrdnanceDetail.Trait = trait;
+        item.OrdnanceDetail.Price = id * 10;
+        item.OrdnanceDetail.Upgrade_exp = 100;
+        item.OrdnanceDetail.AttributeMap = attributes.ToDictionary(a => a, a => 5);
+        return item;
+    }
+
+    static OrdnanceBagResponse Exclusive(OrdnanceBagResponse item, int general, params int[] generals)
+    {
+        item.GeneralId = general;
+        item.OrdnanceDetail.Exclusive_general = new List<int>(generals);
+        return item;
+    }
+
+    static void ReplyBag(byte type, int size, params OrdnanceBagResponse[] items)
+    {
+        PlayerOrdnanceBagResponse bag = new PlayerOrdnanceBagResponse();
+        bag.Type = type;
+        bag.Size = size;
+        bag.OrdnanceBusinessman = new Dictionary<byte, OrdnanceBusinessmanResponse>();
+        bag.PlayerOrdnanceBag = new List<OrdnanceBagResponse>(items);
+        Server.Reply(453, bag);
+    }
+
+    static string[] Rows(WeiPaiViewScript view)
+    {
+        return view.table.GetComponentsInChildren<WeiPaiItemInfo_G_Script>().Select(r => r.labelName.text).ToArray();
+    }
+
+    WeiPaiViewScript OpenTrading(params OrdnanceBagResponse[] items)
+    {
+        Run("open 60025");
+        ReplyBag(1, 0, items);
+        Run("tick 0.05");
+        Assert.Equal(new[] { "451 PlayerOrdnanceBagRequest Type=1 GeneralId=0" }, Sent());
+        return SceneManager.Instance.getSceneViewer<WeiPaiViewScript>(60025);
+    }
+
+    static string Ordnance(int op, int businessman, int instance, int index, bool auto, int container, int general)
+    {
+        return "450 PlayerOrdnanceRequest Operation=" + op + " Businessman=" + businessman + " InstanceId=" + instance + " Index=" + index +
+            " Num=0 IsAuto=" + auto + " ContainerType=" + container + " GeneralId=" + general;
+    }
+
+    [Fact]
+    public void TradingLightsTheTradersFillsTheBagAndTrades()
+    {
+        Run("open 60025");
+        PlayerOrdnanceBagResponse bag = new PlayerOrdnanceBagResponse();
+        bag.Type = 1;
+        OrdnanceBusinessmanResponse trader = new OrdnanceBusinessmanResponse();
+        trader.Index = 2;
+        trader.Name = "张三";
+        trader.Money = 500;
+        trader.IsLight = true;
+        bag.OrdnanceBusinessman = new Dictionary<byte, OrdnanceBusinessmanResponse> { { 2, trader } };
+        bag.PlayerOrdnanceBag = new List<OrdnanceBagResponse> { Item(11, 0, 1, "孙子兵法", 2), Item(12, 1, 1, "六韬", 1) };
+        Server.Reply(453, bag);
+        WeiPaiViewScript view = SceneManager.Instance.getSceneViewer<WeiPaiViewScript>(60025);
+        Assert.Equal("张三", view.weipaiShangren[2].labelName.text);
+        Assert.Equal(1f, view.weipaiShangren[2].scriptIcon.alpha);
+        Assert.Equal(new[] { "孙子兵法", "六韬" }, Rows(view));
+
+        Sent();
+        view.weipaiShangren[2].SendMessage("OnPressWeiPai");
+        Run("send WeiPaiItemInfo_G_Script OnPressWeiPaiItem");
+        Assert.Equal(new[] { Ordnance(0, 2, 0, 0, false, 0, 0), Ordnance(1, 0, 11, 0, true, 0, 0) }, Sent());
+
+        Run("reply 456 DeletePlayerOrdnanceResponse {\"InstanceId\":11}");
+        Assert.Equal(new[] { "六韬" }, Rows(view));
+        Assert.Equal("获得金钱:110", view.table.GetComponentInChildren<MoveUpAlphaTips>().label.text);
+    }
+
+    [Fact]
+    public void TraderKeysLockOrFreeTheButtonsAndMobilizationNeedsLevelOrVip()
+    {
+        WeiPaiViewScript view = OpenTrading();
+        Run("send WeiPaiViewScript OnPressWeiPaiOperation 2");
+        Assert.False(view.notifsButton[0].collider.enabled);
+        Run("send WeiPaiViewScript OnPressAutoWeiPai", "send WeiPaiViewScript OnPressWeiPaiOperation 3");
+        Assert.True(view.notifsButton[0].collider.enabled);
+        Run("send WeiPaiViewScript OnPressWeiPaiOperation 4");
+        Assert.Equal(new[] { Ordnance(3, 0, 0, 0, true, 0, 0), Ordnance(4, 0, 0, 0, false, 0, 0), Ordnance(5, 0, 0, 0, false, 0, 0) }, Sent());
+
+        PlayerManager.instance.PlayerLevel = 29;
+        PlayerManager.instance.PlayerVipLevel = 2;
+        Run("send WeiPaiViewScript OnPressWeiPaiOperation 5");
+        Assert.Equal("30级或VIP3才能购买动员令", Tip());
+        Assert.Null(SceneManager.Instance.getSceneViewer(60643));
+        PlayerManager.instance.PlayerVipLevel = 3;
+        Run("send WeiPaiViewScript OnPressWeiPaiOperation 5");
+        Assert.NotNull(SceneManager.Instance.getSceneViewer(60643));
+        PlayerManager.instance.PlayerVipLevel = 0;
+    }
+
+    [Fact]
+    public void SummonIsRefusedOnceTheBagHoldsSixteen()
+    {
+        WeiPaiViewScript view = OpenTrading(Enumerable.Range(1, 15).Select(i => Item(i, 0, 1, "兵法" + i, 1)).ToArray());
+        Run("send WeiPaiViewScript OnPressZhaoHuan");
+        Assert.Equal(new[] { Ordnance(9, 3, 0, 0, false, 0, 0) }, Sent());
+        Run("reply 455 OrdnanceBagResponse {\"InstanceId\":16,\"ContainerType\":1,\"OrdnanceDetail\":{\"Name\":\"兵法16\"}}",
+            "send WeiPaiViewScript OnPressZhaoHuan");
+        Assert.Equal(16, Rows(view).Length);
+        Assert.Equal("空间已满，无法召唤", Tip());
+        Assert.Empty(Sent());
+    }
+
+    [Fact]
+    public void QueuedItemsComeAndGoATenthOfASecondApartThenTheButtonsAreFree()
+    {
+        WeiPaiViewScript view = OpenTrading();
+        Run("reply 458 PlayerYiJianOrdnanceBagResponse {\"PlayerOrdnanceBag\":[{\"InstanceId\":1,\"OrdnanceDetail\":{\"Name\":\"甲\"}},{\"InstanceId\":2,\"OrdnanceDetail\":{\"Name\":\"乙\"}}]}",
+            "tick 0.1");
+        Assert.Equal(new[] { "甲" }, Rows(view));
+        Run("tick 0.1");
+        Assert.Equal(new[] { "甲", "乙" }, Rows(view));
+        Run("tick 0.2");
+
+        Run("reply 457 ListDeletePlayerOrdnanceResponse {\"ListOrdnance\":[{\"InstanceId\":1,\"IsPickup\":true},{\"InstanceId\":2,\"IsPickup\":true}]}");
+        Assert.False(view.notifsButton[0].collider.enabled);
+        Assert.False(view.objectStopFunction[0].transform.parent.GetComponent<UIButtonEventScript>().enabled);
+        Run("tick 0.1");
+        Assert.Equal(new[] { "乙" }, Rows(view));
+        Run("tick 1");
+        Assert.Empty(Rows(view));
+        Assert.True(view.notifsButton[0].collider.enabled);
+        Assert.True(view.objectStopFunction[0].transform.parent.GetComponent<UIButtonEventScript>().enabled);
+    }
+
+    [Fact]
+    public void EachTraderMessageShowsInTurn()
+    {
+        OpenTrading();
+        Run("reply 454 OrdnanceBusinessmanResponse {\"Index\":1,\"Name\":\"甲\"}");
+        Assert.Equal("你碰到甲", Tip());
+        Run("tick 2.5", "reply 454 OrdnanceBusinessmanResponse {\"Index\":2,\"Name\":\"乙\"}", "tick 2.1");
+        Assert.Equal("你碰到乙", Tip());
+    }
 
     [Fact]
     public void NumberPadTypesCapsPricesAndHandsTheNumberBack()
