@@ -25,6 +25,7 @@ public class WeiPaiTests : GameTest
         item.OrdnanceId = id;
         item.Index = index;
         item.ContainerType = container;
+        item.GeneralId = container == 2 ? 5 : 0;
         item.OrdnanceDetail = new OrdnanceDetailResponse();
         item.OrdnanceDetail.Name = name;
         item.OrdnanceDetail.Level = 1;
@@ -222,5 +223,119 @@ public class WeiPaiTests : GameTest
         Assert.Equal("30", exchange.labelOrdnanceFragments.text);
         Run("reply 459 ListExchangeOrdnanceResponse {\"ListOrdnance\":[{},{},{}]}");
         Assert.Equal(3, exchange.grid.GetComponentsInChildren<WeiPaiDuiHuanScript>().Length);
+    }
+
+    WeiPaiPackageViewScript OpenEquipping(OrdnanceBagResponse[] body, params OrdnanceBagResponse[] bag)
+    {
+        Run("open 50111");
+        GeneralResponse general = new GeneralResponse();
+        general.General_id = 5;
+        general.Name = "关羽";
+        general.General_type = 4;
+        general.UpgradeNeedExp = 100;
+        general.BaseProp = new BasePropertyResponse();
+        general.AdvProp = new AdvPropertyResponse();
+        GeneralListResponse list = new GeneralListResponse();
+        list.GeneralList = new List<GeneralResponse> { general };
+        Server.Reply(204, list);
+        Run("tick 0.05");
+        Assert.Equal(new[] { "451 PlayerOrdnanceBagRequest Type=0 GeneralId=0", "451 PlayerOrdnanceBagRequest Type=2 GeneralId=5" }, Sent());
+        ReplyBag(2, 3, body);
+        ReplyBag(0, 0, bag);
+        return SceneManager.Instance.getSceneViewer<WeiPaiPackageViewScript>(50111);
+    }
+
+    [Fact]
+    public void EquippingShowsTheGeneralsSlotsAndBagAndOpensDetails()
+    {
+        OrdnanceBagResponse exclusive = Exclusive(Item(28, 8, 2, "专属", 4), 5, 5);
+        WeiPaiPackageViewScript view = OpenEquipping(new[] { Item(21, 0, 2, "孙子兵法", 2), exclusive }, Item(31, 0, 0, "六韬", 1));
+        Assert.Equal("关羽", view.labelName.text);
+        Assert.Equal("孙子兵法", Find<WeiPaiItemInfoScript>("Body00/WeiPaiItemInfoScript").labelName.text);
+        Assert.Equal("六韬", Find<WeiPaiItemInfoScript>("Bag00/WeiPaiItemInfoScript").labelName.text);
+        Assert.True(view.spriteZhuanShuEff.activeSelf);
+        Assert.Equal(new[] { false, false, false, true, true, true, true, true, false },
+            Enumerable.Range(0, 9).Select(i => Find<WeiPaiItemCellScript>("Body0" + i).IsLock).ToArray());
+
+        Run("send Bag00/WeiPaiItemInfoScript OnPressWeiPaiItem", "send Body08/WeiPaiItemInfoScript OnPressWeiPaiItem");
+        Assert.Equal(31, SceneManager.Instance.getSceneViewer<WeiPaiItemDetailScript>(60026).Response.InstanceId);
+        Assert.Same(exclusive, SceneManager.Instance.getSceneViewer<ExclusiveOrdnanceViewScript>(60202).Response);
+    }
+
+    [Fact]
+    public void DroppingOnABodySlotEquipsUnlessLockedExclusiveOrTheAttributeIsWorn()
+    {
+        OpenEquipping(new[] { Item(21, 0, 2, "孙子兵法", 2, 1) }, Item(31, 0, 0, "六韬", 1, 1), Item(32, 1, 0, "三略", 1, 2));
+        Run("send Body01 OnDrop Bag01/WeiPaiItemInfoScript");
+        Assert.Equal(new[] { Ordnance(2, 0, 32, 1, false, 2, 5) }, Sent());
+        Run("send Body02 OnDrop Bag00/WeiPaiItemInfoScript");
+        Assert.Equal("已经装备同类型兵法", Tip());
+        Run("send Body05 OnDrop Bag01/WeiPaiItemInfoScript", "send Body08 OnDrop Bag01/WeiPaiItemInfoScript");
+        Assert.Empty(Sent());
+    }
+
+    [Fact]
+    public void DroppingAnItemOnAnotherAsksAndMergesOnConfirm()
+    {
+        OpenEquipping(new[] { Item(21, 0, 2, "孙子兵法", 2) }, Item(31, 0, 0, "六韬", 1));
+        Run("send Body00/WeiPaiItemInfoScript OnDrop Bag00/WeiPaiItemInfoScript");
+        Assert.Equal("[[007fff]孙子兵法[-]] 将吞噬[[00ff00]六韬[-]],获得0经验", Find<UILabel>("labelContent").text);
+        Assert.Null(GameObject.Find("Bag00/WeiPaiItemInfoScript"));
+        Run("send DialogManageView OnApply");
+        Assert.Equal(new[] { Ordnance(2, 0, 31, 0, false, 2, 5) }, Sent());
+    }
+
+    [Fact]
+    public void MergesAreRefusedAcrossExclusiveWrongGeneralMaxLevelAndTraitSeven()
+    {
+        OrdnanceBagResponse full = Item(22, 1, 2, "满级", 2);
+        full.OrdnanceDetail.Upgrade_exp = 0;
+        OpenEquipping(new[] { Item(21, 0, 2, "孙子兵法", 2), full, Item(23, 2, 2, "神书", 7), Exclusive(Item(28, 8, 2, "专属", 4), 5, 5) },
+            Exclusive(Item(31, 0, 0, "他人专属", 4), 0, 9), Item(32, 1, 0, "六韬", 1), Item(33, 2, 0, "天书", 7));
+        string[] refusals =
+        {
+            "Body00/WeiPaiItemInfoScript OnDrop Bag00/WeiPaiItemInfoScript", "专属兵法只能吞噬专属兵法",
+            "Body08/WeiPaiItemInfoScript OnDrop Bag00/WeiPaiItemInfoScript", "此专属兵法不适合该武将",
+            "Body01/WeiPaiItemInfoScript OnDrop Bag01/WeiPaiItemInfoScript", "等级已达上限",
+            "Body02/WeiPaiItemInfoScript OnDrop Bag02/WeiPaiItemInfoScript", "神书不能合成",
+        };
+        for (int i = 0; i < refusals.Length; i += 2)
+        {
+            Run("send " + refusals[i]);
+            Assert.Equal(refusals[i + 1], Tip());
+        }
+        Assert.Empty(Sent());
+        Assert.Null(SceneManager.Instance.getSceneViewer(50002));
+    }
+
+    [Fact]
+    public void AutoMergeAsksThenSendsAndTheButtonsOpenTheirScreens()
+    {
+        OpenEquipping(new OrdnanceBagResponse[0]);
+        Run("send WeiPaiPackageViewScript OnHeCheng");
+        Assert.Equal("自动吞噬背包里的所有命格", Find<UILabel>("labelContent").text);
+        Run("send DialogManageView OnApply");
+        Assert.Equal(new[] { Ordnance(6, 0, 0, 0, false, 0, 0) }, Sent());
+
+        Run("send WeiPaiPackageViewScript OnGeneralAttribute", "send WeiPaiPackageViewScript OnDuiHua");
+        Assert.Equal(5, SceneManager.Instance.getSceneViewer<GeneralAttributeViewScript>(60038).Response.General_id);
+        Assert.NotNull(SceneManager.Instance.getSceneViewer<WeiPaiViewScript1>(60027));
+        Run("send WeiPaiPackageViewScript Arrangement", "tick 0.05");
+        Assert.Contains("451 PlayerOrdnanceBagRequest Type=0 GeneralId=0", Sent());
+    }
+
+    [Fact]
+    public void WaitingCountsTheSecondsAndItsButtonEndsIt()
+    {
+        Run("open 90903");
+        Assert.Equal(new[] { Ordnance(20, 0, 0, 0, false, 0, 0) }, Sent());
+        WeiPaiWaitScript wait = SceneManager.Instance.getSceneViewer<WeiPaiWaitScript>(90903);
+        Assert.Equal("军械商人正在赶来", wait.label1.text);
+        Run("tick 2.9");
+        Assert.Equal("已等待3秒", wait.label2.text);
+        Assert.Equal("请稍候", wait.labelTip.text);
+        Run("send WeiPaiWaitScript OnFunction");
+        Assert.Equal(new[] { Ordnance(21, 0, 0, 0, false, 0, 0) }, Sent());
+        Assert.Null(SceneManager.Instance.getSceneViewer(90903));
     }
 }
