@@ -260,7 +260,7 @@ namespace UnityEngine
                     f.SetValue(c, blank);
                     if (blank is UILabel && PrefabContent().TryGetValue(key, out rule)) ((UILabel)blank).text = rule;
                     if (PrefabContent().TryGetValue(key + "+", out rule))
-                        (blank as GameObject ?? ((Component)blank).gameObject).AddComponent(Resources.Script(rule));
+                        (blank as GameObject ?? ((Component)blank).gameObject).AddComponent(Resources.Script(rule, true));
                 }
             }
             if (PrefabContent().TryGetValue(name + "+", out rule))
@@ -329,13 +329,18 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Instantiate: clones the tree with its components; references inside the tree point at the clones.</summary>
+        /// <summary>
+        /// Instantiate: clones the tree with its components; references inside the tree point at the
+        /// clones. A clone of a placeholder is a whole prefab: its nesting starts again.
+        /// </summary>
         internal static GameObject Clone(GameObject original)
         {
             Dictionary<Object, Object> map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
             GameObject copy = CloneTree(original, null, map);
+            if (copy.placeholder > 0) copy.placeholder = 0;
             foreach (KeyValuePair<Object, Object> pair in map)
             {
+                if (pair.Value is GameObject) ((GameObject)pair.Value).inScene = true;
                 Component from = pair.Key as Component;
                 if (from == null || from is Transform) continue;
                 foreach (FieldInfo f in SerializedFields(from.GetType()))
