@@ -17,6 +17,7 @@ public partial class UILabel : UIWidget
     public string text = "";
     public int lineWidth;
     public int maxLineCount;
+    public Vector2 relativeSize = Vector2.zero;
 }
 
 public partial class UISprite : UIWidget
@@ -121,6 +122,7 @@ public partial class UIDraggablePanel : MonoBehaviour
     public void SetDragAmount(float x, float y, bool updateScrollbars) { }
     public void UpdateScrollbars(bool recalculateBounds) { }
     public void MoveAbsolute(Vector3 absolute) { MoveRelative(absolute); }
+    public bool RestrictWithinBounds(bool instant) { return false; }
 }
 
 public partial class UIDragPanelContents : MonoBehaviour

@@ -227,7 +227,8 @@ namespace UnityEngine
 
         /// <summary>
         /// Gives each empty GameObject or Component field that Unity would fill from the prefab a
-        /// blank child placeholder (arrays get 12 of them), down to three levels.
+        /// blank child placeholder (arrays and lists get 12 of them), down to three levels; a field typed
+        /// as a game script that a parent carries points at that parent's.
         /// </summary>
         internal static void FillPlaceholder(Component c, int depth)
         {
@@ -252,10 +253,19 @@ namespace UnityEngine
                     }
                     f.SetValue(c, arr);
                 }
+                else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && IsObjectType(ft.GetGenericArguments()[0]))
+                {
+                    if (f.GetValue(c) is IList existing && existing.Count > 0) continue;
+                    IList list = (IList)Activator.CreateInstance(ft);
+                    for (int i = 0; i < 12; i++) list.Add(Blank(c.gameObject, f.Name + i, ft.GetGenericArguments()[0], depth));
+                    f.SetValue(c, list);
+                }
                 else if (IsObjectType(ft) && ReferenceEquals(f.GetValue(c), null))
                 {
                     if (PrefabContent().ContainsKey(key + "&")) { f.SetValue(c, c.gameObject.GetComponent(ft)); continue; }
                     if (PrefabContent().ContainsKey(key + "^")) { f.SetValue(c, Ancestor(c.transform.parent, ft)); continue; }
+                    Object ancestor = Ancestor(c.gameObject, ft);
+                    if (ancestor != null) { f.SetValue(c, ancestor); continue; }
                     Object blank = Blank(c.gameObject, f.Name, ft, depth);
                     f.SetValue(c, blank);
                     if (blank is UILabel && PrefabContent().TryGetValue(key, out rule)) ((UILabel)blank).text = rule;
@@ -265,7 +275,7 @@ namespace UnityEngine
             }
             if (PrefabContent().TryGetValue(name + "+", out rule))
                 foreach (string child in rule.Split(','))
-                    Blank(c.gameObject, child, Resources.Script(child), depth);
+                    Blank(c.gameObject, child, Resources.Script(child, true), depth);
         }
 
         static Component Ancestor(Transform t, Type type)
@@ -306,7 +316,17 @@ namespace UnityEngine
             return t == typeof(GameObject) || (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract);
         }
 
-        static Object Blank(GameObject parent, string name, Type type, int depth)
+        /// <summary>A script of that type on a placeholder's parents: the prefab's reference back to its owner.</summary>
+        static Object Ancestor(GameObject go, Type type)
+        {
+            if (type.Assembly == typeof(Engine).Assembly) return null;
+            for (Transform t = go.transform.parent; t != null; t = t.parent)
+                foreach (Component c in t.gameObject.components)
+                    if (type.IsInstanceOfType(c)) return c;
+            return null;
+        }
+
+        internal static Object Blank(GameObject parent, string name, Type type, int depth)
         {
             GameObject child = new GameObject(name, false);
             child.placeholder = depth + 1;
