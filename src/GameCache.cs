@@ -12,6 +12,10 @@ public class GameCache
     /// <summary>新建角色: the first entry with a new role.</summary>
     public static bool IsFirstRole;
     public static int cachedGold;
+    /// <summary>The function that opened the current screen (60205: from the general-seeking screen).</summary>
+    public static int Save_Function_Id;
+    /// <summary>任务跳转: the scene id a quest opened, then its arguments.</summary>
+    public static int[] cachedSceneInfoFromTask;
     /// <summary>远征: the expedition scene is open.</summary>
     public static bool IsYuanZhen;
     /// <summary>The world map is open.</summary>
@@ -20,4 +24,12 @@ public class GameCache
     public static int upgradeGeneralId;
     /// <summary>The item that the refining screen opens with.</summary>
     public static int upgradeItemId;
+
+    /// <summary>副本地图: the last dungeon map reply, until the map screen closes.</summary>
+    public static DungeonMapResponse dungeonMapResponse;
+    public static int CurrentDungeonId;
+    public static int dungeonMapID;
+    /// <summary>The general a task points at in the hero dungeon, 0 for none.</summary>
+    public static int dungeonTargerId;
+    public static int playerUserid;
 }

@@ -4,6 +4,18 @@ public class Param
     /// <summary>The bag row of the general list; a general's row is this plus its General_type.</summary>
     public const int GENERAL_LIST_ITEM_TRAIT1 = 90600;
     public const int OTHER_Tip5 = 90610;
+    /// <summary>急训冷却 (a cooldown type)</summary>
+    public const byte CD_TYPE_RAPID_3 = 3;
+    public const int MoraItem = 91020;
+    /// <summary>A view tip row.</summary>
+    public const int DungeonRewardItem = 91021;
+    public const int WEIPAI_ITEM_HUMT = 90910;
+    public const int OTHER_Tip1 = 90911;
+    public const int WEIPAI_ITEM_DUIHUAN = 90912;
+    public const int WEIPAI_ITEM_PACKAGE = 90913;
+    public const int GENERAL_STAR_SYNTHESIS_1 = 90914;
+    public const int GENERAL_STAR_SYNTHESIS_2 = 90915;
+    public const int GENERAL_STAR_SYNTHESIS_3 = 90916;
     /// <summary>The item shown in a package cell.</summary>
     public const int PACKAGE_ITEM_DATA = 90611;
 }

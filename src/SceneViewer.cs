@@ -8,7 +8,7 @@ using com.think.data.prefab;
 /// </summary>
 public class SceneViewer : MonoBehaviour
 {
-    public int SceneId { get; set; }
+    public com.think.config.SceneId SceneId { get; set; }
 
     public SceneManager SceneManager
     {
@@ -68,5 +68,60 @@ public class SceneViewer : MonoBehaviour
         GameObject tip = Utils.getInst(target, PrefabComponentManager.instance.GetPrefabComponent(prefabId));
         tip.GetComponent<UILabel>().text = text;
         Destroy(tip, 1f);
+    }
+
+    public virtual void setFocus() { }
+
+    public virtual void _OnReset() { }
+
+    /// <summary>The hints still to show as view tips.</summary>
+    protected System.Collections.Generic.List<string> __listHit;
+
+    /// <summary>The hint list reply: shown as view tips.</summary>
+    public com.think.messages.UIHintListResponse ViewTips
+    {
+        set { SetViewTips(value); }
+    }
+
+    protected virtual void SetViewTips(com.think.messages.UIHintListResponse response)
+    {
+        __listHit = response.UiHintList;
+        InvokeRepeating("AddViewHitTips", 0.2f, 0.6f);
+    }
+
+    protected virtual void AddViewHitTips()
+    {
+        AddViewTips(gameObject);
+    }
+
+    /// <summary>Shows the next hint under parent; when none is left, stops and calls EndViewTips.</summary>
+    protected void AddViewTips(GameObject parent)
+    {
+        if (__listHit == null || __listHit.Count == 0)
+        {
+            CancelInvoke("AddViewHitTips");
+            EndViewTips();
+            return;
+        }
+        GameObject prefab = com.think.data.prefab.PrefabComponentManager.instance.GetPrefabComponent(Param.DungeonRewardItem);
+        Utils.getInst(parent, prefab).GetComponent<DungeonRewardItem>().SetItemInfo(null, __listHit[0], -1);
+        __listHit.RemoveAt(0);
+    }
+
+    protected virtual void EndViewTips() { }
+
+    private System.Collections.Generic.List<string> tipQueue = new System.Collections.Generic.List<string>();
+
+    /// <summary>提示: shows the text as a tip; the tip of index n comes n times 2 s later.</summary>
+    public void appendTip(string content, int index)
+    {
+        tipQueue.Add(content);
+        Invoke("NextTip", index * 2f);
+    }
+
+    void NextTip()
+    {
+        SceneManager.AddTips(tipQueue[0]);
+        tipQueue.RemoveAt(0);
     }
 }

@@ -17,6 +17,11 @@ public class Utils
         return go;
     }
 
+    public static GameObject getInst(GameObject parent, Object prefab)
+    {
+        return getInst(parent, (GameObject)prefab);
+    }
+
     public static void SetActive(GameObject go, bool state)
     {
         if (go != null)
@@ -104,5 +109,54 @@ public class Utils
     public static string dataConversion(long value)
     {
         return value >= 100000 ? value / 10000 + "万" : value.ToString();
+    }
+
+    private static System.Collections.Generic.HashSet<string> generalIcons = new System.Collections.Generic.HashSet<string>();
+
+    /// <summary>武将头像: shows the general's icon on the sprite, keeping it loaded until DelGeneralSpriteIcon.</summary>
+    public static bool ChangeGeneralSpriteIcon(UISprite sprite, string icon)
+    {
+        if (sprite == null)
+        {
+            return false;
+        }
+        generalIcons.Add(icon);
+        sprite.spriteName = icon;
+        return true;
+    }
+
+    public static void DelGeneralSpriteIcon(string icon)
+    {
+        generalIcons.Remove(icon);
+    }
+
+    /// <summary>Instantiates the prefab as an active child of the transform given (not of parent).</summary>
+    public static GameObject getInst(GameObject parent, Object prefab, Transform transform)
+    {
+        return getInst(transform.gameObject, prefab);
+    }
+
+    /// <summary>The colour as NGUI's hex code, rrggbb.</summary>
+    public static string ColorToStringBy16(Color color)
+    {
+        return ((int)(color.r * 255)).ToString("x2") + ((int)(color.g * 255)).ToString("x2") + ((int)(color.b * 255)).ToString("x2");
+    }
+
+    /// <summary>Milliseconds since 1970.</summary>
+    public static long getCurrentTime()
+    {
+        return System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+    }
+
+    /// <summary>Packs four bytes into an int, the first highest.</summary>
+    public static int GetIntData(byte b1, byte b2, byte b3, byte b4)
+    {
+        return (b1 << 24) | (b2 << 16) | (b3 << 8) | b4;
+    }
+
+    /// <summary>Orders by object name.</summary>
+    public static int SortByNameTrans(Component a, Component b)
+    {
+        return string.CompareOrdinal(a.name, b.name);
     }
 }

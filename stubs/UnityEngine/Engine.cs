@@ -227,7 +227,8 @@ namespace UnityEngine
 
         /// <summary>
         /// Gives each empty GameObject or Component field that Unity would fill from the prefab a
-        /// blank child placeholder (arrays get 12 of them), down to three levels.
+        /// blank child placeholder (arrays and lists get 12 of them), down to three levels; a field typed
+        /// as a game script that a parent carries points at that parent's.
         /// </summary>
         internal static void FillPlaceholder(Component c, int depth)
         {
@@ -243,24 +244,38 @@ namespace UnityEngine
                 if (ft.IsArray && IsObjectType(ft.GetElementType()))
                 {
                     if (f.GetValue(c) is Array existing && existing.Length > 0) continue;
-                    int n = PrefabContent().TryGetValue(key, out rule) ? int.Parse(rule) : 12;
+                    int n = PrefabContent().TryGetValue(key, out rule) ? int.Parse(rule.TrimEnd('/')) : 12;
                     Array arr = Array.CreateInstance(ft.GetElementType(), n);
-                    for (int i = 0; i < n; i++) arr.SetValue(Blank(c.gameObject, f.Name + i, ft.GetElementType(), depth), i);
+                    for (int i = 0; i < n; i++)
+                    {
+                        GameObject parent = rule != null && rule.EndsWith("/") ? (GameObject)Blank(c.gameObject, f.Name + i, typeof(GameObject), depth) : c.gameObject;
+                        arr.SetValue(Blank(parent, f.Name + i, ft.GetElementType(), depth), i);
+                    }
                     f.SetValue(c, arr);
+                }
+                else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && IsObjectType(ft.GetGenericArguments()[0]))
+                {
+                    if (f.GetValue(c) is IList existing && existing.Count > 0) continue;
+                    IList list = (IList)Activator.CreateInstance(ft);
+                    for (int i = 0; i < 12; i++) list.Add(Blank(c.gameObject, f.Name + i, ft.GetGenericArguments()[0], depth));
+                    f.SetValue(c, list);
                 }
                 else if (IsObjectType(ft) && ReferenceEquals(f.GetValue(c), null))
                 {
                     if (PrefabContent().ContainsKey(key + "&")) { f.SetValue(c, c.gameObject.GetComponent(ft)); continue; }
                     if (PrefabContent().ContainsKey(key + "^")) { f.SetValue(c, Ancestor(c.transform.parent, ft)); continue; }
+                    Object ancestor = Ancestor(c.gameObject, ft);
+                    if (ancestor != null) { f.SetValue(c, ancestor); continue; }
                     Object blank = Blank(c.gameObject, f.Name, ft, depth);
                     f.SetValue(c, blank);
+                    if (blank is UILabel && PrefabContent().TryGetValue(key, out rule)) ((UILabel)blank).text = rule;
                     if (PrefabContent().TryGetValue(key + "+", out rule))
                         (blank as GameObject ?? ((Component)blank).gameObject).AddComponent(Resources.Script(rule, true));
                 }
             }
             if (PrefabContent().TryGetValue(name + "+", out rule))
                 foreach (string child in rule.Split(','))
-                    Blank(c.gameObject, child, Resources.Script(child), depth);
+                    Blank(c.gameObject, child, Resources.Script(child, true), depth);
         }
 
         static Component Ancestor(Transform t, Type type)
@@ -279,7 +294,8 @@ namespace UnityEngine
         /// carries Child), "Script.field&" (the field's component is on the script's own object),
         /// "Script.field^" (the field points at the nearest parent carrying its type), "Script+A,B"
         /// (children carrying A and B, which the script finds by search), "Script&A,B" (its own
-        /// object also carries A and B).
+        /// object also carries A and B), "Script.field=N/" (an array of N, each in a blank parent of
+        /// its own, as a button holds its sprite), "Script.label=Text" (a label's text).
         /// </summary>
         static Dictionary<string, string> PrefabContent()
         {
@@ -300,7 +316,17 @@ namespace UnityEngine
             return t == typeof(GameObject) || (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract);
         }
 
-        static Object Blank(GameObject parent, string name, Type type, int depth)
+        /// <summary>A script of that type on a placeholder's parents: the prefab's reference back to its owner.</summary>
+        static Object Ancestor(GameObject go, Type type)
+        {
+            if (type.Assembly == typeof(Engine).Assembly) return null;
+            for (Transform t = go.transform.parent; t != null; t = t.parent)
+                foreach (Component c in t.gameObject.components)
+                    if (type.IsInstanceOfType(c)) return c;
+            return null;
+        }
+
+        internal static Object Blank(GameObject parent, string name, Type type, int depth)
         {
             GameObject child = new GameObject(name, false);
             child.placeholder = depth + 1;

@@ -86,6 +86,109 @@ namespace com.think.io
 				// 冷却更新
 				com.think.data.cache.cd.CDTimeManager.instance.UpdateCDTimeResponse ((CDTimeResponse)QueueCache.instance.GetResponse (361));
 				break;
+			case 362:
+				// 校场列表
+				PlayerTrainListResponse trainList = (PlayerTrainListResponse)QueueCache.instance.GetResponse (362);
+				TrainView trainView = SceneManager.Instance.getSceneViewer<TrainView> (90700);
+				if (trainView != null) {
+					trainView.Responses = trainList;
+				}
+				break;
+			case 364:
+				// 校场更新
+				PlayerTrainResponse train = (PlayerTrainResponse)QueueCache.instance.GetResponse (364);
+				TrainView trainSiteView = SceneManager.Instance.getSceneViewer<TrainView> (90700);
+				if (trainSiteView != null) {
+					trainSiteView.Response = train;
+				}
+				break;
+			case 365:
+				// 武将进阶
+				InvestitureResponse investiture = (InvestitureResponse)QueueCache.instance.GetResponse (365);
+				InvestitureViewSript investitureView = SceneManager.Instance.getSceneViewer<InvestitureViewSript> (90701);
+				if (investitureView != null) {
+					investitureView.Response = investiture;
+				}
+				break;
+			case 363:
+				// 急训花费
+				PlayerTrainListResponse squartCost = (PlayerTrainListResponse)QueueCache.instance.GetResponse (363);
+				TrainSquartView squartView = SceneManager.Instance.getSceneViewer<TrainSquartView> (60037);
+				if (squartView != null) {
+					squartView.TrainResponse = squartCost;
+				}
+				break;
+			case 366:
+				// 布阵信息
+				PlayerEmbattleResponse embattle = (PlayerEmbattleResponse)QueueCache.instance.GetResponse (366);
+				MatrixViewScript matrixView = SceneManager.Instance.getSceneViewer<MatrixViewScript> (90702);
+				if (matrixView != null) {
+					matrixView.Response = embattle;
+				}
+				break;
+			case 520:
+				// 副本地图
+				GameCache.dungeonMapResponse = (DungeonMapResponse)QueueCache.instance.GetResponse (520);
+				if (SceneManager.Instance.getSceneViewer (91000) != null) {
+					SceneManager.Instance.getSceneViewer<DungeonViewScript> (91000).initViewInfo ();
+				}
+				break;
+			case 521:
+				// 副本据点
+				DungeonModelResponse dungeonModel = (DungeonModelResponse)QueueCache.instance.GetResponse (521);
+				if (SceneManager.Instance.getSceneViewer (91000) != null) {
+					SceneManager.Instance.getSceneViewer<DungeonViewScript> (91000).DungeonResponse = dungeonModel;
+				}
+				break;
+			case 522:
+				// 提示
+				UIHintListResponse hints = (UIHintListResponse)QueueCache.instance.GetResponse (522);
+				if (SceneManager.Instance.getSceneViewer (91000) != null) {
+					SceneManager.Instance.getSceneViewer (91000).ViewTips = hints;
+				}
+				break;
+			case 523:
+				// 英雄副本列表
+				BossDungeonGeneralListResponse bossList = (BossDungeonGeneralListResponse)QueueCache.instance.GetResponse (523);
+				if (HerolLevelView.Exit) {
+					HerolLevelView.Instance.BossDungeonListResponse = bossList;
+				}
+				break;
+			case 524:
+				// 英雄副本武将
+				BossDungeonGeneralResponse boss = (BossDungeonGeneralResponse)QueueCache.instance.GetResponse (524);
+				if (HerolLevelView.Exit) {
+					HerolLevelView.Instance.BossDungeonResponse = boss;
+				}
+				break;
+			case 525:
+				// 猜拳事件武将
+				DungeonGeneralModelResponse model = (DungeonGeneralModelResponse)QueueCache.instance.GetResponse (525);
+				if (SceneManager.Instance.getSceneViewer (91003) != null) {
+					SceneManager.Instance.getSceneViewer<FightEventMoraViewScript> (91003).ModeResponse = model;
+				}
+				break;
+			case 526:
+				// 矿点
+				MiningMainResponse miningMain = (MiningMainResponse)QueueCache.instance.GetResponse (526);
+				if (SceneManager.Instance.getSceneViewer (60636) != null) {
+					SceneManager.Instance.getSceneViewer<AdviserAltarResourceViewer> (60636).Response = miningMain;
+				}
+				break;
+			case 527:
+				// 矿点更新
+				MiningResponse mining = (MiningResponse)QueueCache.instance.GetResponse (527);
+				if (SceneManager.Instance.getSceneViewer (60636) != null) {
+					SceneManager.Instance.getSceneViewer<AdviserAltarResourceViewer> (60636).MResponse = mining;
+				}
+				break;
+			case 528:
+				// 矿点战报
+				MiningLogsResponse miningLogs = (MiningLogsResponse)QueueCache.instance.GetResponse (528);
+				if (SceneManager.Instance.getSceneViewer (60636) != null) {
+					SceneManager.Instance.getSceneViewer<AdviserAltarResourceViewer> (60636).LogResponse = miningLogs;
+				}
+				break;
 			case 310:
 				// 背包
 				com.think.data.cache.package.PackageManager.instance.Response = (PlayerBagResponse)QueueCache.instance.GetResponse (310);
@@ -108,6 +211,94 @@ namespace com.think.io
 				PackageEquipmentViewer equipment = SceneManager.Instance.getSceneViewer<PackageEquipmentViewer> (90622);
 				if (equipment != null) {
 					equipment.SetItemList (fitting.Bags, fitting.General_id);
+				}
+				break;
+			case 459:
+				// 兑换军械列表
+				WeiPaiViewScript1 exchange = SceneManager.Instance.getSceneViewer<WeiPaiViewScript1> (60027);
+				ListExchangeOrdnanceResponse exchangeList = (ListExchangeOrdnanceResponse)QueueCache.instance.GetResponse (459);
+				if (exchange != null) {
+					exchange.Response = exchangeList;
+				}
+				break;
+			case 453:
+				// 军械背包
+				PlayerOrdnanceBagResponse ordnanceBag = (PlayerOrdnanceBagResponse)QueueCache.instance.GetResponse (453);
+				WeiPaiViewScript weiPai = SceneManager.Instance.getSceneViewer<WeiPaiViewScript> (60025);
+				WeiPaiPackageViewScript weiPaiPackage = SceneManager.Instance.getSceneViewer<WeiPaiPackageViewScript> (50111);
+				if (weiPai != null) {
+					weiPai.Response = ordnanceBag;
+				}
+				if (weiPaiPackage != null) {
+					weiPaiPackage.Response = ordnanceBag;
+				}
+				break;
+			case 454:
+				// 军械商人
+				OrdnanceBusinessmanResponse businessman = (OrdnanceBusinessmanResponse)QueueCache.instance.GetResponse (454);
+				weiPai = SceneManager.Instance.getSceneViewer<WeiPaiViewScript> (60025);
+				if (weiPai != null) {
+					weiPai.UpdateOrdnanceBusinessmanResponse (businessman);
+				}
+				break;
+			case 455:
+				// 添加军械
+				OrdnanceBagResponse ordnance = (OrdnanceBagResponse)QueueCache.instance.GetResponse (455);
+				weiPai = SceneManager.Instance.getSceneViewer<WeiPaiViewScript> (60025);
+				weiPaiPackage = SceneManager.Instance.getSceneViewer<WeiPaiPackageViewScript> (50111);
+				if (weiPai != null) {
+					weiPai.AddOrdnanceBagResponse (ordnance);
+				}
+				if (weiPaiPackage != null) {
+					weiPaiPackage.AddOrdnanceBagResponse (ordnance);
+				}
+				break;
+			case 456:
+				// 移除军械
+				DeletePlayerOrdnanceResponse deleteOrdnance = (DeletePlayerOrdnanceResponse)QueueCache.instance.GetResponse (456);
+				weiPai = SceneManager.Instance.getSceneViewer<WeiPaiViewScript> (60025);
+				weiPaiPackage = SceneManager.Instance.getSceneViewer<WeiPaiPackageViewScript> (50111);
+				if (weiPai != null) {
+					weiPai.DelPlayerOrdnanceResponse (deleteOrdnance, true, false);
+				}
+				if (weiPaiPackage != null) {
+					weiPaiPackage.DelPlayerOrdnanceResponse (deleteOrdnance);
+				}
+				break;
+			case 457:
+				// 批量移除军械
+				ListDeletePlayerOrdnanceResponse deleteList = (ListDeletePlayerOrdnanceResponse)QueueCache.instance.GetResponse (457);
+				weiPai = SceneManager.Instance.getSceneViewer<WeiPaiViewScript> (60025);
+				weiPaiPackage = SceneManager.Instance.getSceneViewer<WeiPaiPackageViewScript> (50111);
+				if (weiPai != null) {
+					weiPai.DelListResponse = deleteList;
+				}
+				if (weiPaiPackage != null) {
+					weiPaiPackage.DelListPlayerOrdnanceResponse (deleteList);
+				}
+				break;
+			case 458:
+				// 一键索取
+				weiPai = SceneManager.Instance.getSceneViewer<WeiPaiViewScript> (60025);
+				PlayerYiJianOrdnanceBagResponse yiJian = (PlayerYiJianOrdnanceBagResponse)QueueCache.instance.GetResponse (458);
+				if (weiPai != null) {
+					weiPai.YiJianReResponse = yiJian;
+				}
+				break;
+			case 460:
+				// 军牌列表
+				GeneralStarSynthesisViewer synthesis = SceneManager.Instance.getSceneViewer<GeneralStarSynthesisViewer> (90900);
+				PlayerStarBagResponse starList = (PlayerStarBagResponse)QueueCache.instance.GetResponse (460);
+				if (synthesis != null) {
+					synthesis.StarList = starList;
+				}
+				break;
+			case 461:
+				// 军牌更新
+				synthesis = SceneManager.Instance.getSceneViewer<GeneralStarSynthesisViewer> (90900);
+				StarBagResponse starBag = (StarBagResponse)QueueCache.instance.GetResponse (461);
+				if (synthesis != null) {
+					synthesis.StarBag = starBag;
 				}
 				break;
 			}
