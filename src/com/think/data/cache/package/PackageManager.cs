@@ -82,8 +82,8 @@ namespace com.think.data.cache.package
         }
 
         /// <summary>
-        /// Adds, removes (by instance) or replaces an item in its owner's pack, when that pack is
-        /// cached, and tells the listeners.
+        /// Puts the item in its owner's pack, when that pack is cached, in place of the item of the
+        /// same instance (Remove takes that out), and tells the listeners.
         /// </summary>
         public void UpdateItem(PlayerBagItemUpdateResponse response)
         {
@@ -93,20 +93,17 @@ namespace com.think.data.cache.package
             if (pi != null)
             {
                 int index = pi.Bags.FindIndex(g => g.Response.InstanceID == response.Bag.InstanceID);
-                if (type == UpdateType.Add || index < 0)
-                {
-                    if (type != UpdateType.Remove)
-                    {
-                        pi.Bags.Add(goods);
-                    }
-                }
-                else if (type == UpdateType.Remove)
+                if (index >= 0)
                 {
                     pi.Bags.RemoveAt(index);
                 }
                 else
                 {
-                    pi.Bags[index] = goods;
+                    index = pi.Bags.Count;
+                }
+                if (type != UpdateType.Remove)
+                {
+                    pi.Bags.Insert(index, goods);
                 }
             }
             CallUpdate(goods, type);
