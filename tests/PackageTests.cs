@@ -44,6 +44,40 @@ public class PackageTests : GameTest
         return names;
     }
 
+    /// <summary>The item view in the cell at that path under the package screen ("tablePackage/pack-001", "body-1").</summary>
+    static PackageItemDataViewScript Item(PackageViewScript view, string cell)
+    {
+        return view.transform.Find(cell).GetComponent<PackageItemCellViewScript>().dataViewer;
+    }
+
+    static T Screen<T>(int id) where T : SceneViewer { return SceneManager.Instance.getSceneViewer<T>(id); }
+
+    static string Dialog()
+    {
+        DialogManageView dialog = Screen<DialogManageView>(50002);
+        return dialog == null ? null : dialog.labelContent.text;
+    }
+
+    /// <summary>The bag is cached before the equipment screen opens; the screen opens its bag, then takes the generals and 关羽's body.</summary>
+    NewPackageViewer OpenEquipment()
+    {
+        GameCache.upgradeGeneralId = 0;
+        Run(BagReply(0, 10, Sword, Pills), "open 90621", "send NewPackageViewer OnOpenPackage 1", Generals, BagReply(11, 10, Armour), "tick 0.1");
+        return Screen<NewPackageViewer>(90621);
+    }
+
+    static PackageItemCellViewScript BagCell(NewPackageViewer view, int index)
+    {
+        return view.packageBag.gridPackage.transform.Find("pack-" + index).GetComponent<PackageItemCellViewScript>();
+    }
+
+    static int ActiveCells(NewPackageViewer view)
+    {
+        int n = 0;
+        foreach (Transform cell in view.packageBag.gridPackage.transform) if (cell.gameObject.activeSelf) n++;
+        return n;
+    }
+
     [Fact]
     public void GeneralListFillsInOrderAndSelectsTheFirst()
     {
@@ -101,21 +135,12 @@ public class PackageTests : GameTest
         Assert.Equal(new[] { "300 GeneralsOperationRequest General_id=11 HasOwnership=False" }, Sent());
     }
 
-    static PackageItemDataViewScript Item(PackageViewScript view, string cell)
-    {
-        return view.transform.Find("tablePackage/" + cell) != null
-            ? view.transform.Find("tablePackage/" + cell).GetComponent<PackageItemCellViewScript>().dataViewer
-            : view.transform.Find(cell).GetComponent<PackageItemCellViewScript>().dataViewer;
-    }
-
-    static T Screen<T>(int id) where T : SceneViewer { return SceneManager.Instance.getSceneViewer<T>(id); }
-
     [Fact]
     public void UsingAStackAsksHowManyThroughTheQuantityPanel()
     {
         PackageViewScript view = Open<PackageViewScript>(90620);
         Sent();
-        Item(view, "pack-001").SendMessage("OnClick");
+        Item(view, "tablePackage/pack-001").SendMessage("OnClick");
         Assert.Equal("药", Screen<ItemDetailViewScript>(60008).labelName.text);
         Run("send ItemDetailViewScript OnOperation 1", "tick 0.1");
         ShopNumBuyPanelScript panel = Screen<ShopNumBuyPanelScript>(60123);
@@ -124,15 +149,9 @@ public class PackageTests : GameTest
         Run("send mBuy3 OnClick", "tick 0.1");
         Assert.Null(Screen<ShopNumBuyPanelScript>(60123));
         Assert.Null(Screen<ItemDetailViewScript>(60008));
-        view.OperationItem(PackageViewScript.Event_Use, Item(view, "pack-000").Response);
+        view.OperationItem(PackageViewScript.Event_Use, Item(view, "tablePackage/pack-000").Response);
         Assert.Equal(new[] { "103 PackageOperationRequest OperationType=4 General_id=11 Instance_id=502 Index=1 Num=10",
             "103 PackageOperationRequest OperationType=4 General_id=11 Instance_id=501 Index=0 Num=1" }, Sent());
-    }
-
-    static string Dialog()
-    {
-        DialogManageView dialog = Screen<DialogManageView>(50002);
-        return dialog == null ? null : dialog.labelContent.text;
     }
 
     [Fact]
@@ -140,7 +159,7 @@ public class PackageTests : GameTest
     {
         PackageViewScript view = Open<PackageViewScript>(90620);
         Sent();
-        Item(view, "pack-000").SendMessage("OnClick");
+        Item(view, "tablePackage/pack-000").SendMessage("OnClick");
         Run("send ItemDetailViewScript OnOperation 2");
         Assert.Equal("职业不符,请选择合适武器", Dialog());
         Assert.Empty(Sent());
@@ -156,7 +175,7 @@ public class PackageTests : GameTest
     {
         PackageViewScript view = Open<PackageViewScript>(90620);
         Sent();
-        Item(view, "pack-001").SendMessage("OnClick");
+        Item(view, "tablePackage/pack-001").SendMessage("OnClick");
         Run("send ItemDetailViewScript OnOperation 4", "tick 1.1");
         Assert.Equal(new[] { "103 PackageOperationRequest OperationType=5 General_id=11 Instance_id=502 Index=1 Num=-1" }, Sent());
         Assert.Null(view.transform.Find("tablePackage/pack-001").GetComponent<PackageItemCellViewScript>().dataViewer);
@@ -205,7 +224,7 @@ public class PackageTests : GameTest
         Run("send PackageViewScript OnGeneralAttribute");
         Assert.Equal(11, Screen<GeneralAttributeViewScript>(60038).Response.General_id);
         Run(BagReply(0, 10, "{\"Index\":2,\"ItemId\":1812,\"InstanceID\":503,\"Nums\":1,\"ItemDetail\":{\"IconID\":5001}}"));
-        Item(view, "pack-002").SendMessage("OnClick");
+        Item(view, "tablePackage/pack-002").SendMessage("OnClick");
         Assert.NotNull(Screen<ChangeName>(60642));
         PlayerManager.instance.SetProperty(Property.inherit_level, 40);
         Run("send PackageViewScript ChuanCheng");
@@ -229,26 +248,6 @@ public class PackageTests : GameTest
         Assert.Equal("是否花费500铜钱购买[ff0000]青铜剑[-]？", Dialog());
         Run("send DialogManageView OnApply");
         Assert.Equal(new[] { "103 PackageOperationRequest OperationType=10 General_id=11 Instance_id=1001 Index=0 Num=-1" }, Sent());
-    }
-
-    /// <summary>The bag is cached before the equipment screen opens; the screen opens its bag, then takes the generals and 关羽's body.</summary>
-    NewPackageViewer OpenEquipment()
-    {
-        GameCache.upgradeGeneralId = 0;
-        Run(BagReply(0, 10, Sword, Pills), "open 90621", "send NewPackageViewer OnOpenPackage 1", Generals, BagReply(11, 10, Armour), "tick 0.1");
-        return Screen<NewPackageViewer>(90621);
-    }
-
-    static PackageItemCellViewScript BagCell(NewPackageViewer view, int index)
-    {
-        return view.packageBag.gridPackage.transform.Find("pack-" + index).GetComponent<PackageItemCellViewScript>();
-    }
-
-    static int ActiveCells(NewPackageViewer view)
-    {
-        int n = 0;
-        foreach (Transform cell in view.packageBag.gridPackage.transform) if (cell.gameObject.activeSelf) n++;
-        return n;
     }
 
     [Fact]
