@@ -7,7 +7,23 @@ using UnityEngine;
 /// </summary>
 public class WeiPaiItemCellScript : MonoBehaviour, IDroppable
 {
-    public int index;
+    /// <summary>The cell's slot: its place under its container.</summary>
+    public int index
+    {
+        get
+        {
+            int i = 0;
+            foreach (Transform t in transform.parent)
+            {
+                if (t == transform)
+                {
+                    return i;
+                }
+                i++;
+            }
+            return -1;
+        }
+    }
 
     public WeiPaiPackageViewScript ParentViewer { get; set; }
     public WeiPaiItemInfoScript DataViewer { get; set; }
@@ -37,21 +53,6 @@ public class WeiPaiItemCellScript : MonoBehaviour, IDroppable
         else
         {
             ParentViewer.OnMoveOrdanceGeneral(item, this);
-        }
-    }
-
-    /// <summary>
-    /// Stand-in for the cells that the screen's prefab holds: an empty container gets count cells,
-    /// named so that their order by name is their index.
-    /// </summary>
-    public static void Fill(Transform container, string prefix, int count)
-    {
-        for (int i = container.childCount; i < count; i++)
-        {
-            GameObject cell = new GameObject(prefix + i.ToString("D2"));
-            cell.transform.parent = container;
-            cell.AddComponent<BoxCollider>();
-            cell.AddComponent<WeiPaiItemCellScript>().index = i;
         }
     }
 }

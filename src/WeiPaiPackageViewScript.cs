@@ -42,8 +42,6 @@ public class WeiPaiPackageViewScript : SceneViewer, PlayerPropertyUpdater
         // The fragment count label is kept current through PlayerPropertyUpdater. The registration
         // is removed again in _OnDisable.
         PlayerManager.instance.Regist(Property.ordnance_fragments, this, true);
-        WeiPaiItemCellScript.Fill(tranBody, "Body", 9);
-        WeiPaiItemCellScript.Fill(tranPackage, "Bag", 16);
         itemsInBody = new List<WeiPaiItemCellScript>();
         int count = tranBody.childCount;
         for (int i = 0; i < count; i++)

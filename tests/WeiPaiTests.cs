@@ -251,13 +251,13 @@ public class WeiPaiTests : GameTest
         OrdnanceBagResponse exclusive = Exclusive(Item(28, 8, 2, "专属", 4), 5, 5);
         WeiPaiPackageViewScript view = OpenEquipping(new[] { Item(21, 0, 2, "孙子兵法", 2), exclusive }, Item(31, 0, 0, "六韬", 1));
         Assert.Equal("关羽", view.labelName.text);
-        Assert.Equal("孙子兵法", Find<WeiPaiItemInfoScript>("Body00/WeiPaiItemInfoScript").labelName.text);
-        Assert.Equal("六韬", Find<WeiPaiItemInfoScript>("Bag00/WeiPaiItemInfoScript").labelName.text);
+        Assert.Equal("孙子兵法", Find<WeiPaiItemInfoScript>("tranBody00/WeiPaiItemInfoScript").labelName.text);
+        Assert.Equal("六韬", Find<WeiPaiItemInfoScript>("tranPackage00/WeiPaiItemInfoScript").labelName.text);
         Assert.True(view.spriteZhuanShuEff.activeSelf);
         Assert.Equal(new[] { false, false, false, true, true, true, true, true, false },
-            Enumerable.Range(0, 9).Select(i => Find<WeiPaiItemCellScript>("Body0" + i).IsLock).ToArray());
+            Enumerable.Range(0, 9).Select(i => Find<WeiPaiItemCellScript>("tranBody0" + i).IsLock).ToArray());
 
-        Run("send Bag00/WeiPaiItemInfoScript OnPressWeiPaiItem", "send Body08/WeiPaiItemInfoScript OnPressWeiPaiItem");
+        Run("send tranPackage00/WeiPaiItemInfoScript OnPressWeiPaiItem", "send tranBody08/WeiPaiItemInfoScript OnPressWeiPaiItem");
         Assert.Equal(31, SceneManager.Instance.getSceneViewer<WeiPaiItemDetailScript>(60026).Response.InstanceId);
         Assert.Same(exclusive, SceneManager.Instance.getSceneViewer<ExclusiveOrdnanceViewScript>(60202).Response);
     }
@@ -266,11 +266,11 @@ public class WeiPaiTests : GameTest
     public void DroppingOnABodySlotEquipsUnlessLockedExclusiveOrTheAttributeIsWorn()
     {
         OpenEquipping(new[] { Item(21, 0, 2, "孙子兵法", 2, 1) }, Item(31, 0, 0, "六韬", 1, 1), Item(32, 1, 0, "三略", 1, 2));
-        Run("send Body01 OnDrop Bag01/WeiPaiItemInfoScript");
+        Run("send tranBody01 OnDrop tranPackage01/WeiPaiItemInfoScript");
         Assert.Equal(new[] { Ordnance(2, 0, 32, 1, false, 2, 5) }, Sent());
-        Run("send Body02 OnDrop Bag00/WeiPaiItemInfoScript");
+        Run("send tranBody02 OnDrop tranPackage00/WeiPaiItemInfoScript");
         Assert.Equal("已经装备同类型兵法", Tip());
-        Run("send Body05 OnDrop Bag01/WeiPaiItemInfoScript", "send Body08 OnDrop Bag01/WeiPaiItemInfoScript");
+        Run("send tranBody05 OnDrop tranPackage01/WeiPaiItemInfoScript", "send tranBody08 OnDrop tranPackage01/WeiPaiItemInfoScript");
         Assert.Empty(Sent());
     }
 
@@ -278,9 +278,9 @@ public class WeiPaiTests : GameTest
     public void DroppingAnItemOnAnotherAsksAndMergesOnConfirm()
     {
         OpenEquipping(new[] { Item(21, 0, 2, "孙子兵法", 2) }, Item(31, 0, 0, "六韬", 1));
-        Run("send Body00/WeiPaiItemInfoScript OnDrop Bag00/WeiPaiItemInfoScript");
+        Run("send tranBody00/WeiPaiItemInfoScript OnDrop tranPackage00/WeiPaiItemInfoScript");
         Assert.Equal("[[007fff]孙子兵法[-]] 将吞噬[[00ff00]六韬[-]],获得0经验", Find<UILabel>("labelContent").text);
-        Assert.Null(GameObject.Find("Bag00/WeiPaiItemInfoScript"));
+        Assert.Null(GameObject.Find("tranPackage00/WeiPaiItemInfoScript"));
         Run("send DialogManageView OnApply");
         Assert.Equal(new[] { Ordnance(2, 0, 31, 0, false, 2, 5) }, Sent());
     }
@@ -294,10 +294,10 @@ public class WeiPaiTests : GameTest
             Exclusive(Item(31, 0, 0, "他人专属", 4), 0, 9), Item(32, 1, 0, "六韬", 1), Item(33, 2, 0, "天书", 7));
         string[] refusals =
         {
-            "Body00/WeiPaiItemInfoScript OnDrop Bag00/WeiPaiItemInfoScript", "专属兵法只能吞噬专属兵法",
-            "Body08/WeiPaiItemInfoScript OnDrop Bag00/WeiPaiItemInfoScript", "此专属兵法不适合该武将",
-            "Body01/WeiPaiItemInfoScript OnDrop Bag01/WeiPaiItemInfoScript", "等级已达上限",
-            "Body02/WeiPaiItemInfoScript OnDrop Bag02/WeiPaiItemInfoScript", "神书不能合成",
+            "tranBody00/WeiPaiItemInfoScript OnDrop tranPackage00/WeiPaiItemInfoScript", "专属兵法只能吞噬专属兵法",
+            "tranBody08/WeiPaiItemInfoScript OnDrop tranPackage00/WeiPaiItemInfoScript", "此专属兵法不适合该武将",
+            "tranBody01/WeiPaiItemInfoScript OnDrop tranPackage01/WeiPaiItemInfoScript", "等级已达上限",
+            "tranBody02/WeiPaiItemInfoScript OnDrop tranPackage02/WeiPaiItemInfoScript", "神书不能合成",
         };
         for (int i = 0; i < refusals.Length; i += 2)
         {

@@ -268,7 +268,17 @@ namespace UnityEngine
                     if (ancestor != null) { f.SetValue(c, ancestor); continue; }
                     Object blank = Blank(c.gameObject, f.Name, ft, depth);
                     f.SetValue(c, blank);
-                    if (blank is UILabel && PrefabContent().TryGetValue(key, out rule)) ((UILabel)blank).text = rule;
+                    if (PrefabContent().TryGetValue(key, out rule))
+                    {
+                        string[] cells = rule.Split('+');
+                        if (blank is UILabel) ((UILabel)blank).text = rule;
+                        else for (int i = 0; i < int.Parse(cells[0]); i++)
+                        {
+                            GameObject cell = new GameObject(f.Name + i.ToString("D2"), false);
+                            cell.transform.SetParent((blank as GameObject ?? ((Component)blank).gameObject).transform);
+                            foreach (string script in cells[1].Split(',')) cell.AddComponent(Resources.Script(script, true));
+                        }
+                    }
                     if (PrefabContent().TryGetValue(key + "+", out rule))
                         (blank as GameObject ?? ((Component)blank).gameObject).AddComponent(Resources.Script(rule, true));
                 }
@@ -295,7 +305,9 @@ namespace UnityEngine
         /// "Script.field^" (the field points at the nearest parent carrying its type), "Script+A,B"
         /// (children carrying A and B, which the script finds by search), "Script&A,B" (its own
         /// object also carries A and B), "Script.field=N/" (an array of N, each in a blank parent of
-        /// its own, as a button holds its sprite), "Script.label=Text" (a label's text).
+        /// its own, as a button holds its sprite), "Script.label=Text" (a label's text),
+        /// "Script.field=N+A,B" (the field's object holds N children named field00... that carry just A
+        /// and B, not placeholders).
         /// </summary>
         static Dictionary<string, string> PrefabContent()
         {
