@@ -99,7 +99,7 @@ public class WeiPaiTests : GameTest
 
         Run("reply 456 DeletePlayerOrdnanceResponse {\"InstanceId\":11}");
         Assert.Equal(new[] { "六韬" }, Rows(view));
-        Assert.Equal("获得金钱:110", view.table.GetComponentInChildren<MoveUpAlphaTips>().label.text);
+        Assert.Equal("获得金钱:110", view.table.transform.Find("Tip1").GetComponent<UILabel>().text);
     }
 
     [Fact]
