@@ -12,6 +12,10 @@ public class GameCache
     /// <summary>新建角色: the first entry with a new role.</summary>
     public static bool IsFirstRole;
     public static int cachedGold;
+    /// <summary>主城: the buildings.</summary>
+    public static PlayerCityResponse playerCities;
+    /// <summary>The fight result waits while a replay is asked.</summary>
+    public static bool IsLockFightResult;
     /// <summary>The function that opened the current screen (60205: from the general-seeking screen).</summary>
     public static int Save_Function_Id;
     /// <summary>任务跳转: the scene id a quest opened, then its arguments.</summary>
@@ -20,6 +24,10 @@ public class GameCache
     public static bool IsYuanZhen;
     /// <summary>The world map is open.</summary>
     public static bool IsWorldMap;
+    /// <summary>领奖菜单: the awards waiting to be taken.</summary>
+    public static System.Collections.Generic.List<AwardMenuResponse> awards;
+    /// <summary>The tab each framed screen opens on, by scene id.</summary>
+    public static System.Collections.Generic.Dictionary<int, int> SceneNavipaneIndexs = new System.Collections.Generic.Dictionary<int, int>();
     /// <summary>The general to select when a general list is built (0: the first).</summary>
     public static int upgradeGeneralId;
     /// <summary>The item that the refining screen opens with.</summary>
@@ -31,5 +39,9 @@ public class GameCache
     public static int dungeonMapID;
     /// <summary>The general a task points at in the hero dungeon, 0 for none.</summary>
     public static int dungeonTargerId;
-    public static int playerUserid;
+    /// <summary>The player's id, as entering the game set it.</summary>
+    public static int playerUserid
+    {
+        get { return com.think.data.cache.player.PlayerManager.instance.Player_UserId; }
+    }
 }

@@ -7,6 +7,10 @@ public class RequestFactory
     public const short LOGIN_REQUEST = 101;
     public const short SERVER_REQUEST = 102;
     public const short PACKAGE_OPERATION = 103;
+    public const short KINGS_FIGHT = 550;
+    public const short NEW_CROSS_SERVER_KINGS_FIGHT = 551;
+    public const short INQUIRES_FIGHT = 552;
+    public const short DRUM = 553;
 
     public static void GetLoginRequest(byte operation, string account, string password, string newPassword, int channelId, string token)
     {
@@ -42,6 +46,15 @@ public class RequestFactory
         request.Instance_id = instanceId;
         request.Index = index;
         QueueCache.instance.sendRequest(new RequestWrapper(PACKAGE_OPERATION, request), true);
+    }
+
+    public const short YEEPAY_REQUEST = 650;
+
+    public static void sendYeePayRequest(YeepayRequest.OperationType type)
+    {
+        YeepayRequest request = new YeepayRequest();
+        request.Operation = (byte)type;
+        QueueCache.instance.sendRequest(new RequestWrapper(YEEPAY_REQUEST, request), true);
     }
 
     public const short PLAYER_TRAIN_REQUEST = 350;
@@ -85,6 +98,22 @@ public class RequestFactory
         QueueCache.instance.sendRequest(new RequestWrapper(OPRATION_REQUEST, request), true);
     }
 
+    public static void GetQuestRequest(uint type, uint questType, int questId)
+    {
+        QuestRequest request = new QuestRequest();
+        request.Type = (byte)type;
+        request.Quest_type = (byte)questType;
+        request.QuestID = questId;
+        QueueCache.instance.sendRequest(new RequestWrapper(QUEST_REQUEST, request), true);
+    }
+
+    public static void SendAwardMenuRequest(byte type)
+    {
+        AwardMenuRequest request = new AwardMenuRequest();
+        request.Award_type = type;
+        QueueCache.instance.sendRequest(new RequestWrapper(AWARD_MENU_REQUEST, request), true);
+    }
+
     public const short GENERALS_OPERATION = 300;
     public const short SPECIAL_EQUIPMENT_REQUEST = 301;
 
@@ -117,12 +146,47 @@ public class RequestFactory
         QueueCache.instance.sendRequest(new RequestWrapper(SPECIAL_EQUIPMENT_REQUEST, request), true);
     }
 
+    public static void SendKingsFightRequest(byte type, int fightId, int userId, int page, byte kingsFightType)
+    {
+        KingsFightRequest request = new KingsFightRequest();
+        request.Type = type;
+        request.Fight_id = fightId;
+        request.User_id = userId;
+        request.Page = page;
+        request.Kings_fight_type = kingsFightType;
+        QueueCache.instance.sendRequest(new RequestWrapper(KINGS_FIGHT, request), true);
+    }
+
+    public static void SendNewCrossServerKingsFightRequest(byte type, int id, int warZone, int fightId, int againstId, string content)
+    {
+        NewCrossServerKingsFightRequest request = new NewCrossServerKingsFightRequest();
+        request.Type = type;
+        request.Id = id;
+        request.War_zone = warZone;
+        request.Fight_id = fightId;
+        request.Against_id = againstId;
+        if (content != null)
+        {
+            request.Content = content;
+        }
+        QueueCache.instance.sendRequest(new RequestWrapper(NEW_CROSS_SERVER_KINGS_FIGHT, request), true);
+    }
+
+    /// <summary>A pairing of the bracket: its war zone and pairing id.</summary>
+    public static void SendNewCrossServerKingsFightRequest16(byte type, int warZone, int againstId)
+    {
+        NewCrossServerKingsFightRequest request = new NewCrossServerKingsFightRequest();
+        request.Type = type;
+        request.War_zone = warZone;
+        request.Against_id = againstId;
+        QueueCache.instance.sendRequest(new RequestWrapper(NEW_CROSS_SERVER_KINGS_FIGHT, request), true);
+    }
+
     public const short DUNGEON_REQUEST = 501;
     public const short GVE_FIGHT_CREATE = 502;
     public const short BUY_REQUEST = 503;
     public const short BOSS_DUNGEON_REQUEST = 504;
     public const short MINING_REQUEST = 505;
-    public const short INQUIRES_FIGHT_REQUEST = 506;
 
     /// <summary>副本请求; checkLoading locks the screen while it waits.</summary>
     public static void SendDungeonRequest(byte type, int dungeonId, int generalId, int dungeonMapId, bool isChecked, int num, bool checkLoading)
@@ -194,7 +258,14 @@ public class RequestFactory
         InquiresFightRequest request = new InquiresFightRequest();
         request.Fight_id = fightId;
         request.Type = type;
-        QueueCache.instance.sendRequest(new RequestWrapper(INQUIRES_FIGHT_REQUEST, request), true);
+        QueueCache.instance.sendRequest(new RequestWrapper(INQUIRES_FIGHT, request), true);
+    }
+
+    public static void SendDrumRequest(byte type)
+    {
+        DrumRequest request = new DrumRequest();
+        request.Type = type;
+        QueueCache.instance.sendRequest(new RequestWrapper(DRUM, request), true);
     }
 
     public const short PLAYER_ORDNANCE = 450;

@@ -181,6 +181,12 @@ public class SceneManager : ISceneManager
         loadScene(int.Parse(uid));
     }
 
+    /// <summary>充值: opens the pay screen with that pay method chosen.</summary>
+    public void Recharge(int index)
+    {
+        loadScene<PayViewer>(91300).PayIndex = index;
+    }
+
     /// <summary>The open screen of that type, if any.</summary>
     public T getSceneViewer<T>() where T : Component
     {

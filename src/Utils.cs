@@ -105,12 +105,6 @@ public class Utils
         return null;
     }
 
-    /// <summary>A sum for display: from 100000 on in 万 (rounded down), else as it is.</summary>
-    public static string dataConversion(long value)
-    {
-        return value >= 100000 ? value / 10000 + "万" : value.ToString();
-    }
-
     private static System.Collections.Generic.HashSet<string> generalIcons = new System.Collections.Generic.HashSet<string>();
 
     /// <summary>武将头像: shows the general's icon on the sprite, keeping it loaded until DelGeneralSpriteIcon.</summary>
@@ -158,5 +152,29 @@ public class Utils
     public static int SortByNameTrans(Component a, Component b)
     {
         return string.CompareOrdinal(a.name, b.name);
+    }
+
+    /// <summary>A sum for display: from 100000 on in 万 (rounded down), else as it is.</summary>
+    public static string dataConversion(long value)
+    {
+        return value >= 100000 ? value / 10000 + "万" : value.ToString();
+    }
+
+    /// <summary>订单号: the goods id, the time and a random part.</summary>
+    public static string createTradeNo(int goodsId)
+    {
+        return goodsId + System.DateTime.Now.ToString("yyyyMMddHHmmss") + GetRand(1000, 9999);
+    }
+
+    /// <summary>An amount as text, in 万 from 100000 on.</summary>
+    public static string convertData(long value)
+    {
+        return dataConversion(value);
+    }
+
+    /// <summary>Instantiates the prefab as an active child of parent (the transform given).</summary>
+    public static GameObject getInst(GameObject parent, GameObject prefab, Transform transform)
+    {
+        return getInst(transform.gameObject, prefab);
     }
 }

@@ -48,7 +48,7 @@ public partial class UICheckbox : MonoBehaviour
     public bool optionCanBeNone;
     public Transform radioButtonRoot;
     /// <summary>The guide node told of taps (the game's FunctionNotify).</summary>
-    public MonoBehaviour Notify;
+    public MonoBehaviour Notify { get; set; }
     bool mChecked;
     public bool isChecked
     {
@@ -122,6 +122,7 @@ public partial class UIDraggablePanel : MonoBehaviour
     public void SetDragAmount(float x, float y, bool updateScrollbars) { }
     public void UpdateScrollbars(bool recalculateBounds) { }
     public void MoveAbsolute(Vector3 absolute) { MoveRelative(absolute); }
+    public UIPanel panel { get { return GetComponent<UIPanel>(); } }
     public bool RestrictWithinBounds(bool instant) { return false; }
 }
 
@@ -129,12 +130,14 @@ public partial class UIDragPanelContents : MonoBehaviour
 {
     public UIDraggablePanel draggablePanel;
     /// <summary>The guide node told of taps (the game's FunctionNotify).</summary>
-    public MonoBehaviour Notify;
+    public MonoBehaviour Notify { get; set; }
 }
 
 public partial class UIRoot : MonoBehaviour
 {
     public int manualHeight = 640;
+    public int activeHeight { get { return manualHeight; } }
+    public float pixelSizeAdjustment { get { return (float)manualHeight / Screen.height; } }
 }
 
 public partial class UICamera : MonoBehaviour

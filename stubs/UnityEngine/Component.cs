@@ -25,7 +25,9 @@ namespace UnityEngine
         public void SendMessage(string methodName, object value) { owner.SendMessage(methodName, value); }
         public void SendMessage(string methodName, object value, SendMessageOptions options) { owner.SendMessage(methodName, value, options); }
         public void BroadcastMessage(string methodName, object value, SendMessageOptions options) { owner.BroadcastMessage(methodName, value, options); }
-        public Collider collider { get { Collider[] c = owner.GetComponents<Collider>(); return c.Length > 0 ? c[0] : null; } }
+        /// <summary>The object's collider or animation, if it has one (none is added to a placeholder).</summary>
+        public Collider collider { get { Collider[] all = owner.GetComponents<Collider>(); return all.Length > 0 ? all[0] : null; } }
+        public Animation animation { get { Animation[] all = owner.GetComponents<Animation>(); return all.Length > 0 ? all[0] : null; } }
         public void BroadcastMessage(string methodName, SendMessageOptions options) { owner.BroadcastMessage(methodName, null, options); }
     }
 
@@ -87,7 +89,12 @@ namespace UnityEngine
         }
         public Transform root { get { return parentValue == null ? this : parentValue.root; } }
         public int childCount { get { return children.Count; } }
-        public Transform GetChild(int index) { return children[index]; }
+        /// <summary>A placeholder's children that the code reaches by index are blank placeholders.</summary>
+        public Transform GetChild(int index)
+        {
+            while (owner.placeholder >= 0 && children.Count <= index) Engine.Blank(owner, "child" + children.Count, typeof(GameObject), owner.placeholder);
+            return children[index];
+        }
         public int GetChildCount() { return children.Count; }
         public Transform Find(string path)
         {

@@ -21,6 +21,7 @@ namespace UnityEngine
         static readonly List<Object> toDestroy = new List<Object>();
         class Scheduled { public MonoBehaviour target; public string method; public float at; public float repeat; }
         static readonly List<Scheduled> invokes = new List<Scheduled>();
+        static readonly Dictionary<Object, float> delayedDestroys = new Dictionary<Object, float>();
 
         public static IList<GameObject> Roots { get { return roots.AsReadOnly(); } }
 
@@ -57,6 +58,8 @@ namespace UnityEngine
                     Call(b, "Update", null);
                 }
             }
+            foreach (KeyValuePair<Object, float> d in new List<KeyValuePair<Object, float>>(delayedDestroys))
+                if (d.Value <= Time.time + 0.0001f) { delayedDestroys.Remove(d.Key); DestroyLater(d.Key); }
             EndOfFrame();
         }
 
@@ -77,6 +80,7 @@ namespace UnityEngine
             foreach (GameObject go in roots.ToArray()) DestroyNow(go);
             toDestroy.Clear();
             invokes.Clear();
+            delayedDestroys.Clear();
             Time.time = 0;
         }
 
@@ -110,6 +114,11 @@ namespace UnityEngine
         internal static void DestroyLater(Object o)
         {
             if (!ReferenceEquals(o, null) && !toDestroy.Contains(o)) toDestroy.Add(o);
+        }
+
+        internal static void DestroyAfter(Object o, float t)
+        {
+            if (t > 0) delayedDestroys[o] = Time.time + t; else DestroyLater(o);
         }
 
         internal static void DestroyNow(Object o)
@@ -257,15 +266,15 @@ namespace UnityEngine
                 {
                     if (f.GetValue(c) is IList existing && existing.Count > 0) continue;
                     IList list = (IList)Activator.CreateInstance(ft);
-                    for (int i = 0; i < 12; i++) list.Add(Blank(c.gameObject, f.Name + i, ft.GetGenericArguments()[0], depth));
+                    int n = PrefabContent().TryGetValue(key, out rule) ? int.Parse(rule) : 12;
+                    for (int i = 0; i < n; i++) list.Add(Blank(c.gameObject, f.Name + i, ft.GetGenericArguments()[0], depth));
                     f.SetValue(c, list);
                 }
                 else if (IsObjectType(ft) && ReferenceEquals(f.GetValue(c), null))
                 {
                     if (PrefabContent().ContainsKey(key + "&")) { f.SetValue(c, c.gameObject.GetComponent(ft)); continue; }
-                    if (PrefabContent().ContainsKey(key + "^")) { f.SetValue(c, Ancestor(c.transform.parent, ft)); continue; }
-                    Object ancestor = Ancestor(c.gameObject, ft);
-                    if (ancestor != null) { f.SetValue(c, ancestor); continue; }
+                    Component up = Ancestor(c.gameObject, ft, PrefabContent().ContainsKey(key + "^"));
+                    if (up != null) { f.SetValue(c, up); continue; }
                     Object blank = Blank(c.gameObject, f.Name, ft, depth);
                     f.SetValue(c, blank);
                     if (PrefabContent().TryGetValue(key, out rule))
@@ -281,19 +290,17 @@ namespace UnityEngine
                     }
                     if (PrefabContent().TryGetValue(key + "+", out rule))
                         (blank as GameObject ?? ((Component)blank).gameObject).AddComponent(Resources.Script(rule, true));
+                    if (PrefabContent().TryGetValue(key + ">", out rule))
+                    {
+                        string[] children = rule.Split(',');
+                        for (int i = 0; i < children.Length; i++)
+                            Blank(blank as GameObject ?? ((Component)blank).gameObject, children[i] + i, Resources.Script(children[i]), depth + 1);
+                    }
                 }
             }
             if (PrefabContent().TryGetValue(name + "+", out rule))
                 foreach (string child in rule.Split(','))
                     Blank(c.gameObject, child, Resources.Script(child, true), depth);
-        }
-
-        static Component Ancestor(Transform t, Type type)
-        {
-            for (; t != null; t = t.parent)
-                foreach (Component c in t.gameObject.GetComponents<Component>())
-                    if (type.IsInstanceOfType(c)) return c;
-            return null;
         }
 
         static Dictionary<string, string> prefabContent;
@@ -304,10 +311,11 @@ namespace UnityEngine
         /// carries Child), "Script.field&" (the field's component is on the script's own object),
         /// "Script.field^" (the field points at the nearest parent carrying its type), "Script+A,B"
         /// (children carrying A and B, which the script finds by search), "Script&A,B" (its own
-        /// object also carries A and B), "Script.field=N/" (an array of N, each in a blank parent of
-        /// its own, as a button holds its sprite), "Script.label=Text" (a label's text),
-        /// "Script.field=N+A,B" (the field's object holds N children named field00... that carry just A
-        /// and B, not placeholders).
+        /// object also carries A and B), "Script.field>A,B" (the field's object has children carrying A
+        /// and B, named A0 and B1), "Script.field=N/" (an array of N, each in a blank parent of its own,
+        /// as a button holds its sprite), "Script.label=Text" (a label's text), "Script.field=N+A,B" (the
+        /// field's object holds N children named field00... that carry just A and B, not placeholders).
+        /// "Script.field=N" sizes a list as it does an array.
         /// </summary>
         static Dictionary<string, string> PrefabContent()
         {
@@ -317,25 +325,25 @@ namespace UnityEngine
             if (table == null) return prefabContent;
             foreach (string line in table.text.Split('\n'))
             {
-                int i = line.IndexOfAny(new[] { '=', '+', '&', '^' });
+                int i = line.IndexOfAny(new[] { '=', '+', '&', '^', '>' });
                 if (i > 0) prefabContent[line.Substring(0, line[i] == '=' ? i : i + 1)] = line.Substring(i + 1).Trim();
             }
             return prefabContent;
         }
 
-        static bool IsObjectType(Type t)
+        /// <summary>A script of the game's (or, when any, a component of any type) that an ancestor carries: the screen a row of it points back to.</summary>
+        static Component Ancestor(GameObject go, Type type, bool any)
         {
-            return t == typeof(GameObject) || (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract);
-        }
-
-        /// <summary>A script of that type on a placeholder's parents: the prefab's reference back to its owner.</summary>
-        static Object Ancestor(GameObject go, Type type)
-        {
-            if (type.Assembly == typeof(Engine).Assembly) return null;
+            if (!any && type.Assembly == typeof(Engine).Assembly) return null;
             for (Transform t = go.transform.parent; t != null; t = t.parent)
                 foreach (Component c in t.gameObject.components)
                     if (type.IsInstanceOfType(c)) return c;
             return null;
+        }
+
+        static bool IsObjectType(Type t)
+        {
+            return t == typeof(GameObject) || (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract);
         }
 
         internal static Object Blank(GameObject parent, string name, Type type, int depth)
@@ -403,6 +411,7 @@ namespace UnityEngine
                 cc.gameObject = copy;
                 copy.components.Add(cc);
                 map[c] = cc;
+                if (c is Behaviour) ((Behaviour)cc).enabled = ((Behaviour)c).enabled;
             }
             foreach (Transform t in go.transform.children) CloneTree(t.gameObject, copy, map);
             return copy;

@@ -64,15 +64,7 @@ namespace UnityEngine
         }
 
         /// <summary>Adds the game's script of that class name.</summary>
-        public Component AddComponent(string className)
-        {
-            foreach (System.Reflection.Assembly a in AppDomain.CurrentDomain.GetAssemblies())
-            {
-                Type t = a.GetType(className);
-                if (t != null && typeof(Component).IsAssignableFrom(t)) return AddComponent(t);
-            }
-            return null;
-        }
+        public Component AddComponent(string className) { return AddComponent(Resources.Script(className)); }
 
         public Component GetComponent(Type type)
         {

@@ -78,6 +78,26 @@ namespace com.think.io
 				// 警告
 				DialogManager.instance.Warning = (WarningResponse)QueueCache.instance.GetResponse (211);
 				break;
+			case 651:
+				// 充值记录
+				PayRecordListResponse payRecordList = (PayRecordListResponse)QueueCache.instance.GetResponse (651);
+				PayLogViewer payLogViewer = SceneManager.Instance.getSceneViewer<PayLogViewer> (91302);
+				if (payLogViewer != null) {
+					payLogViewer.Response = payRecordList;
+				}
+				break;
+			case 652:
+				// 系统公告
+				SceneManager.Instance.loadScene<AnnouncementViewer> (91303).Response = (SystemAnnouncesResponse)QueueCache.instance.GetResponse (652);
+				break;
+			case 653:
+				// 公告列表
+				com.think.data.activity.AnnouncementManager.instance.Response = (AnnouncementListResponse)QueueCache.instance.GetResponse (653);
+				AnnouncementViewer2 announcementListViewer = SceneManager.Instance.getSceneViewer<AnnouncementViewer2> (91304);
+				if (announcementListViewer != null) {
+					announcementListViewer.Refresh ();
+				}
+				break;
 			case 360:
 				// 冷却列表
 				com.think.data.cache.cd.CDTimeManager.instance.InitCDTimeList (((PlayerCDTime)QueueCache.instance.GetResponse (360)).CdTimeList);
@@ -85,6 +105,70 @@ namespace com.think.io
 			case 361:
 				// 冷却更新
 				com.think.data.cache.cd.CDTimeManager.instance.UpdateCDTimeResponse ((CDTimeResponse)QueueCache.instance.GetResponse (361));
+				break;
+			case 560:
+				// 争霸膜拜
+				KingsMoBaiResponse moBai = (KingsMoBaiResponse)QueueCache.instance.GetResponse (560);
+				KingChampionViewScript champion = SceneManager.Instance.getSceneViewer<KingChampionViewScript> (91100);
+				if (champion != null) {
+					champion.SetMbInfo (moBai, "争霸冠军");
+				}
+				break;
+			case 561:
+				// 争霸: past kings or fights
+				KingsFightResponse kingsFight = (KingsFightResponse)QueueCache.instance.GetResponse (561);
+				KingHistoryViewScript history = SceneManager.Instance.getSceneViewer<KingHistoryViewScript> (60114);
+				if (history != null) {
+					history.Response = kingsFight;
+				}
+				KingFightLogListScript fightLogs = SceneManager.Instance.getSceneViewer<KingFightLogListScript> (91102);
+				if (fightLogs != null && kingsFight.FightLogList != null) {
+					fightLogs.FightLogList = kingsFight.FightLogList;
+				}
+				break;
+			case 562:
+				// 跨服争霸对阵: shows the bracket again
+				SceneManager.Instance.loadScene<BattleCrossFightTableViewScript> (60912).Response = (NewCrossServerKingsFightTableListResponse)QueueCache.instance.GetResponse (562);
+				break;
+			case 563:
+				// 跨服争霸奖杯
+				NewCrossServerKingsTrophyListResponse trophies = (NewCrossServerKingsTrophyListResponse)QueueCache.instance.GetResponse (563);
+				BattleCrossFightLogViewScript trophyView = SceneManager.Instance.getSceneViewer<BattleCrossFightLogViewScript> (91101);
+				if (trophyView != null) {
+					trophyView.TrophyList = trophies.TrophyList;
+				}
+				break;
+			case 564:
+				// 跨服个人战绩
+				NewCrossServerKingsFightLogListResponse selfLogs = (NewCrossServerKingsFightLogListResponse)QueueCache.instance.GetResponse (564);
+				BattleCrossRecordSelfScript record = SceneManager.Instance.getSceneViewer<BattleCrossRecordSelfScript> (60913);
+				if (record != null) {
+					record.TopLog = selfLogs.ListFightLog;
+				}
+				break;
+			case 565:
+				// 主城
+				GameCache.playerCities = (PlayerCityResponse)QueueCache.instance.GetResponse (565);
+				BuildingsViewScript city = SceneManager.Instance.getSceneViewer<BuildingsViewScript> (91107);
+				if (city != null) {
+					city.Response = GameCache.playerCities;
+				}
+				break;
+			case 566:
+				// 建筑更新
+				ConstructResponse construct = (ConstructResponse)QueueCache.instance.GetResponse (566);
+				BuildingsViewScript buildings = SceneManager.Instance.getSceneViewer<BuildingsViewScript> (91107);
+				if (buildings != null) {
+					buildings.SingleBuilding = construct;
+				}
+				break;
+			case 567:
+				// 战鼓
+				FightDrumAllResponse drum = (FightDrumAllResponse)QueueCache.instance.GetResponse (567);
+				FightdrumView drumView = SceneManager.Instance.getSceneViewer<FightdrumView> (91106);
+				if (drumView != null) {
+					drumView.ServerRespones (drum);
+				}
 				break;
 			case 362:
 				// 校场列表
@@ -212,6 +296,33 @@ namespace com.think.io
 				if (equipment != null) {
 					equipment.SetItemList (fitting.Bags, fitting.General_id);
 				}
+				break;
+			case 610:
+				// 奖励菜单
+				GameCache.awards = ((AwardMenuListResponse)QueueCache.instance.GetResponse (610)).AwardList;
+				if (ActivityInfoScript.activityRoot != null) {
+					ActivityInfoScript.activityRoot.resetAwardButton ();
+				}
+				AwardsViewScript awardsView = SceneManager.Instance.getSceneViewer<AwardsViewScript> (60060);
+				if (awardsView != null) {
+					awardsView.Init ();
+				}
+				break;
+			case 611:
+				// 活动提示
+				SkipHintResponse hint = (SkipHintResponse)QueueCache.instance.GetResponse (611);
+				MainUI mainUI = SceneManager.Instance.getSceneViewer<MainUI> (91200);
+				if (mainUI != null) {
+					mainUI.SkipHint = hint;
+				}
+				break;
+			case 612:
+				// 引导步骤
+				com.think.manager.guide.GuideManager.instance.Response = (OprationResponse)QueueCache.instance.GetResponse (612);
+				break;
+			case 613:
+				// 新任务
+				TaskManager.instance.AddQuest ((QuestResponse)QueueCache.instance.GetResponse (613));
 				break;
 			case 459:
 				// 兑换军械列表

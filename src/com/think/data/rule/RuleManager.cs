@@ -21,6 +21,11 @@ namespace com.think.data.rule
             }
         }
 
+        /// <summary>支付开关: 1 pays through the SDK, 2 through the special channel, other pays not.</summary>
+        public int openPay = 1;
+        /// <summary>支付方式 handed to the SDK.</summary>
+        public int payType;
+
         /// <summary>专属兵法: the lowest general type whose exclusive ordnance slot opens.</summary>
         public byte generalOrdnanceTrait = 4;
 
