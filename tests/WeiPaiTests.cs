@@ -113,6 +113,7 @@ public class WeiPaiTests : GameTest
         Run("send WeiPaiViewScript OnPressWeiPaiOperation 4");
         Assert.Equal(new[] { Ordnance(3, 0, 0, 0, true, 0, 0), Ordnance(4, 0, 0, 0, false, 0, 0), Ordnance(5, 0, 0, 0, false, 0, 0) }, Sent());
 
+        int level = PlayerManager.instance.PlayerLevel, vip = PlayerManager.instance.PlayerVipLevel;
         PlayerManager.instance.PlayerLevel = 29;
         PlayerManager.instance.PlayerVipLevel = 2;
         Run("send WeiPaiViewScript OnPressWeiPaiOperation 5");
@@ -120,8 +121,9 @@ public class WeiPaiTests : GameTest
         Assert.Null(SceneManager.Instance.getSceneViewer(60643));
         PlayerManager.instance.PlayerVipLevel = 3;
         Run("send WeiPaiViewScript OnPressWeiPaiOperation 5");
+        PlayerManager.instance.PlayerLevel = level;
+        PlayerManager.instance.PlayerVipLevel = vip;
         Assert.NotNull(SceneManager.Instance.getSceneViewer(60643));
-        PlayerManager.instance.PlayerVipLevel = 0;
     }
 
     [Fact]
