@@ -20,6 +20,7 @@ public abstract class GameTest
         PlayerPrefs.Save();
         Server.TakeRequests();
         com.think.manager.dialog.DialogManager.instance.clear();
+        com.think.data.cache.package.PackageManager.PlayerBagUnLoackMaxNum = 8;
         GameInfo.instance.Publisher = "0";
         GameInfo.instance.LoginType = (int)LoginType.Default;
         GameInfo.instance.IsAgreement = false;
