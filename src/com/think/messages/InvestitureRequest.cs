@@ -11,93 +11,12 @@ namespace com.think.messages {
     public InvestitureRequest() {
     }
 
-    public Isset __isset;
-    [Serializable]
-    public struct Isset {
-      public bool type;
-      public bool general_id;
-    }
+    public byte Type { get; set; }
+    public int General_id { get; set; }
 
-    private byte _type;
-    public byte Type {
-      get {
-        return _type;
-      }
-      set {
-        __isset.type = true;
-        this._type = value;
-      }
-    }
+    public void Read (TProtocol iprot) { }
 
-    private int _general_id;
-    public int General_id {
-      get {
-        return _general_id;
-      }
-      set {
-        __isset.general_id = true;
-        this._general_id = value;
-      }
-    }
-
-    public void Read (TProtocol iprot)
-    {
-      TField field;
-      iprot.ReadStructBegin();
-      while (true)
-      {
-        field = iprot.ReadFieldBegin();
-        if (field.Type == TType.Stop) { 
-          break;
-        }
-        switch (field.ID)
-        {
-          case 1:
-            if (field.Type == TType.Byte) {
-              Type = iprot.ReadByte();
-            } else { 
-              TProtocolUtil.Skip(iprot, field.Type);
-            }
-            break;
-          case 2:
-            if (field.Type == TType.I32) {
-              General_id = iprot.ReadI32();
-            } else { 
-              TProtocolUtil.Skip(iprot, field.Type);
-            }
-            break;
-          default: 
-            TProtocolUtil.Skip(iprot, field.Type);
-            break;
-        }
-        iprot.ReadFieldEnd();
-      }
-      iprot.ReadStructEnd();
-    }
-
-    public void Write(TProtocol oprot) {
-      TStruct struc = new TStruct("InvestitureRequest");
-      oprot.WriteStructBegin(struc);
-      TField field = new TField();
-      if (__isset.type) {
-        field.Name = "type";
-        field.Type = TType.Byte;
-        field.ID = 1;
-        oprot.WriteFieldBegin(field);
-        oprot.WriteByte(Type);
-        oprot.WriteFieldEnd();
-      }
-      if (__isset.general_id) {
-        field.Name = "general_id";
-        field.Type = TType.I32;
-        field.ID = 2;
-        oprot.WriteFieldBegin(field);
-        oprot.WriteI32(General_id);
-        oprot.WriteFieldEnd();
-      }
-      oprot.WriteFieldStop();
-      oprot.WriteStructEnd();
-    }
+    public void Write(TProtocol oprot) { }
 
   }
 }
