@@ -38,33 +38,9 @@ namespace com.think.messages {
     public long NextActiviTime { get; set; }
     public List<NewCrossServerKingsFightLogResponse> ChampionListFightLog { get; set; }
 
-    public void Read (TProtocol iprot)
-    {
-      TField field;
-      iprot.ReadStructBegin();
-      while (true)
-      {
-        field = iprot.ReadFieldBegin();
-        if (field.Type == TType.Stop) { 
-          break;
-        }
-        switch (field.ID)
-        {
-          default: 
-            TProtocolUtil.Skip(iprot, field.Type);
-            break;
-        }
-        iprot.ReadFieldEnd();
-      }
-      iprot.ReadStructEnd();
-    }
+    public void Read (TProtocol iprot) { }
 
-    public void Write(TProtocol oprot) {
-      TStruct struc = new TStruct("NewCrossServerKingsFightTableListResponse");
-      oprot.WriteStructBegin(struc);
-      oprot.WriteFieldStop();
-      oprot.WriteStructEnd();
-    }
+    public void Write(TProtocol oprot) { }
 
   }
 }
