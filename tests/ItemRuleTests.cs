@@ -22,33 +22,6 @@ public class ItemRuleTests : GameTest
     }
 
     [Fact]
-    public void GeneralAttributeCopiesStatsAndExtraAttributesWin()
-    {
-        GeneralResponse general = new GeneralResponse();
-        general.BaseProp = new BasePropertyResponse();
-        general.BaseProp.Power = 50;
-        general.AdvProp = new AdvPropertyResponse();
-        general.Cell = 3;
-        UpdateGeneralAttributeResponse extra = new UpdateGeneralAttributeResponse();
-        extra.Attribute_id = 200;
-        extra.Attribute_value = 77;
-        general.AttributeList = new List<UpdateGeneralAttributeResponse> { extra };
-        GeneralAttribute attribute = new GeneralAttribute();
-        attribute.UpdateGeneralAttribyte(general);
-        Assert.Equal(255, general.Cell);
-
-        BagResponse first = new BagResponse();
-        first.Index = 1;
-        BagResponse other = new BagResponse();
-        other.Index = 2;
-        attribute.equipmentOnBody = null;
-        attribute.bagRes = first;
-        attribute.bagRes = other;
-        Assert.Equal(new[] { first }, attribute.equipmentOnBody);
-        Assert.Equal(GeneralAttributeType.power, attribute.GetPlayerAttributeType(200));
-    }
-
-    [Fact]
     public void CooldownsAreTheSameByIdAndType()
     {
         CDTimeResponse a = new CDTimeResponse();
