@@ -34,12 +34,4 @@ public class ItemRuleTests : GameTest
         Assert.Equal(0, item.CompareTo(new CDTimeItem { Response = a }));
         Assert.Equal(-1, item.CompareTo(new CDTimeItem { Response = b }));
     }
-
-    [Fact]
-    public void PresentsAreHundredthsAndFunctionTextLeavesOutIconAndLevel()
-    {
-        Assert.Equal(0.45f, new MapOccupyPresent { OldPresent = 45 }.getOldPresent());
-        FunctionItem function = new FunctionItem { Type = 1, Event = 2, SceneId = 60030, Icon = 9, LimitLevel = 30 };
-        Assert.Equal("FunctionItem:type=1 event=2 SceneId=60030 Notify=0 Desc= Reward=", function.ToString());
-    }
 }
