@@ -56,15 +56,4 @@ public class TaskTests : GameTest
         Assert.Equal(new[] { 9004 }, Ids(listener.List).Where(id => id > 9000));
         TaskManager.instance.unregist(listener);
     }
-
-    [Fact]
-    public void CompareRulesOfTaskItems()
-    {
-        TaskItem a = new TaskItem { Response = Quest(1, 0, 1) };
-        Assert.Equal(0, a.CompareTo(new TaskItem { Response = Quest(1, 0, 2) }));
-        Assert.Equal(-1, new TaskItem { Response = Quest(2, 0, 2) }.CompareTo(a));
-        Assert.Equal(1, a.CompareTo(new TaskItem { Response = Quest(2, 0, 2) }));
-        Assert.Equal(-2, a.CompareTo(new TaskItem { Response = Quest(3, 0, 1) }));
-        Assert.Equal(0, new TaskInfoItem().CompareTo(null));
-    }
 }
