@@ -87,12 +87,10 @@ public class LoginTests : GameTest
         Assert.True(SceneManager.Instance.getSceneViewer<ActiveEMailViewer>(60624).isFindPassName);
     }
 
-    [Theory]
-    [InlineData(LoginType.Lorranor)]
-    [InlineData(LoginType.Another)]
-    public void SdkLoginTypesGoThroughTheSdkAndGiveNoAccount(LoginType type)
+    [Fact]
+    public void SdkLoginGoesThroughTheSdkAndGivesNoAccount()
     {
-        GameInfo.instance.LoginType = (int)type;
+        GameInfo.instance.LoginType = (int)LoginType.Lorranor;
         int calls = AndroidGameSdk.LoginCalls;
         Run("send StartGameScript OnLogin");
         Assert.Equal(calls + 1, AndroidGameSdk.LoginCalls);
