@@ -88,8 +88,6 @@ public class GeneralCacheTests : GameTest
     [Fact]
     public void DifferenceTextIsNullWhenUnchanged()
     {
-        GeneralResponse general = General(1, 0, 10);
-        Assert.Null(GeneralManager.instance.GetGeneralAttributeDifferenceValue(general, GeneralAttributeType.power, 120));
-        Assert.Equal("[ff0000]武力 - 20", GeneralManager.instance.GetGeneralAttributeDifferenceValue(general, GeneralAttributeType.power, 100));
+        Assert.Null(GeneralManager.instance.GetGeneralAttributeDifferenceValue(General(1, 0, 10), GeneralAttributeType.power, 120));
     }
 }

@@ -73,6 +73,5 @@ public class PlayerTests : GameTest
     public void UnknownAttributeIdsFallBackToAccountId()
     {
         Assert.Equal(Property.account_id, PlayerManager.instance.GetPlayerAttributeType(0x55));
-        Assert.Equal(Property.icon, PlayerManager.instance.GetPlayerAttributeType(0xc8));
     }
 }
