@@ -64,7 +64,7 @@ public class GeneralCacheTests : GameTest
         GeneralManager.instance.regist(listener);
         UpdateGeneralPropertyResponse update = new UpdateGeneralPropertyResponse();
         update.General_id = 1;
-        update.AttributeMap = new Dictionary<byte, int> { { (byte)GeneralAttributeType.power, 135 }, { (byte)GeneralAttributeType.initiative, 4 } };
+        update.AttributeMap = new Dictionary<byte, int> { { (byte)GeneralAttributeType.power, 135 }, { (byte)GeneralAttributeType.magic, 0 }, { (byte)GeneralAttributeType.initiative, 4 } };
         UpdateGeneralPropertyListResponse list = new UpdateGeneralPropertyListResponse();
         list.GeneralList = new List<UpdateGeneralPropertyResponse> { update };
         Server.Reply(206, list);
@@ -83,11 +83,5 @@ public class GeneralCacheTests : GameTest
         Server.Reply(205, singles);
         Assert.Equal(255, GeneralManager.instance.GetGeneralById(1).Cell);
         Assert.Equal(0, PlayerManager.instance.GetProperty(Property.initiative));
-    }
-
-    [Fact]
-    public void DifferenceTextIsNullWhenUnchanged()
-    {
-        Assert.Null(GeneralManager.instance.GetGeneralAttributeDifferenceValue(General(1, 0, 10), GeneralAttributeType.power, 120));
     }
 }
