@@ -31,16 +31,11 @@ public class CityTests : GameTest
     }
 
     [Fact]
-    public void OpeningTheCityShowsTheCachedOne()
+    public void OpeningShowsTheCachedCityAndTappingABuildingOpensItsInformation()
     {
         Run(City, "open 91107");
         Assert.Same(GameCache.playerCities, SceneManager.Instance.getSceneViewer<BuildingsViewScript>(91107).Response);
-    }
-
-    [Fact]
-    public void TappingABuildingOpensItsInformation()
-    {
-        Run(City, "open 91107", "send BuildingsViewScript OnInfomation 1");
+        Run("send BuildingsViewScript OnInfomation 1");
         Assert.Equal(5, SceneManager.Instance.getSceneViewer<BuildInfoViewScript>(60002).Response.Level);
         Run("send BuildingsViewScript OnInfomation 11");
         Assert.NotNull(SceneManager.Instance.getSceneViewer(50108));
