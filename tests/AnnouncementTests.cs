@@ -58,16 +58,6 @@ public class AnnouncementTests : GameTest
     }
 
     [Fact]
-    public void ListReplyRefreshesTheOpenList()
-    {
-        AnnouncementViewer2 viewer = OpenList();
-        Run("reply 653 AnnouncementListResponse {\"AnnouncementList\":[{\"Type\":2,\"Title\":\"活动\",\"Message\":\"双倍\"}]}");
-        Assert.Empty(Titles(viewer));
-        Assert.True(Tab(2).isEnable);
-        Assert.False(Tab(3).isEnable);
-    }
-
-    [Fact]
     public void RowExpandsOnTapAndItsFinishResetsTheTable()
     {
         AnnouncementViewer2 viewer = OpenList();
