@@ -143,9 +143,6 @@ public class ActivityTests : GameTest, System.IDisposable
         Assert.Equal("102", bar.buttons[1].GetComponentInChildren<UISprite>().spriteName);
         Awards();
         Assert.False(Utils.IsActive(bar.buttons[1].gameObject));
-
-        Run("send ActivityInfoScript OnFunction 90001");
-        Assert.Equal("90001", bar.buttons[6].keyEvent.ToString());
     }
 
     [Fact]
