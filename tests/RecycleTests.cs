@@ -8,6 +8,7 @@ public class RecycleTests : GameTest
     [Fact]
     public void DroppingAnEquipmentTakesItOffAndHidesIt()
     {
+        com.think.data.cache.package.PackageManager.instance.piPack = null;
         RecycleScript recycle = new GameObject("Recycle").AddComponent<RecycleScript>();
         GameObject dropped = new GameObject("Item");
         BagResponse bag = new BagResponse();
