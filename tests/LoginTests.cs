@@ -4,10 +4,11 @@ using Xunit;
 public class LoginTests : GameTest
 {
     [Fact]
-    public void StartShowsLoginPanelAndRemembersTheAccount()
+    public void LoginSendsOperationZeroAndRemembersTheAccount()
     {
         Assert.Equal("LoginParent", GameObject.Find("StartGameScript").transform.parent.name);
         Run("input inputUserName alice", "input inputPassWord secret", "send StartGameScript OnLogin");
+        Assert.Equal(new[] { "101 LoginRequest Operation=0 Account=alice Password=secret NewPassword=0 ChannelId=0 Token=" }, Sent());
 
         PlayerPrefs.Reload();
         Engine.Reset();
@@ -23,13 +24,6 @@ public class LoginTests : GameTest
         GameInfo.instance.Publisher = "211";
         Run("send StartGameScript OnReset");
         Assert.Null(GameObject.Find("RegistrationObj"));
-    }
-
-    [Fact]
-    public void LoginSendsOperationZero()
-    {
-        Run("input inputUserName alice", "input inputPassWord secret", "send StartGameScript OnLogin");
-        Assert.Equal(new[] { "101 LoginRequest Operation=0 Account=alice Password=secret NewPassword=0 ChannelId=0 Token=" }, Sent());
     }
 
     [Fact]
