@@ -13,7 +13,6 @@ public partial class UITweener : MonoBehaviour
     public float delay;
     public float duration = 1f;
     public int tweenGroup;
-    public bool ignoreTimeScale = true;
     public GameObject eventReceiver;
     public string callWhenFinished;
     public OnFinished onFinished;

@@ -1,14 +1,11 @@
 // Stand-in for NGUI's widgets (not NGUI itself): they hold what the code sets and draw nothing.
 using UnityEngine;
 
-public enum UIWidgetPivot { TopLeft, Top, TopRight, Left, Center, Right, BottomLeft, Bottom, BottomRight }
-
 public partial class UIWidget : MonoBehaviour
 {
     public Color color = Color.white;
     public float alpha { get { return color.a; } set { color.a = value; } }
     public int depth;
-    public UIWidgetPivot pivot = UIWidgetPivot.Center;
     public virtual void MakePixelPerfect() { }
 }
 
@@ -23,7 +20,6 @@ public partial class UILabel : UIWidget
 public partial class UISprite : UIWidget
 {
     public string spriteName = "";
-    public float fillAmount = 1f;
 }
 
 public partial class UISlicedSprite : UISprite { }
@@ -44,7 +40,6 @@ public partial class UICheckbox : MonoBehaviour
 {
     public GameObject eventReceiver;
     public string functionName = "OnActivate";
-    public bool startsChecked;
     public bool optionCanBeNone;
     public Transform radioButtonRoot;
     /// <summary>The guide node told of taps (the game's FunctionNotify).</summary>
@@ -74,27 +69,18 @@ public partial class UICheckbox : MonoBehaviour
 public partial class UISlider : MonoBehaviour
 {
     public float sliderValue;
-    public Transform foreground;
-    public int numberOfSteps;
 }
 
 /// <summary>UIGrid and UITable: Reposition orders the active children by name.</summary>
 public partial class UIGrid : MonoBehaviour
 {
     public bool repositionNow;
-    public bool sorted;
-    public bool hideInactive = true;
-    public float cellWidth = 200f;
-    public float cellHeight = 200f;
-    public int maxPerLine;
     public void Reposition() { UITable.Order(transform); repositionNow = false; }
 }
 
 public partial class UITable : MonoBehaviour
 {
     public bool repositionNow;
-    public bool sorted;
-    public int columns;
     public void Reposition() { Order(transform); repositionNow = false; }
 
     internal static void Order(Transform t)
@@ -123,12 +109,8 @@ public partial class UIPanel : MonoBehaviour
 public partial class UIDraggablePanel : MonoBehaviour
 {
     public Vector3 scale = Vector3.one;
-    public bool restrictWithinPanel = true;
-    public bool repositionClipping;
     public void ResetPosition() { }
     public void MoveRelative(Vector3 relative) { transform.localPosition = transform.localPosition + relative; }
-    public void SetDragAmount(float x, float y, bool updateScrollbars) { }
-    public void UpdateScrollbars(bool recalculateBounds) { }
     public void MoveAbsolute(Vector3 absolute) { MoveRelative(absolute); }
     public UIPanel panel { get { return GetComponent<UIPanel>(); } }
     public bool RestrictWithinBounds(bool instant) { return false; }

@@ -68,12 +68,8 @@ namespace UnityEngine
         /// <summary>Forgets the values in memory, so that the next read loads the saved file again.</summary>
         public static void Reload() { values = null; }
 
-        public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue) { string v; return Values.TryGetValue(key, out v) ? v : defaultValue; }
         public static void SetString(string key, string value) { Values[key] = value; }
-        public static int GetInt(string key) { return GetInt(key, 0); }
-        public static int GetInt(string key, int defaultValue) { string v; return Values.TryGetValue(key, out v) ? int.Parse(v) : defaultValue; }
-        public static void SetInt(string key, int value) { Values[key] = value.ToString(); }
         public static void DeleteAll() { Values.Clear(); }
         public static void Save()
         {
@@ -86,7 +82,6 @@ namespace UnityEngine
     public class TextAsset : Object
     {
         public string text;
-        public byte[] bytes;
     }
 
     public static class Resources
@@ -112,16 +107,11 @@ namespace UnityEngine
             if (loaded.TryGetValue(path, out o)) return o;
             string file = FindFile(path);
             if (file != null)
-            {
-                byte[] bytes = File.ReadAllBytes(file);
-                o = new TextAsset { name = Path.GetFileNameWithoutExtension(file), bytes = bytes, text = System.Text.Encoding.UTF8.GetString(bytes) };
-            }
+                o = new TextAsset { name = Path.GetFileNameWithoutExtension(file), text = File.ReadAllText(file) };
             else o = Placeholder(path.Substring(path.LastIndexOf('/') + 1));
             loaded[path] = o;
             return o;
         }
-        public static Object Load(string path, Type type) { return Load(path); }
-        public static T Load<T>(string path) where T : Object { return Load(path) as T; }
 
         static string FindFile(string path)
         {
