@@ -69,7 +69,6 @@ namespace Thrift.Protocol
         public override void WriteI16(short i16) { WriteBigEndian(i16, 2); }
         public override void WriteI32(int i32) { WriteBigEndian(i32, 4); }
         public override void WriteI64(long i64) { WriteBigEndian(i64, 8); }
-        public override void WriteDouble(double d) { WriteI64(System.BitConverter.DoubleToInt64Bits(d)); }
         public override void WriteString(string s) { WriteBinary(Encoding.UTF8.GetBytes(s)); }
 
         public override void WriteBinary(byte[] b)

@@ -19,6 +19,5 @@ namespace Thrift.Transport
 
         public override int Read(byte[] buf, int off, int len) { return inputStream.Read(buf, off, len); }
         public override void Write(byte[] buf, int off, int len) { outputStream.Write(buf, off, len); }
-        public override void Flush() { outputStream.Flush(); }
     }
 }

@@ -13,8 +13,6 @@ namespace Thrift.Transport
 
         public abstract void Write(byte[] buf, int off, int len);
 
-        public abstract void Flush();
-
         /// <summary>Reads exactly len bytes, or throws at the end of the input.</summary>
         public int ReadAll(byte[] buf, int off, int len)
         {
