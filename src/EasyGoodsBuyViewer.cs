@@ -7,8 +7,6 @@ public class EasyGoodsBuyViewer : SceneViewer
     public UILabel labelName;
     public UILabel labelDescription;
 
-    private int[] prices;
-    private int[] amounts;
     private GameObject receiver;
     private string functionName;
 
@@ -17,8 +15,6 @@ public class EasyGoodsBuyViewer : SceneViewer
         labelTitle.text = title;
         labelName.text = goodsName;
         labelDescription.text = description;
-        prices = priceByValue;
-        amounts = moneyValue;
         receiver = eventReceiver;
         functionName = callback;
     }

@@ -10,7 +10,6 @@ public class UpgradeXiLianAllViewer : SceneViewer
     public EquipmentWashBaseDataResponse EquipmentWashBaseDataResponse { get; set; }
     public WashStoneShopResponse WashStoneShopResponse { get; set; }
     public int WashStoneNum { get; set; }
-    public bool[] LockedList { get; private set; }
 
     public EquipmentWashBatchResponse Response
     {
@@ -34,6 +33,5 @@ public class UpgradeXiLianAllViewer : SceneViewer
 
     public void OnLockXiLianItems(bool[] lockedList)
     {
-        LockedList = lockedList;
     }
 }

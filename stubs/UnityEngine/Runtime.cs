@@ -16,10 +16,9 @@ namespace UnityEngine
     public static class Application
     {
         public static int loadedLevel;
-        /// <summary>The last address OpenURL was asked to open; nothing is opened.</summary>
-        public static string lastOpenedURL;
         public static void LoadLevel(int level) { Engine.LoadLevel(level); }
-        public static void OpenURL(string url) { lastOpenedURL = url; }
+        /// <summary>Nothing is opened.</summary>
+        public static void OpenURL(string url) { }
         public static string persistentDataPath
         {
             get

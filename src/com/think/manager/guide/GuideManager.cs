@@ -5,12 +5,10 @@ using com.think.messages;
 
 namespace com.think.manager.guide
 {
-    /// <summary>新手引导: keeps the state of each quest that the guide follows.</summary>
+    /// <summary>新手引导: keeps the guide steps from the server for the nodes of their function ids.</summary>
     public class GuideManager
     {
         public static readonly GuideManager instance = new GuideManager();
-
-        private Dictionary<int, byte> tasks = new Dictionary<int, byte>();
 
         private GuideManager()
         {
@@ -18,7 +16,6 @@ namespace com.think.manager.guide
 
         public void setTask(int questId, byte questState)
         {
-            tasks[questId] = questState;
         }
 
         private Dictionary<int, GuideNotify> nodes = new Dictionary<int, GuideNotify>();

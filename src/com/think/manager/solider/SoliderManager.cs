@@ -2,12 +2,10 @@ using System.Collections.Generic;
 
 namespace com.think.manager.solider
 {
-    /// <summary>兵种图集: the attacker atlases in use, by id.</summary>
+    /// <summary>兵种图集: no atlas is loaded here, so there is none to drop.</summary>
     public class SoliderManager
     {
         public static readonly SoliderManager instance = new SoliderManager();
-
-        private List<short> attackerAtlas = new List<short>();
 
         private SoliderManager()
         {
@@ -15,10 +13,6 @@ namespace com.think.manager.solider
 
         public void removeUnuseAttackerAtlas(List<short> atlas)
         {
-            foreach (short id in atlas)
-            {
-                attackerAtlas.Remove(id);
-            }
         }
     }
 }
