@@ -5,7 +5,6 @@ public partial class UIWidget : MonoBehaviour
 {
     public Color color = Color.white;
     public float alpha { get { return color.a; } set { color.a = value; } }
-    public int depth;
     public virtual void MakePixelPerfect() { }
 }
 
@@ -26,7 +25,6 @@ public partial class UISlicedSprite : UISprite { }
 
 public partial class UITexture : UIWidget
 {
-    public Texture mainTexture;
     public Material material;
 }
 
@@ -40,7 +38,6 @@ public partial class UICheckbox : MonoBehaviour
 {
     public GameObject eventReceiver;
     public string functionName = "OnActivate";
-    public bool optionCanBeNone;
     public Transform radioButtonRoot;
     /// <summary>The guide node told of taps (the game's FunctionNotify).</summary>
     public MonoBehaviour Notify { get; set; }
@@ -59,7 +56,7 @@ public partial class UICheckbox : MonoBehaviour
     /// <summary>A tap toggles it; in a radio group (radioButtonRoot) it checks it and unchecks the others.</summary>
     void OnClick()
     {
-        if (radioButtonRoot == null || optionCanBeNone) { isChecked = !isChecked; return; }
+        if (radioButtonRoot == null) { isChecked = !isChecked; return; }
         foreach (UICheckbox cb in radioButtonRoot.GetComponentsInChildren<UICheckbox>(true))
             if (cb != this && cb.radioButtonRoot == radioButtonRoot) cb.isChecked = false;
         isChecked = true;
@@ -102,13 +99,10 @@ public partial class UIPanel : MonoBehaviour
 {
     public Vector4 clipRange;
     public UIDrawCall.Clipping clipping;
-    public float alpha = 1f;
-    public void Refresh() { }
 }
 
 public partial class UIDraggablePanel : MonoBehaviour
 {
-    public Vector3 scale = Vector3.one;
     public void ResetPosition() { }
     public void MoveRelative(Vector3 relative) { transform.localPosition = transform.localPosition + relative; }
     public void MoveAbsolute(Vector3 absolute) { MoveRelative(absolute); }
@@ -140,11 +134,8 @@ public partial class UICamera : MonoBehaviour
 public partial class UIEventListener : MonoBehaviour
 {
     public delegate void VoidDelegate(GameObject go);
-    public delegate void BoolDelegate(GameObject go, bool state);
     public VoidDelegate onClick;
-    public BoolDelegate onPress;
     void OnClick() { if (onClick != null) onClick(gameObject); }
-    void OnPress(bool pressed) { if (onPress != null) onPress(gameObject, pressed); }
     public static UIEventListener Get(GameObject go)
     {
         UIEventListener l = go.GetComponent<UIEventListener>();

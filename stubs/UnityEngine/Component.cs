@@ -25,7 +25,6 @@ namespace UnityEngine
         public void SendMessage(string methodName, object value) { owner.SendMessage(methodName, value); }
         public void SendMessage(string methodName, object value, SendMessageOptions options) { owner.SendMessage(methodName, value, options); }
         public void SendMessage(string methodName, SendMessageOptions options) { owner.SendMessage(methodName, null, options); }
-        public void BroadcastMessage(string methodName, object value, SendMessageOptions options) { owner.BroadcastMessage(methodName, value, options); }
         /// <summary>The object's collider or animation, if it has one (none is added to a placeholder).</summary>
         public Collider collider { get { Collider[] all = owner.GetComponents<Collider>(); return all.Length > 0 ? all[0] : null; } }
         public Animation animation { get { Animation[] all = owner.GetComponents<Animation>(); return all.Length > 0 ? all[0] : null; } }

@@ -87,7 +87,6 @@ namespace UnityEngine
         public static void LoadLevel(int level)
         {
             foreach (GameObject go in roots.ToArray()) DestroyNow(go);
-            Application.loadedLevel = level;
             Action loader;
             if (Levels.TryGetValue(level, out loader)) loader();
             else Debug.LogError("Level " + level + " is not registered");

@@ -15,7 +15,6 @@ namespace UnityEngine
 
     public static class Application
     {
-        public static int loadedLevel;
         public static void LoadLevel(int level) { Engine.LoadLevel(level); }
         /// <summary>Nothing is opened.</summary>
         public static void OpenURL(string url) { }

@@ -28,7 +28,6 @@ namespace UnityEngine
         public Vector3 eulerAngles;
         public static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
         public static Quaternion Euler(Vector3 euler) { Quaternion q = identity; q.eulerAngles = euler; return q; }
-        public static Quaternion Euler(float x, float y, float z) { return Euler(new Vector3(x, y, z)); }
     }
 
     public struct Color
