@@ -66,7 +66,6 @@ namespace UnityEngine
         public Vector3 position
         {
             get { return parentValue == null ? localPosition : parentValue.position + localPosition; }
-            set { localPosition = parentValue == null ? value : value - parentValue.position; }
         }
 
         public Transform parent
@@ -87,7 +86,6 @@ namespace UnityEngine
             else if (owner.inScene) Engine.AddRoot(owner);
             Engine.RefreshActive(owner);
         }
-        public Transform root { get { return parentValue == null ? this : parentValue.root; } }
         public int childCount { get { return children.Count; } }
         /// <summary>A placeholder's children that the code reaches by index are blank placeholders.</summary>
         public Transform GetChild(int index)
