@@ -27,8 +27,6 @@ namespace UnityEngine
             if (original is Component) return copy.GetComponent(original.GetType());
             return copy;
         }
-        public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Instantiate(original); }
 
         public static Object FindObjectOfType(Type type)
         {
