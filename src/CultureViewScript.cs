@@ -1,12 +1,9 @@
 using com.think.messages;
 
-/// <summary>培养: the general it trains.</summary>
+/// <summary>培养: the screen the investiture screen opens for a general.</summary>
 public class CultureViewScript : SceneViewer
 {
-    private GeneralResponse general;
-
     public void OnActivateGeneral(GeneralResponse general)
     {
-        this.general = general;
     }
 }

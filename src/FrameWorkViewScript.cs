@@ -25,7 +25,6 @@ public class FrameWorkViewScript : MonoBehaviour
     }
 
     private int sceneId;
-    private int navipaneIndex;
 
     /// <summary>The framed screen's scene id: as FrameWorkSetter sets it, else that of the screen the frame sits in.</summary>
     public int SceneId
@@ -34,16 +33,14 @@ public class FrameWorkViewScript : MonoBehaviour
         set { sceneId = value; }
     }
 
-    /// <summary>Shows tab index as the chosen one.</summary>
+    /// <summary>The chosen tab has no art here to mark.</summary>
     public void SetNavipaneIndex(int index)
     {
-        navipaneIndex = index;
     }
 
     /// <summary>A tap on tab index: the framed screen switches to it (OnSwitch).</summary>
     public void OnNavipane(int index)
     {
-        navipaneIndex = index;
         SceneManager.Instance.getSceneViewer(SceneId).SendMessage("OnSwitch", index);
     }
 
