@@ -14,9 +14,7 @@ namespace UnityEngine
         public Transform transform { get { return owner.transform; } }
         public override string name { get { return owner.name; } set { owner.name = value; } }
 
-        public Component GetComponent(Type type) { return owner.GetComponent(type); }
         public T GetComponent<T>() { return owner.GetComponent<T>(); }
-        public Component GetComponent(string type) { return owner.GetComponent(type); }
         public T[] GetComponents<T>() { return owner.GetComponents<T>(); }
         public T GetComponentInChildren<T>() { return owner.GetComponentInChildren<T>(); }
         public T[] GetComponentsInChildren<T>() { return owner.GetComponentsInChildren<T>(); }
@@ -25,7 +23,6 @@ namespace UnityEngine
         public void SendMessage(string methodName, object value) { owner.SendMessage(methodName, value); }
         public void SendMessage(string methodName, object value, SendMessageOptions options) { owner.SendMessage(methodName, value, options); }
         public void SendMessage(string methodName, SendMessageOptions options) { owner.SendMessage(methodName, null, options); }
-        public void BroadcastMessage(string methodName, object value, SendMessageOptions options) { owner.BroadcastMessage(methodName, value, options); }
         /// <summary>The object's collider or animation, if it has one (none is added to a placeholder).</summary>
         public Collider collider { get { Collider[] all = owner.GetComponents<Collider>(); return all.Length > 0 ? all[0] : null; } }
         public Animation animation { get { Animation[] all = owner.GetComponents<Animation>(); return all.Length > 0 ? all[0] : null; } }
@@ -67,7 +64,6 @@ namespace UnityEngine
         public Vector3 position
         {
             get { return parentValue == null ? localPosition : parentValue.position + localPosition; }
-            set { localPosition = parentValue == null ? value : value - parentValue.position; }
         }
 
         public Transform parent
@@ -88,7 +84,6 @@ namespace UnityEngine
             else if (owner.inScene) Engine.AddRoot(owner);
             Engine.RefreshActive(owner);
         }
-        public Transform root { get { return parentValue == null ? this : parentValue.root; } }
         public int childCount { get { return children.Count; } }
         /// <summary>A placeholder's children that the code reaches by index are blank placeholders.</summary>
         public Transform GetChild(int index)
