@@ -40,12 +40,7 @@ public class RequestFactory
 
     public static void GetPackageOperation(PackageOperationResponse.OperationType type, int generalId, int instanceId, short index)
     {
-        PackageOperationRequest request = new PackageOperationRequest();
-        request.OperationType = (byte)type;
-        request.General_id = generalId;
-        request.Instance_id = instanceId;
-        request.Index = index;
-        QueueCache.instance.sendRequest(new RequestWrapper(PACKAGE_OPERATION, request), true);
+        GetPackageOperation((byte)type, generalId, instanceId, index, 0);
     }
 
     public const short YEEPAY_REQUEST = 650;

@@ -179,10 +179,4 @@ public class Utils
     {
         return dataConversion(value);
     }
-
-    /// <summary>Instantiates the prefab as an active child of parent (the transform given).</summary>
-    public static GameObject getInst(GameObject parent, GameObject prefab, Transform transform)
-    {
-        return getInst(transform.gameObject, prefab);
-    }
 }

@@ -24,7 +24,7 @@ namespace UnityEngine
         public void SendMessage(string methodName, object value, SendMessageOptions options) { owner.SendMessage(methodName, value, options); }
         public void SendMessage(string methodName, SendMessageOptions options) { owner.SendMessage(methodName, null, options); }
         /// <summary>The object's collider or animation, if it has one (none is added to a placeholder).</summary>
-        public Collider collider { get { Collider[] all = owner.GetComponents<Collider>(); return all.Length > 0 ? all[0] : null; } }
+        public Collider collider { get { return owner.collider; } }
         public Animation animation { get { Animation[] all = owner.GetComponents<Animation>(); return all.Length > 0 ? all[0] : null; } }
         public void BroadcastMessage(string methodName, SendMessageOptions options) { owner.BroadcastMessage(methodName, null, options); }
     }

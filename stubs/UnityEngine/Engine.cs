@@ -276,6 +276,7 @@ namespace UnityEngine
                     if (up != null) { f.SetValue(c, up); continue; }
                     Object blank = Blank(c.gameObject, f.Name, ft, depth);
                     f.SetValue(c, blank);
+                    GameObject blankObject = OwnerOf(blank);
                     if (PrefabContent().TryGetValue(key, out rule))
                     {
                         string[] cells = rule.Split('+');
@@ -283,17 +284,17 @@ namespace UnityEngine
                         else for (int i = 0; i < int.Parse(cells[0]); i++)
                         {
                             GameObject cell = new GameObject(f.Name + i.ToString("D2"), false);
-                            cell.transform.SetParent((blank as GameObject ?? ((Component)blank).gameObject).transform);
+                            cell.transform.SetParent(blankObject.transform);
                             foreach (string script in cells[1].Split(',')) cell.AddComponent(Resources.Script(script, true));
                         }
                     }
                     if (PrefabContent().TryGetValue(key + "+", out rule))
-                        (blank as GameObject ?? ((Component)blank).gameObject).AddComponent(Resources.Script(rule, true));
+                        blankObject.AddComponent(Resources.Script(rule, true));
                     if (PrefabContent().TryGetValue(key + ">", out rule))
                     {
                         string[] children = rule.Split(',');
                         for (int i = 0; i < children.Length; i++)
-                            Blank(blank as GameObject ?? ((Component)blank).gameObject, children[i] + i, Resources.Script(children[i]), depth + 1);
+                            Blank(blankObject, children[i] + i, Resources.Script(children[i]), depth + 1);
                     }
                 }
             }
@@ -306,7 +307,7 @@ namespace UnityEngine
 
         /// <summary>
         /// What Resources/PrefabContent.txt says a prefab holds beyond blank fields, one a line:
-        /// "Script.field=N" (an array of N, not 12), "Script.field+Child" (that field's object also
+        /// "Script.field=N" (an array or list of N, not 12), "Script.field+Child" (that field's object also
         /// carries Child), "Script.field&" (the field's component is on the script's own object),
         /// "Script.field^" (the field points at the nearest parent carrying its type), "Script+A,B"
         /// (children carrying A and B, which the script finds by search), "Script&A,B" (its own
@@ -314,7 +315,6 @@ namespace UnityEngine
         /// and B, named A0 and B1), "Script.field=N/" (an array of N, each in a blank parent of its own,
         /// as a button holds its sprite), "Script.label=Text" (a label's text), "Script.field=N+A,B" (the
         /// field's object holds N children named field00... that carry just A and B, not placeholders).
-        /// "Script.field=N" sizes a list as it does an array.
         /// </summary>
         static Dictionary<string, string> PrefabContent()
         {
