@@ -40,7 +40,7 @@ public class RequestFactory
 
     public static void GetPackageOperation(PackageOperationResponse.OperationType type, int generalId, int instanceId, short index)
     {
-        GetPackageOperation((byte)type, generalId, instanceId, index, 0);
+        GetPackageOperation((byte)type, generalId, instanceId, index);
     }
 
     public const short YEEPAY_REQUEST = 650;

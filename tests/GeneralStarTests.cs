@@ -28,7 +28,7 @@ public class GeneralStarTests : GameTest
     {
         PackageManager.instance.piPack = null;
         Run("open 90900");
-        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=1 General_id=0 Instance_id=0 Index=0 Num=0",
+        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=1 General_id=0 Instance_id=0 Index=0 Num=-1",
             "452 PlayerStarBagRequest Operation=0 General_id=0 Star_id=0 Index=0 Nums=0 ProtectionId=0 LuckyId=0 AutoBuyProtection=False AutoBuyLucky=False Times=0" }, Sent());
         Run(Badges);
         Assert.NotNull(GameObject.Find("GeneralStarItem9"));

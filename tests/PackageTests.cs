@@ -272,7 +272,7 @@ public class PackageTests : GameTest
         Sent();
         System.Array.Find(view.GetComponentsInChildren<GeneralListItemViewScript>(), r => r.labelName.text == "张飞").SendMessage("OnActivate", true);
         Run("tick 1.1");
-        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=0 General_id=12 Instance_id=0 Index=0 Num=0" }, Sent());
+        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=0 General_id=12 Instance_id=0 Index=0 Num=-1" }, Sent());
         Assert.Null(view.cells[1].dataViewer);
     }
 
@@ -289,8 +289,8 @@ public class PackageTests : GameTest
         Assert.Null(Screen<NewItemDetailViewer>(60240));
         view.cells[1].dataViewer.SendMessage("OnClick");
         Run("send NewItemDetailViewer OnOperation 0");
-        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=4 General_id=11 Instance_id=501 Index=0 Num=0",
-            "103 PackageOperationRequest OperationType=3 General_id=11 Instance_id=601 Index=1 Num=0" }, Sent());
+        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=4 General_id=11 Instance_id=501 Index=0 Num=-1",
+            "103 PackageOperationRequest OperationType=3 General_id=11 Instance_id=601 Index=1 Num=-1" }, Sent());
         view.cells[1].dataViewer.SendMessage("OnClick");
         Run("send NewItemDetailViewer OnOperation 2", "tick 0.1");
         Assert.Equal(1002, GameCache.upgradeItemId);
@@ -338,7 +338,7 @@ public class PackageTests : GameTest
         rows[0].SendMessage("OnSelection");
         Run("tick 0.1");
         Assert.Equal(new[] { "103 PackageOperationRequest OperationType=7 General_id=0 Instance_id=0 Index=3 Num=-1",
-            "103 PackageOperationRequest OperationType=2 General_id=11 Instance_id=501 Index=0 Num=0" }, Sent());
+            "103 PackageOperationRequest OperationType=2 General_id=11 Instance_id=501 Index=0 Num=-1" }, Sent());
         Assert.Null(Screen<PackageEquipmentViewer>(90622));
     }
 
@@ -348,7 +348,7 @@ public class PackageTests : GameTest
         NewPackageViewer view = OpenEquipment();
         Sent();
         Run("send RecycleScript OnDrop PackageItemDataViewScript");
-        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=3 General_id=11 Instance_id=601 Index=1 Num=0" }, Sent());
+        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=3 General_id=11 Instance_id=601 Index=1 Num=-1" }, Sent());
         Assert.False(view.cells[1].dataViewer.gameObject.activeSelf);
         Run(BagReply(0, 2, Sword, Pills), "send RecycleScript OnDrop PackageItemDataViewScript");
         Assert.Equal("背包已满", Tip());

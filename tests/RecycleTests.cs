@@ -19,7 +19,7 @@ public class RecycleTests : GameTest
         recycle.IsAutoDelItem = true;
         recycle.OnDrop(dropped);
         Run("tick 0.05");
-        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=3 General_id=4 Instance_id=77 Index=2 Num=0" }, Sent());
+        Assert.Equal(new[] { "103 PackageOperationRequest OperationType=3 General_id=4 Instance_id=77 Index=2 Num=-1" }, Sent());
         Assert.True(dropped == null);
     }
 }
