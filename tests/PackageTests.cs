@@ -104,7 +104,7 @@ public class PackageTests : GameTest
         GameCache.upgradeGeneralId = 0;
         Run("tick 0.1", Generals);
         Assert.Equal(new[] { "bag" }, holder.got);
-        Assert.Equal("BagItem", list.grid.transform.GetChild(0).name);
+        Assert.Equal(new[] { "bag", "关羽", "张飞" }, Rows(holder.gameObject));
         GeneralResponse zhao = new GeneralResponse();
         zhao.General_id = 13;
         zhao.Name = "赵云";

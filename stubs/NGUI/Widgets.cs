@@ -68,7 +68,7 @@ public partial class UISlider : MonoBehaviour
     public float sliderValue;
 }
 
-/// <summary>UIGrid and UITable: Reposition orders the active children by name.</summary>
+/// <summary>UIGrid and UITable: Reposition orders the active children by name, same names kept in their order.</summary>
 public partial class UIGrid : MonoBehaviour
 {
     public bool repositionNow;
@@ -84,8 +84,7 @@ public partial class UITable : MonoBehaviour
     {
         System.Collections.Generic.List<Transform> list = new System.Collections.Generic.List<Transform>();
         foreach (Transform c in t) if (c.gameObject.activeSelf) list.Add(c);
-        list.Sort((a, b) => string.CompareOrdinal(a.name, b.name));
-        foreach (Transform c in list) c.SetParent(t);
+        foreach (Transform c in System.Linq.Enumerable.OrderBy(list, x => x.name, System.StringComparer.Ordinal)) c.SetParent(t);
     }
 }
 
