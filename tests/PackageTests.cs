@@ -21,12 +21,11 @@ public class PackageTests : GameTest
         return "reply 310 PlayerBagResponse {\"General_id\":" + owner + ",\"UnLockNum\":" + unlocked + ",\"Bags\":[" + string.Join(",", items) + "]}";
     }
 
-    /// <summary>Opens the screen with no bag cached, then hands it the generals, the bag and 关羽's body.</summary>
+    /// <summary>As in play, the generals and the bag come at login; the screen opens, then 关羽's body comes.</summary>
     T Open<T>(int sceneId) where T : SceneViewer
     {
-        PackageManager.instance.piPack = null;
         GameCache.upgradeGeneralId = 0;
-        Run("open " + sceneId, Generals, BagReply(0, 10, Sword, Pills), BagReply(11, 10, Armour), "tick 0.1");
+        Run(Generals, BagReply(0, 10, Sword, Pills), "open " + sceneId, BagReply(11, 10, Armour), "tick 0.1");
         return SceneManager.Instance.getSceneViewer<T>(sceneId);
     }
 
@@ -85,7 +84,6 @@ public class PackageTests : GameTest
         Assert.Equal(new[] { "关羽", "张飞" }, Rows(view.gameObject));
         Assert.Equal(11, view.currentGeneral.General_id);
         Assert.Equal("关羽", view.generalAttributes.labelName.text);
-        Assert.Equal("103 PackageOperationRequest OperationType=1 General_id=0 Instance_id=0 Index=0 Num=-1", Sent()[0]);
     }
 
     class ListHolder : SceneViewer
@@ -102,7 +100,7 @@ public class PackageTests : GameTest
         GeneralsListScript list = Utils.getInst(holder.gameObject, (GameObject)Resources.Load("UI/General/GeneralsListScript")).GetComponent<GeneralsListScript>();
         list.__sceneId = 60020;
         GameCache.upgradeGeneralId = 0;
-        Run("tick 0.1", Generals);
+        Run(Generals, "tick 0.1");
         Assert.Equal(new[] { "bag" }, holder.got);
         Assert.Equal(new[] { "bag", "关羽", "张飞" }, Rows(holder.gameObject));
         GeneralResponse zhao = new GeneralResponse();

@@ -229,7 +229,6 @@ public class WeiPaiTests : GameTest
 
     WeiPaiPackageViewScript OpenEquipping(OrdnanceBagResponse[] body, params OrdnanceBagResponse[] bag)
     {
-        Run("open 50111");
         GeneralResponse general = new GeneralResponse();
         general.General_id = 5;
         general.Name = "关羽";
@@ -240,7 +239,7 @@ public class WeiPaiTests : GameTest
         GeneralListResponse list = new GeneralListResponse();
         list.GeneralList = new List<GeneralResponse> { general };
         Server.Reply(204, list);
-        Run("tick 0.05");
+        Run("open 50111", "tick 0.05");
         Assert.Equal(new[] { "451 PlayerOrdnanceBagRequest Type=0 GeneralId=0", "451 PlayerOrdnanceBagRequest Type=2 GeneralId=5" }, Sent());
         ReplyBag(2, 3, body);
         ReplyBag(0, 0, bag);

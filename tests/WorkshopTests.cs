@@ -123,8 +123,8 @@ public class WorkshopTests : GameTest
         EnterGame(1000, 30);
         City(10);
         Bag(0, Equip(5001, "青龙刀", 3, 6, 100, 16, 200), Stuff(7001, 1408, 5));
-        Run("open 60015");
         Generals(80811);
+        Run("open 60015");
         Assert.Contains("Equip5001 label=\"青龙刀 +3\"", Show());
         Assert.DoesNotContain("Equip7001", Show());
         Run("send GeneralListItemViewScript OnClick");

@@ -5,7 +5,7 @@ namespace com.think.data.cache
 {
     /// <summary>
     /// The base of the caches: keeps the items and tells the registered listeners of each change.
-    /// Items are matched by their CompareTo returning 0.
+    /// Items are matched by their CompareTo returning 0. A new listener at once gets the items held.
     /// </summary>
     public abstract class IManager
     {
@@ -17,6 +17,7 @@ namespace com.think.data.cache
             if (!listeners.Contains(listener))
             {
                 listeners.Add(listener);
+                listener.UpdateItemList(items);
             }
         }
 

@@ -15,16 +15,6 @@ namespace com.think.data.cache.cd
         {
         }
 
-        /// <summary>A new listener at once gets the current list.</summary>
-        public override void regist(IUpdater listener)
-        {
-            if (!listeners.Contains(listener))
-            {
-                listeners.Add(listener);
-                listener.UpdateItemList(items);
-            }
-        }
-
         /// <summary>The whole list (PlayerCDTime) replaces the cache.</summary>
         public void InitCDTimeList(List<CDTimeResponse> list)
         {
