@@ -198,6 +198,11 @@ public class PackageBag : MonoBehaviour
 
     public void UpdateItem(IUpdateItem item, UpdateType type)
     {
+        // No cells before the bag is first opened; PackageType fills them from the cache then.
+        if (packageCells == null)
+        {
+            return;
+        }
         if (item.GetUpdateItemType() == UpdateItemType.Package)
         {
             PackageItem pi = item as PackageItem;

@@ -57,11 +57,12 @@ public class PackageTests : GameTest
         return dialog == null ? null : dialog.labelContent.text;
     }
 
-    /// <summary>The bag is cached before the equipment screen opens; the screen opens its bag, then takes the generals and 关羽's body.</summary>
+    /// <summary>The generals and an empty bag come at login; after the screen opens, one update brings two items before its bag is first opened.</summary>
     NewPackageViewer OpenEquipment()
     {
         GameCache.upgradeGeneralId = 0;
-        Run(BagReply(0, 10, Sword, Pills), "open 90621", "send NewPackageViewer OnOpenPackage 1", Generals, BagReply(11, 10, Armour), "tick 0.1");
+        Run(Generals, BagReply(0, 10), "open 90621", "reply 312 PlayerBagItemsUpdateListResponse {\"ItemsList\":[{\"Type\":0,\"Bag\":" + Sword + "},{\"Type\":0,\"Bag\":" + Pills + "}]}",
+            BagReply(11, 10, Armour), "send NewPackageViewer OnOpenPackage 1", "tick 0.1");
         return Screen<NewPackageViewer>(90621);
     }
 
