@@ -183,6 +183,9 @@ public class GeneralsListScript : ComponentViewer, IDroppable, IUpdater {
         else if(type == UpdateType.Remove) {
             GeneralItem generalItem = item as GeneralItem;
 			foreach (var it in listItems) {
+				if (it.IsBag) {
+					continue;
+				}
 				if (it.Response.General_id == generalItem.Response.General_id) {
 					Utils.SetActive(it.gameObject, false);
 					GameObject.Destroy(it.gameObject);
@@ -200,8 +203,11 @@ public class GeneralsListScript : ComponentViewer, IDroppable, IUpdater {
 			}
             // After a removal the first remaining hero becomes the one selected the next time the
             // list is built.
-            if (listItems.Count > 0) {
-                GameCache.upgradeGeneralId = listItems[0].Response.General_id;
+            foreach (var it in listItems) {
+                if (!it.IsBag) {
+                    GameCache.upgradeGeneralId = it.Response.General_id;
+                    break;
+                }
             }
         }
     }

@@ -112,6 +112,10 @@ public class PackageTests : GameTest
         com.think.data.cache.general.GeneralManager.instance.AddGeneral(zhao);
         Run("reply 205 UpdateGeneralAttributeListResponse {\"AttrList\":[{\"General_id\":13,\"Attribute_id\":16,\"Attribute_value\":25}]}");
         Assert.Equal("25", System.Array.Find(list.GetComponentsInChildren<GeneralListItemViewScript>(), r => r.labelName.text == "赵云").labelLevel.text);
+        Run("reply 313 GeneralResponse {\"General_id\":11}", "reply 313 GeneralResponse {\"General_id\":12}");
+        Assert.Equal(13, GameCache.upgradeGeneralId);
+        Run("reply 313 GeneralResponse {\"General_id\":13}", "tick 0.1");
+        Assert.Equal(new[] { "bag" }, Rows(holder.gameObject));
     }
 
     [Fact]
