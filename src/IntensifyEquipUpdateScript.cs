@@ -46,6 +46,7 @@ public class IntensifyEquipUpdateScript : MonoBehaviour
             if (bag.InstanceID == instanceId)
             {
                 NGUITools.FindInParents<SceneViewer>(gameObject).SendMessage("OnSelectItem", bag);
+                break;
             }
         }
     }

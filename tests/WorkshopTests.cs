@@ -149,6 +149,13 @@ public class WorkshopTests : GameTest
         Assert.DoesNotContain("等级 +", Show());
         Assert.DoesNotContain("星级 +", Show());
         Assert.Contains("Equip5001 label=\"青龙刀 +4\"", Show());
+
+        System.IO.TextWriter error = System.Console.Error;
+        System.IO.StringWriter log = new System.IO.StringWriter();
+        System.Console.SetError(log);
+        Run("send equipUpdate OnSelect 5001");
+        System.Console.SetError(error);
+        Assert.DoesNotContain("InvalidOperationException", log.ToString());
     }
 
     static string Text(string name) { return Find<UILabel>(name).text; }
