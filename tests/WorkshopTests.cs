@@ -153,9 +153,11 @@ public class WorkshopTests : GameTest
         System.IO.TextWriter error = System.Console.Error;
         System.IO.StringWriter log = new System.IO.StringWriter();
         System.Console.SetError(log);
-        Run("send equipUpdate OnSelect 5001");
+        Run("send equipUpdate OnSelect 5001", "send GeneralListItemViewScript OnClick");
+        Server.Reply(410, new EquipmentIntensifyResponse { BagResponse = Equip(5001, "青龙刀", 5) });
         System.Console.SetError(error);
         Assert.DoesNotContain("InvalidOperationException", log.ToString());
+        Assert.Contains("exception: System.NullReferenceException", log.ToString());
     }
 
     static string Text(string name) { return Find<UILabel>(name).text; }

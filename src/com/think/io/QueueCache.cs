@@ -32,7 +32,15 @@ namespace com.think.io
         public void receive(short msgType, TBase response)
         {
             responses[msgType] = response;
-            adapter.adapterTBase(msgType);
+            // As in Unity, a handler that throws is logged and the game goes on.
+            try
+            {
+                adapter.adapterTBase(msgType);
+            }
+            catch (System.Exception e)
+            {
+                Logger.Exception(e);
+            }
         }
 
         /// <summary>Takes the reply of that message type, or null when none came.</summary>
