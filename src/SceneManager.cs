@@ -40,6 +40,8 @@ public class SceneManager : ISceneManager
         noticeView.labelContent = new GameObject("Notice").AddComponent<UILabel>();
         noticeView.labelContent.transform.parent = noticeView.transform;
         noticeView.labelContent.gameObject.SetActive(false);
+        // Not on the screens' layer (0), so a screen that looks for the screen it covers by layer passes over them.
+        tips.gameObject.layer = lockScene.layer = noticeView.gameObject.layer = 1;
         InvokeRepeating("OnSecond", 1f, 1f);
     }
 

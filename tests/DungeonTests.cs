@@ -22,7 +22,7 @@ public class DungeonTests : GameTest
         return "504 BossDungeonRequest Type=" + type + " DungeonId=" + id + " DungeonMapId=" + map + " General_id=" + general;
     }
 
-    static string Tips() { return SceneManager.Instance.transform.Find("Tips").GetComponent<UILabel>().text; }
+    static string Tips() { UILabel tips = SceneManager.Instance.transform.Find("Tips").GetComponent<UILabel>(); return tips.gameObject.activeSelf ? tips.text : null; }
 
     static GameObject Tile(DungeonViewScript view, int mapId)
     {
@@ -102,6 +102,7 @@ public class DungeonTests : GameTest
         Assert.Equal(new[] { Boss(3, 10000, 5, 0), Boss(1, 10000, 4, 0), Boss(1, 10000, 6, 0), Boss(2, 10000, 5, 7) }, Sent());
         view.panelEnemyLisy.GetComponentsInChildren<DungeonNormalItemScript>()[1].SendMessage("OnClick");
         Assert.Empty(Sent());
+        Run("tick 0.1");
         Assert.Equal("副本已被击破，请重置后再试", Tips());
         Run("reply 524 BossDungeonGeneralResponse {\"General_id\":8,\"DungeonGeneralModelResponse\":{\"General_id\":8,\"IsCanFight\":true}}");
         view.panelEnemyLisy.GetComponentsInChildren<DungeonNormalItemScript>()[1].SendMessage("OnClick");
