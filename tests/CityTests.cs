@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -5,29 +6,17 @@ public class CityTests : GameTest
 {
     const string City = "reply 565 PlayerCityResponse {\"ConstructResponseList\":[{\"ConstructType\":1,\"Level\":5},{\"ConstructType\":11,\"Level\":2}]}";
 
-    /// <summary>Each building's level label, which the prefab holds.</summary>
-    static UILabel[] LevelLabels(BuildingsViewScript city)
-    {
-        UILabel[] labels = new UILabel[city.buildings.Length];
-        for (int i = 0; i < labels.Length; i++)
-        {
-            labels[i] = new GameObject("Label - Level").AddComponent<UILabel>();
-            labels[i].transform.parent = city.buildings[i].transform;
-        }
-        return labels;
-    }
-
     [Fact]
     public void CityReplyShowsLevelsAndABuildingReplyUpdatesOne()
     {
         GameCache.playerCities = null;
         BuildingsViewScript city = SceneManager.Instance.loadScene<BuildingsViewScript>(91107);
-        UILabel[] levels = LevelLabels(city);
         Run(City);
-        Assert.Equal(new[] { "5", "", "2" }, new[] { levels[0].text, levels[1].text, levels[10].text });
+        Assert.Equal(new[] { "5", "", "2" }, new[] { 0, 1, 10 }.Select(i => city.buildings[i].transform.Find("Label - Level").GetComponent<UILabel>().text));
         Assert.Equal(11, city.buildings[10].keyEvent);
-        Run("reply 566 ConstructResponse {\"ConstructType\":1,\"Level\":6}");
+        Run("reply 566 ConstructResponse {\"ConstructType\":1,\"Level\":6}", "send BuildingsViewScript OnInfomation 1");
         Assert.Equal("6", city.buildings[0].labelButtonName.text);
+        Assert.Equal(6, SceneManager.Instance.getSceneViewer<BuildInfoViewScript>(60002).Response.Level);
     }
 
     [Fact]

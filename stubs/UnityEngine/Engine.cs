@@ -257,7 +257,9 @@ namespace UnityEngine
                     for (int i = 0; i < n; i++)
                     {
                         GameObject parent = rule != null && rule.EndsWith("/") ? (GameObject)Blank(c.gameObject, f.Name + i, typeof(GameObject), depth) : c.gameObject;
-                        arr.SetValue(Blank(parent, f.Name + i, ft.GetElementType(), depth), i);
+                        Object item = Blank(parent, f.Name + i, ft.GetElementType(), depth);
+                        arr.SetValue(item, i);
+                        if (PrefabContent().TryGetValue(key + ":", out string label)) OwnerOf(item).GetComponentsInChildren<UILabel>(true)[0].name = label;
                     }
                     f.SetValue(c, arr);
                 }
@@ -314,7 +316,8 @@ namespace UnityEngine
         /// object also carries A and B), "Script.field>A,B" (the field's object has children carrying A
         /// and B, named A0 and B1), "Script.field=N/" (an array of N, each in a blank parent of its own,
         /// as a button holds its sprite), "Script.label=Text" (a label's text), "Script.field=N+A,B" (the
-        /// field's object holds N children named field00... that carry just A and B, not placeholders).
+        /// field's object holds N children named field00... that carry just A and B, not placeholders),
+        /// "Script.field:Name" (the first label of each of the array's elements is named Name).
         /// </summary>
         static Dictionary<string, string> PrefabContent()
         {
@@ -324,7 +327,7 @@ namespace UnityEngine
             if (table == null) return prefabContent;
             foreach (string line in table.text.Split('\n'))
             {
-                int i = line.IndexOfAny(new[] { '=', '+', '&', '^', '>' });
+                int i = line.IndexOfAny(new[] { '=', '+', '&', '^', '>', ':' });
                 if (i > 0) prefabContent[line.Substring(0, line[i] == '=' ? i : i + 1)] = line.Substring(i + 1).Trim();
             }
             return prefabContent;

@@ -232,6 +232,10 @@ namespace com.think.io
 			case 566:
 				// 建筑更新
 				ConstructResponse construct = (ConstructResponse)QueueCache.instance.GetResponse (566);
+				if (GameCache.playerCities != null) {
+					GameCache.playerCities.ConstructResponseList.RemoveAll (c => c.ConstructType == construct.ConstructType);
+					GameCache.playerCities.ConstructResponseList.Add (construct);
+				}
 				BuildingsViewScript buildings = SceneManager.Instance.getSceneViewer<BuildingsViewScript> (91107);
 				if (buildings != null) {
 					buildings.SingleBuilding = construct;
