@@ -316,6 +316,13 @@ public class ActivityTests : GameTest, System.IDisposable
 
         Run("send node7001 OnClick");
         Assert.Empty(Sent());
+
+        // The bar's last-function slot carried the quest's id and moved on: the quest button still gets its step.
+        Run("open 91202", "tick 0.1", "send ActivityInfoScript OnFunction 60019", "send ActivityInfoScript OnFunction 91203");
+        Sent();
+        Step(77, 50101001, 4, 3, "0");
+        Run("send buttons0 OnClick");
+        Assert.Equal(new[] { "602 OprationRequest Id=77" }, Sent());
     }
 
     [Fact]

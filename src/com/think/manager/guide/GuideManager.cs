@@ -18,24 +18,21 @@ namespace com.think.manager.guide
         {
         }
 
-        private Dictionary<int, GuideNotify> nodes = new Dictionary<int, GuideNotify>();
+        private List<GuideNotify> nodes = new List<GuideNotify>();
         private Dictionary<int, GuideItem> steps = new Dictionary<int, GuideItem>();
 
-        /// <summary>Keeps the node by its function id and shows it the step waiting for it.</summary>
+        /// <summary>Keeps the node and shows it the step waiting for its function id.</summary>
         public void regist(GuideNotify node)
         {
-            nodes[node.getFunctionId()] = node;
+            nodes.Remove(node);
+            nodes.Add(node);
             node.regist();
             checkNotify(node);
         }
 
         public void unregist(GuideNotify node)
         {
-            GuideNotify kept;
-            if (nodes.TryGetValue(node.getFunctionId(), out kept) && kept == node)
-            {
-                nodes.Remove(node.getFunctionId());
-            }
+            nodes.Remove(node);
             node.unregist();
         }
 
@@ -48,7 +45,7 @@ namespace com.think.manager.guide
             }
         }
 
-        /// <summary>A guide step from the server, for the node of its function id.</summary>
+        /// <summary>A guide step from the server, for each node that now carries its function id.</summary>
         public OprationResponse Response
         {
             set
@@ -60,10 +57,12 @@ namespace com.think.manager.guide
                 item.Postion = value.Postion;
                 item.Uid = value.Uid;
                 steps[item.FunctionId] = item;
-                GuideNotify node;
-                if (nodes.TryGetValue(item.FunctionId, out node) && node.getFunctionId() == item.FunctionId)
+                foreach (GuideNotify node in nodes)
                 {
-                    node.setGuideItem(item);
+                    if (node.getFunctionId() == item.FunctionId)
+                    {
+                        node.setGuideItem(item);
+                    }
                 }
             }
         }
