@@ -2,12 +2,12 @@ using com.think.data.cache.general;
 using com.think.messages;
 
 /// <summary>
-/// The matrix screen; Exit is set while its leaving is not done. It makes its twelve cells (0-8
+/// The matrix screen; Exit while one is open. It makes its twelve cells (0-8
 /// the main formation, 9-11 the support places), takes their moves and shows the formation reply.
 /// </summary>
 public class MatrixViewScript : SceneViewer
 {
-    public static bool Exit;
+    public static bool Exit { get { return Instance != null; } }
     public static MatrixViewScript Instance;
 
     public MatrixItemViewScript[] matrix;

@@ -294,6 +294,8 @@ public class GeneralTrainTests : GameTest
         Assert.False(view.matrix[4].collider.enabled);
         Run("tick 3");
         Assert.True(view.matrix[4].collider.enabled);
+        Run("open 50111", "tick 0.1");
+        Assert.Null(Viewer<MatrixViewScript>(90702));
     }
 
     [Fact]
