@@ -1,5 +1,6 @@
 using UnityEngine;
 using LitJson;
+using com.think.data.rule;
 
 /// <summary>
 /// 充值: a row for each pay method and each amount (Resources json/PayMethod and json/PayFee); the
@@ -73,6 +74,6 @@ public class PayViewer : SceneViewer
 
     void OnPay()
     {
-        AndroidGameSdk.pay(mPayFee.Price);
+        AndroidGameSdk.pay(mPayFee.Price, Utils.createTradeNo(mPayFee.Price), RuleManager.instance.payType);
     }
 }

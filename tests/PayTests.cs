@@ -46,6 +46,17 @@ public class PayTests : GameTest
         return SceneManager.Instance.getSceneViewer<PayViewer>(91300);
     }
 
+    /// <summary>Taps pay and returns what the billing stand-in printed.</summary>
+    string Pay()
+    {
+        System.IO.TextWriter err = System.Console.Error;
+        System.IO.StringWriter log = new System.IO.StringWriter();
+        System.Console.SetError(log);
+        Run("send PayViewer OnPay");
+        System.Console.SetError(err);
+        return log.ToString();
+    }
+
     PayHelpViewer Help()
     {
         Run("send PayViewer OnHelp");
@@ -65,9 +76,8 @@ public class PayTests : GameTest
         Assert.NotNull(help.labelHelp.GetComponent<BoxCollider>());
 
         int calls = AndroidGameSdk.PayCalls;
-        Run("send PayViewer OnPay");
+        Assert.StartsWith("billing stand-in: payment of 100 ", Pay());
         Assert.Equal(calls + 1, AndroidGameSdk.PayCalls);
-        Assert.Equal(100, AndroidGameSdk.PayPrice);
         Assert.Empty(Sent());
     }
 
@@ -76,8 +86,8 @@ public class PayTests : GameTest
     {
         Recharge(1);
         Assert.Equal("联通充值卡", Help().labelTitle.text);
-        Run("send PayMenuItem0 OnActivate 0", "send PayFeeItem2 OnActivate 0", "send PayViewer OnPay");
+        Run("send PayMenuItem0 OnActivate 0", "send PayFeeItem2 OnActivate 0");
+        Assert.StartsWith("billing stand-in: payment of 10 ", Pay());
         Assert.Equal("联通充值卡", Help().labelTitle.text);
-        Assert.Equal(10, AndroidGameSdk.PayPrice);
     }
 }

@@ -15,20 +15,11 @@ public static class AndroidGameSdk
     }
 
     public static int PayCalls;
-    /// <summary>The price of the last payment asked for.</summary>
-    public static int PayPrice;
-
-    /// <summary>A payment: counted, never made.</summary>
-    public static void pay(int price)
-    {
-        PayCalls++;
-        PayPrice = price;
-        UnityEngine.Debug.Log("billing stand-in: payment of " + price + " not made");
-    }
 
     /// <summary>A purchase: counted, never paid.</summary>
     public static void pay(int amount, string tradeNo, int payType)
     {
         PayCalls++;
+        UnityEngine.Debug.Log("billing stand-in: payment of " + amount + " (trade " + tradeNo + ", pay type " + payType + ") not made");
     }
 }
