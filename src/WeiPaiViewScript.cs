@@ -332,12 +332,13 @@ public class WeiPaiViewScript : SceneViewer,PlayerPropertyUpdater
 	}
 	private void callTip(){
 		if(messages!=null && messages.Count>0){
-			// Each entry is passed with its position i, so the tips show in turn. Nothing is ever
-			// removed from messages, so earlier entries show again.
+			// Each entry is passed with its position i, so the tips show in turn. The entries are
+			// then dropped, so a message shows only once.
 			for(int i=0,j=messages.Count;i<j;i++){
 				string content=messages[i];
 				appendTip(content,i);
 			}
+			messages.Clear();
 		}
 	}
 	private List<OrdnanceBagResponse> addOrdnances=new List<OrdnanceBagResponse>();

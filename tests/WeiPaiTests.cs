@@ -167,8 +167,10 @@ public class WeiPaiTests : GameTest
         OpenTrading();
         Run("reply 454 OrdnanceBusinessmanResponse {\"Index\":1,\"Name\":\"甲\"}");
         Assert.Equal("你碰到甲", Tip());
-        Run("tick 2.5", "reply 454 OrdnanceBusinessmanResponse {\"Index\":2,\"Name\":\"乙\"}", "tick 2.1");
+        Run("tick 2.5", "reply 454 OrdnanceBusinessmanResponse {\"Index\":2,\"Name\":\"乙\"}", "tick 0.1");
         Assert.Equal("你碰到乙", Tip());
+        Run("tick 2.1");
+        Assert.Null(Tip());
     }
 
     [Fact]
