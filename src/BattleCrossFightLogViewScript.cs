@@ -1,6 +1,7 @@
 using UnityEngine;
 using com.think.messages;
 using com.think.data.prefab;
+using System.Linq;
 
 public class BattleCrossFightLogViewScript : SceneViewer {
 	public GameObject[] tabelNode;
@@ -15,8 +16,9 @@ public class BattleCrossFightLogViewScript : SceneViewer {
 		}
 	}
 	/// <summary>
-	/// Trophy history: each block shows up to three trophies. The block count grows by one per
-	/// three entries, for example 7 entries give 3 blocks, and 10 or more give 0 blocks.
+	/// Trophy history: block j shows the j-th season's trophies (up to three) in its own three slots,
+	/// the seasons in the list's order. The block count grows by one per three entries, for example
+	/// 7 entries give 3 blocks, and 10 or more give 0 blocks.
 	/// </summary>
 	private void Init(){
 		int count = 0;
@@ -26,16 +28,16 @@ public class BattleCrossFightLogViewScript : SceneViewer {
 		for(int j =0;j<count;j++){
 		if (trophyList != null) {
 			items[j].SetActive(true);
+			title = trophyList.Select(t => t.Activity_num).Distinct().ElementAt(j);
+			int slot = j * 3;
 				for(int i = 0;i<trophyList.Count;i++){
 					if(title != trophyList[i].Activity_num){
 
 						continue;
 					}
-					title = trophyList[i].Activity_num;
 					items[j].transform.GetChild(0).GetComponent<UILabel>().text = trophyList[i].Activity_num;
-					// The slot index is j*3+i. With i running over the whole list, the tabelNode
-					// array needs at least as many slots as any matching i reaches.
-					battleCrossFightLogList = Utils.getInst(tabelNode[(j)*3+i].gameObject, PrefabComponentManager.instance.GetPrefabComponent(72053)).GetComponent<BattleCrossFightLogListScript>();
+					// Block j's entries fill its own slots j*3 to j*3+2.
+					battleCrossFightLogList = Utils.getInst(tabelNode[slot++].gameObject, PrefabComponentManager.instance.GetPrefabComponent(72053)).GetComponent<BattleCrossFightLogListScript>();
 					battleCrossFightLogList.Response = trophyList[i];
 				}
 				lableNoCup[j].gameObject.SetActive(false);

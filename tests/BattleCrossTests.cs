@@ -1,3 +1,4 @@
+using System.Linq;
 using com.think.data.cache.player;
 using UnityEngine;
 using Xunit;
@@ -157,7 +158,8 @@ public class BattleCrossTests : GameTest
     public void TrophiesFillABlockAndOpenTheirHolder()
     {
         BattleCrossFightLogViewScript view = SceneManager.Instance.loadScene<BattleCrossFightLogViewScript>(91101);
-        Run("reply 563 NewCrossServerKingsTrophyListResponse {\"TrophyList\":[{\"Activity_num\":\"第1届\",\"User_id\":21,\"UserName\":\"A\",\"Trophy_type\":1},{\"Activity_num\":\"第1届\",\"User_id\":22,\"UserName\":\"B\",\"Trophy_type\":2},{\"Activity_num\":\"第1届\",\"User_id\":23,\"UserName\":\"C\",\"Trophy_type\":3}]}");
+        Run("reply 563 NewCrossServerKingsTrophyListResponse {\"TrophyList\":[{\"Activity_num\":\"第1届\",\"User_id\":21,\"UserName\":\"A\",\"Trophy_type\":1},{\"Activity_num\":\"第1届\",\"User_id\":22,\"UserName\":\"B\",\"Trophy_type\":2},{\"Activity_num\":\"第1届\",\"User_id\":23,\"UserName\":\"C\",\"Trophy_type\":3}," +
+            "{\"Activity_num\":\"第2届\",\"User_id\":24,\"UserName\":\"D\",\"Trophy_type\":1},{\"Activity_num\":\"第2届\",\"User_id\":25,\"UserName\":\"E\",\"Trophy_type\":2}]}");
         Assert.Equal("第1届", view.items[0].transform.GetChild(0).GetComponent<UILabel>().text);
         Assert.False(view.lableNoCup[0].gameObject.activeSelf);
         string[] cups = { Param.BATTLE_CROSS_CUP_1ST, Param.BATTLE_CROSS_CUP_2ND, Param.BATTLE_CROSS_CUP_3RD };
@@ -167,7 +169,9 @@ public class BattleCrossTests : GameTest
             Assert.Equal(cups[i], trophy.cupSprite.spriteName);
             Assert.Equal("ABC".Substring(i, 1), trophy.labelName.text);
         }
-        Assert.Empty(view.tabelNode[3].GetComponentsInChildren<BattleCrossFightLogListScript>());
+        Assert.Equal("第2届", view.items[1].transform.GetChild(0).GetComponent<UILabel>().text);
+        Assert.Equal(new[] { "D", "E" }, new[] { 3, 4 }.Select(i => view.tabelNode[i].GetComponentInChildren<BattleCrossFightLogListScript>().labelName.text));
+        Assert.Empty(view.tabelNode[5].GetComponentsInChildren<BattleCrossFightLogListScript>());
         view.tabelNode[1].GetComponentInChildren<BattleCrossFightLogListScript>().SendMessage("OnCheck");
         Assert.Equal(22, SceneManager.Instance.getSceneViewer<PlayerViewer>(60085).UserID);
     }
