@@ -50,9 +50,8 @@ public class EffectTests : GameTest
     public void SteppedRectsGrowInDiagonalWaves()
     {
         TRects rects = Place<TRects>(91306);
-        rects.isStepBy = true;
         rects.prefab.AddComponent<TweenScale>().enabled = false;
-        Run("send TRects PlayForward", "tick 0.3");
+        Run("set TRects isStepBy true", "send TRects PlayForward", "tick 0.3");
         Assert.Equal(1, Grown(rects));
         Assert.Equal(new Vector3(-384, -240, -1), rects.transform.Cast<Transform>().First(t => t.localScale.x > 0).localPosition);
         Run("tick 2.3");
@@ -80,27 +79,14 @@ public class EffectTests : GameTest
     public void PathClipTimesFollowTheDistanceAndFlagsPlayBothWays()
     {
         AnimationTest test = Place<AnimationTest>(91307);
-        GameObject[] points = new GameObject[3];
-        Vector3[] at = { new Vector3(0, 0, 0), new Vector3(3, 0, 9), new Vector3(3, 4, 0) };
-        for (int i = 0; i < 3; i++)
-        {
-            points[i] = new GameObject("p" + i);
-            points[i].transform.localPosition = at[i];
-        }
-        test.animationCurve.pointList = points;
-        test.rePlay = true;
-        Run("tick 0.05");
+        Run("set pointList1 localPosition 3,0,9", "set pointList2 localPosition 3,4,0", "set AnimationTest rePlay true", "tick 0.05", "show");
         AnimationState state = test.animation["test"];
         Assert.Equal(new[] { 0f, 0.3f, 0.7f }, state.clip.curves["localPosition.x"].keys.Select(k => (float)System.Math.Round(k.time, 5)));
         Assert.Equal(new[] { 0f, 0f, 4f }, state.clip.curves["localPosition.y"].keys.Select(k => k.value));
-        Assert.True(test.animation.IsPlaying("test"));
-        Assert.Equal(0f, state.time);
-        Assert.Equal(1f, state.speed);
+        Assert.Contains("AnimationTest playing=test time=0 speed=1", output.ToString());
         Assert.False(test.rePlay);
 
-        points[2].transform.localPosition = new Vector3(30, 0, 0);
-        test.backPlay = true;
-        Run("tick 0.05");
+        Run("set pointList2 localPosition 30,0,0", "set AnimationTest backPlay true", "tick 0.05");
         Assert.Equal(0.7f, state.time, 5);
         Assert.Equal(-1f, state.speed);
         Assert.False(test.backPlay);

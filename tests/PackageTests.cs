@@ -129,9 +129,7 @@ public class PackageTests : GameTest
     [Fact]
     public void GeneralsOperationPressSendsTheGeneralItSitsOn()
     {
-        Run("open 90624");
-        GameObject.Find("GeneralsOperationScript").GetComponentInChildren<GeneralsAttributeScript>().Id = 11;
-        Run("send GeneralsOperationScript OnPress 0", "send GeneralsOperationScript OnPress 1");
+        Run("open 90624", "set objl Id 11", "send GeneralsOperationScript OnPress 0", "send GeneralsOperationScript OnPress 1");
         Assert.Equal(new[] { "300 GeneralsOperationRequest General_id=11 HasOwnership=False" }, Sent());
     }
 

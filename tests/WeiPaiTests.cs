@@ -6,14 +6,6 @@ using GameServer;
 using UnityEngine;
 using Xunit;
 
-/// <summary>What the number pad and the tips hand back.</summary>
-public class Receiver : MonoBehaviour
-{
-    public readonly List<int> Values = new List<int>();
-    void OnInputNum(int n) { Values.Add(n); }
-    void OnEventBack(int e) { Values.Add(e); }
-}
-
 public class WeiPaiTests : GameTest
 {
     static string Tip() { return Find<UILabel>("Tips") == null ? null : Find<UILabel>("Tips").text; }
@@ -174,15 +166,9 @@ public class WeiPaiTests : GameTest
     [Fact]
     public void NumberPadTypesCapsPricesAndHandsTheNumberBack()
     {
-        KeyboardViewScript pad = SceneManager.Instance.loadScene<KeyboardViewScript>(90901);
-        Receiver receiver = new GameObject("Buyer").AddComponent<Receiver>();
-        pad.objEventReceiver = receiver.gameObject;
-        pad.Consume = 2.5f;
-        pad.Target_Name = "兵法";
-        pad.Resourse_Name = "铜钱";
-        pad.MaxBuyNum = 50;
-        pad.Transaction_Name = "购买";
-        pad.InitView();
+        Run("open 90901", "set KeyboardViewScript objEventReceiver Opener", "set KeyboardViewScript Consume 2.5", "set KeyboardViewScript Target_Name 兵法",
+            "set KeyboardViewScript Resourse_Name 铜钱", "set KeyboardViewScript MaxBuyNum 50", "set KeyboardViewScript Transaction_Name 购买", "send KeyboardViewScript InitView");
+        KeyboardViewScript pad = Find<KeyboardViewScript>("KeyboardViewScript");
 
         Run("send KeyboardViewScript OnInputNum 12");
         Assert.Equal("数字必须大于0，退出请点击非键盘任意处", Tip());
@@ -192,25 +178,23 @@ public class WeiPaiTests : GameTest
         Run("send KeyboardViewScript OnInputNum 11");
         Assert.Equal("购买[29ff30]5[-]兵法\n需要[29ff30]12[-]铜钱", pad.labelInfo.text);
         Run("send KeyboardViewScript OnInputNum 12");
-        Assert.Equal(new[] { 5 }, receiver.Values);
+        Assert.Equal("OnInputNum 5", output.ToString().Trim());
         Assert.Null(SceneManager.Instance.getSceneViewer(90901));
     }
 
     [Fact]
     public void TipsHideTheNoneButtonAndSendEachButtonsEvent()
     {
-        Receiver receiver = new GameObject("Asker").AddComponent<Receiver>();
-        WeiPaiTipsScript tips = SceneManager.Instance.loadScene<WeiPaiTipsScript>(90902);
-        tips.SetView("确定出售?", 3, GameEvent.Event_NONE, receiver.gameObject);
+        Run("open 90902", "send WeiPaiTipsScript SetView 确定出售? 3 0 Opener");
+        WeiPaiTipsScript tips = Find<WeiPaiTipsScript>("WeiPaiTipsScript");
         Assert.Equal("确定出售?", tips.labelInfo.text);
         Assert.True(tips.buttonLeft.activeSelf);
         Assert.False(tips.buttonRight.activeSelf);
         Run("send WeiPaiTipsScript OnOk");
         Assert.Null(SceneManager.Instance.getSceneViewer(90902));
 
-        SceneManager.Instance.loadScene<WeiPaiTipsScript>(90902).SetView("?", 4, 5, receiver.gameObject);
-        Run("send WeiPaiTipsScript OnCancel");
-        Assert.Equal(new[] { 3, 5 }, receiver.Values);
+        Run("open 90902", "send WeiPaiTipsScript SetView ? 4 5 Opener", "send WeiPaiTipsScript OnCancel");
+        Assert.Equal(new[] { "OnEventBack 3", "OnEventBack 5" }, output.ToString().Split(System.Environment.NewLine, System.StringSplitOptions.RemoveEmptyEntries));
     }
 
     [Fact]

@@ -93,17 +93,19 @@ namespace UnityEngine
 
     public class AnimationState
     {
+        public string name;
         public AnimationClip clip;
         public float time;
         public float speed = 1f;
     }
 
     /// <summary>Holds its clips by name; CrossFade only records the clip playing.</summary>
-    public class Animation : Behaviour
+    public class Animation : Behaviour, System.Collections.IEnumerable
     {
         readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
         string playing;
-        public void AddClip(AnimationClip clip, string newName) { states[newName] = new AnimationState { clip = clip }; }
+        public void AddClip(AnimationClip clip, string newName) { states[newName] = new AnimationState { clip = clip, name = newName }; }
+        public System.Collections.IEnumerator GetEnumerator() { return states.Values.GetEnumerator(); }
         public AnimationState this[string name] { get { AnimationState s; states.TryGetValue(name, out s); return s; } }
         public void CrossFade(string animation) { playing = animation; }
         public bool IsPlaying(string name) { return playing == name; }
