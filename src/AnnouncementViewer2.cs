@@ -29,12 +29,6 @@ public class AnnouncementViewer2 : SceneViewer
     protected override void _OnStart()
     {
         base._OnStart();
-        // The row prefab's expanding tween.
-        GameObject tweenRoot = prefabItem.GetComponent<AnnouncementItem>().tweenRoot;
-        tweenRoot.AddComponent<UIButtonTween>().tweenTarget = tweenRoot;
-        TweenScale scale = tweenRoot.AddComponent<TweenScale>();
-        scale.duration = 0.3f;
-        scale.enabled = false;
         foreach (AnnouncementType type in System.Enum.GetValues(typeof(AnnouncementType)))
         {
             GameObject obj = Utils.getInst(gridButton.gameObject, prefabButtonItem);

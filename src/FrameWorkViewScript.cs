@@ -24,14 +24,8 @@ public class FrameWorkViewScript : MonoBehaviour
         get { return System.Convert.ToInt32(PlayerManager.instance.GetProperty(Property.fight_capacity)); }
     }
 
-    private int sceneId;
-
-    /// <summary>The framed screen's scene id: as FrameWorkSetter sets it, else that of the screen the frame sits in.</summary>
-    public int SceneId
-    {
-        get { return sceneId != 0 ? sceneId : NGUITools.FindInParents<SceneViewer>(gameObject).SceneId; }
-        set { sceneId = value; }
-    }
+    /// <summary>The framed screen's scene id, as FrameWorkSetter sets it.</summary>
+    public int SceneId { get; set; }
 
     /// <summary>The chosen tab has no art here to mark.</summary>
     public void SetNavipaneIndex(int index)

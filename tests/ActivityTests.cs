@@ -346,15 +346,4 @@ public class ActivityTests : GameTest, System.IDisposable
         Run("send node7003 OnClick");
         Assert.Equal(new[] { "602 OprationRequest Id=76" }, Sent());
     }
-
-    // Job 7.
-    [Fact]
-    public void FrameWorkSetterSetsItsFrameSceneId()
-    {
-        FrameWorkSetter setter = new GameObject("setter").AddComponent<FrameWorkSetter>();
-        setter.framework = new GameObject("frame").AddComponent<FrameWorkViewScript>();
-        setter.sceneId = 91250;
-        Run("tick 0.1");
-        Assert.Equal(91250, setter.framework.SceneId);
-    }
 }

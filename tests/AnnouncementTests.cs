@@ -31,7 +31,10 @@ public class AnnouncementTests : GameTest
         Run("reply 652 SystemAnnouncesResponse {\"Content\":\"今晚维护两小时\"}");
         AnnouncementViewer viewer = SceneManager.Instance.getSceneViewer<AnnouncementViewer>(91303);
         Assert.Equal("今晚维护两小时", viewer.labelContent.text);
-        Assert.NotNull(viewer.labelContent.GetComponent<BoxCollider>());
+        Assert.Equal(-1.5f, viewer.labelContent.GetComponent<BoxCollider>().center.z);
+        viewer.labelContent.gameObject.SetActive(false);
+        viewer.labelContent.gameObject.SetActive(true);
+        Assert.Single(viewer.labelContent.GetComponents<UIDragPanelContents>());
     }
 
     [Fact]
@@ -74,16 +77,5 @@ public class AnnouncementTests : GameTest
 
         Run("send AnnouncementItem0 OnInfomation 0", "tick 0.35");
         Assert.Equal(0f, row.tweenRoot.GetComponent<TweenScale>().factor);
-    }
-
-    [Fact]
-    public void LabelTakesTouchesInFrontWithOneDragComponent()
-    {
-        GameObject label = new GameObject("Label");
-        label.AddComponent<AnnouncementLabel>();
-        label.SetActive(false);
-        label.SetActive(true);
-        Assert.Equal(-1.5f, label.GetComponent<BoxCollider>().center.z);
-        Assert.Single(label.GetComponents<UIDragPanelContents>());
     }
 }

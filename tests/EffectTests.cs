@@ -28,13 +28,14 @@ public class EffectTests : GameTest
         Run("send TLines PlayForward", "tick 0.3");
         Assert.Equal(new[] { -384f, -192f, 0f, 192f, 384f }, lines.transform.Cast<Transform>().Select(t => t.localPosition.x));
         Assert.All(Scales(lines), s => Assert.Equal(new Vector3(192, 640, 1), s));
+        Run("tick 2.3");
+        Assert.All(Scales(lines), s => Assert.Equal(0f, s.x));
     }
 
     [Fact]
     public void RectsPlayTogetherWaitTwoSecondsAndPlayBackInALoop()
     {
         TRects rects = Place<TRects>(91306);
-        rects.eventReceiver = null;
         Run("send TRects PlayForward", "tick 0.3");
         Assert.Equal(20, Scales(rects).Length);
         Assert.All(Scales(rects), s => Assert.Equal(new Vector3(192, 160, 1), s));
@@ -50,7 +51,6 @@ public class EffectTests : GameTest
     public void SteppedRectsGrowInDiagonalWaves()
     {
         TRects rects = Place<TRects>(91306);
-        rects.prefab.AddComponent<TweenScale>().enabled = false;
         Run("set TRects isStepBy true", "send TRects PlayForward", "tick 0.3");
         Assert.Equal(1, Grown(rects));
         Assert.Equal(new Vector3(-384, -240, -1), rects.transform.Cast<Transform>().First(t => t.localScale.x > 0).localPosition);

@@ -271,7 +271,7 @@ namespace UnityEngine
                 }
                 else if (IsObjectType(ft) && ReferenceEquals(f.GetValue(c), null))
                 {
-                    if (PrefabContent().ContainsKey(key + "&")) { f.SetValue(c, c.gameObject.GetComponent(ft)); continue; }
+                    if (PrefabContent().ContainsKey(key + "&")) { f.SetValue(c, ft == typeof(GameObject) ? c.gameObject : c.gameObject.GetComponent(ft)); continue; }
                     Component up = Ancestor(c.gameObject, ft, PrefabContent().ContainsKey(key + "^"));
                     if (up != null) { f.SetValue(c, up); continue; }
                     Object blank = Blank(c.gameObject, f.Name, ft, depth);
@@ -289,7 +289,7 @@ namespace UnityEngine
                         }
                     }
                     if (PrefabContent().TryGetValue(key + "+", out rule))
-                        blankObject.AddComponent(Resources.Script(rule, true));
+                        foreach (string script in rule.Split(',')) blankObject.AddComponent(Resources.Script(script, true));
                     if (PrefabContent().TryGetValue(key + ">", out rule))
                     {
                         string[] children = rule.Split(',');
@@ -301,20 +301,33 @@ namespace UnityEngine
             if (PrefabContent().TryGetValue(name + "+", out rule))
                 foreach (string child in rule.Split(','))
                     Blank(c.gameObject, child, Resources.Script(child, true), depth);
+            for (Transform t = c.transform; t != null; t = t.parent)
+                foreach (KeyValuePair<string, string> value in PrefabContent())
+                    if (value.Key.StartsWith(t.name + "/" + name + ".")) Set(c, value.Key.Substring(t.name.Length + name.Length + 2), value.Value);
+        }
+
+        /// <summary>An inspector value: the script's field or property of that name takes the text.</summary>
+        static void Set(Component c, string member, string text)
+        {
+            FieldInfo f = c.GetType().GetField(member);
+            PropertyInfo p = c.GetType().GetProperty(member);
+            object value = System.Convert.ChangeType(text, f != null ? f.FieldType : p.PropertyType, System.Globalization.CultureInfo.InvariantCulture);
+            if (f != null) f.SetValue(c, value); else p.SetValue(c, value);
         }
 
         static Dictionary<string, string> prefabContent;
 
         /// <summary>
         /// What Resources/PrefabContent.txt says a prefab holds beyond blank fields, one a line:
-        /// "Script.field=N" (an array or list of N, not 12), "Script.field+Child" (that field's object also
-        /// carries Child), "Script.field&" (the field's component is on the script's own object),
+        /// "Script.field=N" (an array or list of N, not 12), "Script.field+A,B" (that field's object also
+        /// carries A and B), "Script.field&" (the field's component, or a GameObject field, is the script's own object),
         /// "Script.field^" (the field points at the nearest parent carrying its type), "Script+A,B"
         /// (children carrying A and B, which the script finds by search), "Script&A,B" (its own
         /// object also carries A and B), "Script.field>A,B" (the field's object has children carrying A
         /// and B, named A0 and B1), "Script.field=N/" (an array of N, each in a blank parent of its own,
         /// as a button holds its sprite), "Script.label=Text" (a label's text), "Script.field=N+A,B" (the
-        /// field's object holds N children named field00... that carry just A and B, not placeholders).
+        /// field's object holds N children named field00... that carry just A and B, not placeholders),
+        /// "Name/Script.member=Value" (an inspector value of Script on or under the object Name: the prefab).
         /// </summary>
         static Dictionary<string, string> PrefabContent()
         {
