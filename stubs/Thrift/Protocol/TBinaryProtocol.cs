@@ -1,7 +1,6 @@
 // Stand-in written for this project: a small working replacement of the Apache Thrift C# runtime.
 // (The NuGet package ApacheThrift is served, but only in its async form, which the generated
 // messages here do not call.)
-using System.IO;
 using System.Text;
 using Thrift.Transport;
 
@@ -107,7 +106,7 @@ namespace Thrift.Protocol
         {
             TType keyType = (TType)ReadByte();
             TType valueType = (TType)ReadByte();
-            return new TMap(keyType, valueType, ReadSize());
+            return new TMap(keyType, valueType, ReadI32());
         }
 
         public override void ReadMapEnd() { }
@@ -115,7 +114,7 @@ namespace Thrift.Protocol
         public override TList ReadListBegin()
         {
             TType elementType = (TType)ReadByte();
-            return new TList(elementType, ReadSize());
+            return new TList(elementType, ReadI32());
         }
 
         public override void ReadListEnd() { }
@@ -123,7 +122,7 @@ namespace Thrift.Protocol
         public override TSet ReadSetBegin()
         {
             TType elementType = (TType)ReadByte();
-            return new TSet(elementType, ReadSize());
+            return new TSet(elementType, ReadI32());
         }
 
         public override void ReadSetEnd() { }
@@ -143,7 +142,7 @@ namespace Thrift.Protocol
 
         public override byte[] ReadBinary()
         {
-            byte[] b = new byte[ReadSize()];
+            byte[] b = new byte[ReadI32()];
             trans.ReadAll(b, 0, b.Length);
             return b;
         }
@@ -157,16 +156,6 @@ namespace Thrift.Protocol
                 value = (value << 8) | buf[i];
             }
             return value;
-        }
-
-        private int ReadSize()
-        {
-            int size = ReadI32();
-            if (size < 0)
-            {
-                throw new InvalidDataException("Negative Thrift size: " + size);
-            }
-            return size;
         }
     }
 }

@@ -7,20 +7,9 @@ namespace Thrift.Protocol
 {
     public static class TProtocolUtil
     {
-        private const int MaxDepth = 64;
-
         /// <summary>Reads and drops one value of the given type, nested structs and containers included.</summary>
         public static void Skip(TProtocol prot, TType type)
         {
-            Skip(prot, type, MaxDepth);
-        }
-
-        private static void Skip(TProtocol prot, TType type, int depth)
-        {
-            if (depth <= 0)
-            {
-                throw new InvalidDataException("Thrift value nested too deeply");
-            }
             switch (type)
             {
                 case TType.Bool: prot.ReadBool(); break;
@@ -39,7 +28,7 @@ namespace Thrift.Protocol
                         {
                             break;
                         }
-                        Skip(prot, field.Type, depth - 1);
+                        Skip(prot, field.Type);
                         prot.ReadFieldEnd();
                     }
                     prot.ReadStructEnd();
@@ -48,8 +37,8 @@ namespace Thrift.Protocol
                     TMap map = prot.ReadMapBegin();
                     for (int i = 0; i < map.Count; i++)
                     {
-                        Skip(prot, map.KeyType, depth - 1);
-                        Skip(prot, map.ValueType, depth - 1);
+                        Skip(prot, map.KeyType);
+                        Skip(prot, map.ValueType);
                     }
                     prot.ReadMapEnd();
                     break;
@@ -57,7 +46,7 @@ namespace Thrift.Protocol
                     TSet set = prot.ReadSetBegin();
                     for (int i = 0; i < set.Count; i++)
                     {
-                        Skip(prot, set.ElementType, depth - 1);
+                        Skip(prot, set.ElementType);
                     }
                     prot.ReadSetEnd();
                     break;
@@ -65,7 +54,7 @@ namespace Thrift.Protocol
                     TList list = prot.ReadListBegin();
                     for (int i = 0; i < list.Count; i++)
                     {
-                        Skip(prot, list.ElementType, depth - 1);
+                        Skip(prot, list.ElementType);
                     }
                     prot.ReadListEnd();
                     break;
