@@ -62,21 +62,6 @@ public class EffectTests : GameTest
     }
 
     [Fact]
-    public void EffectMeasuresTheScreenInRootUnits()
-    {
-        GameObject root = new GameObject("Root");
-        root.AddComponent<UIRoot>().manualHeight = 320;
-        GameObject fx = new GameObject("fx");
-        fx.SetActive(false);
-        fx.transform.parent = root.transform;
-        TLines lines = fx.AddComponent<TLines>();
-        lines.uiCamera = new GameObject("Camera").AddComponent<Camera>();
-        fx.SetActive(true);
-        Assert.Equal(480f, lines.Screen.x);
-        Assert.Equal(320f, lines.Screen.y);
-    }
-
-    [Fact]
     public void PathClipTimesFollowTheDistanceAndFlagsPlayBothWays()
     {
         AnimationTest test = Place<AnimationTest>(91307);

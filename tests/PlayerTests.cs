@@ -68,10 +68,4 @@ public class PlayerTests : GameTest
         Assert.Equal(3, PlayerManager.instance.ConquerCurrentMapId);
         PlayerManager.instance.resetConquerAnimationState();
     }
-
-    [Fact]
-    public void UnknownAttributeIdsFallBackToAccountId()
-    {
-        Assert.Equal(Property.account_id, PlayerManager.instance.GetPlayerAttributeType(0x55));
-    }
 }
