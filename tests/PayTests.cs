@@ -55,10 +55,11 @@ public class PayTests : GameTest
     [Fact]
     public void RechargeShowsMethodsAndAmountsHelpsAndPaysNothing()
     {
-        PayViewer viewer = Recharge(0);
+        PayViewer viewer = Recharge(1);
         Assert.Equal(new[] { "移动充值卡", "联通充值卡", "电信充值卡" }, Labels(viewer.gridMenu.transform));
         Assert.Equal(new[] { "10元", "30元", "50元", "100元" }, Labels(viewer.gridFee.transform));
-        Run("send PayMenuItem2 OnActivate 1", "send PayFeeItem3 OnActivate 1");
+        Assert.Equal("联通充值卡", Help().labelTitle.text);
+        Run("send PayMenuItem2 OnActivate 1", "send PayFeeItem3 OnActivate 1", "send PayMenuItem0 OnActivate 0", "send PayFeeItem0 OnActivate 0");
         PayHelpViewer help = Help();
         Assert.Equal("电信充值卡", help.labelTitle.text);
         Assert.Contains("电信充值卡面额", help.labelHelp.text);
@@ -69,15 +70,5 @@ public class PayTests : GameTest
         Assert.Equal(calls + 1, AndroidGameSdk.PayCalls);
         Assert.Equal(100, AndroidGameSdk.PayPrice);
         Assert.Empty(Sent());
-    }
-
-    [Fact]
-    public void RechargeIndexChoosesTheMethodAndUncheckingChangesNothing()
-    {
-        Recharge(1);
-        Assert.Equal("联通充值卡", Help().labelTitle.text);
-        Run("send PayMenuItem0 OnActivate 0", "send PayFeeItem2 OnActivate 0", "send PayViewer OnPay");
-        Assert.Equal("联通充值卡", Help().labelTitle.text);
-        Assert.Equal(10, AndroidGameSdk.PayPrice);
     }
 }

@@ -139,6 +139,7 @@ public class WorkshopTests : GameTest
         Assert.Equal(new[] { "401 EquipmentIntensifyRequest Type=0 InstanceId=5001", "401 EquipmentIntensifyRequest Type=1 InstanceId=5001",
             "401 EquipmentIntensifyRequest Type=2 InstanceId=5001" }, Sent());
 
+        Run("reply 203 UpdatePLayerAttributeListResponse {\"AttrList\":[{\"Attribute_id\":57,\"Attribute_value\":130}]}");
         Goods(Equip(5001, "青龙刀", 4, 6, 120, 16, 250, 7, 30, 21, 1));
         Run("tick 0.9");
         Assert.DoesNotContain("普攻 + 20", Show());
@@ -148,7 +149,11 @@ public class WorkshopTests : GameTest
         Assert.Contains("[00ff00]普防 + 30", Show());
         Assert.DoesNotContain("等级 +", Show());
         Assert.DoesNotContain("星级 +", Show());
+        Run("tick 0.5");
+        Assert.Contains("[00ff00]战力 + 30", Show());
         Assert.Contains("Equip5001 label=\"青龙刀 +4\"", Show());
+        Bag(80813, Equip(6002, "铁甲", 1));
+        Assert.DoesNotContain("Equip6002", Show());
     }
 
     static string Text(string name) { return Find<UILabel>(name).text; }
@@ -177,26 +182,6 @@ public class WorkshopTests : GameTest
         Assert.Contains("Equip5003 label=\"朱雀扇 +13\"", Show());
         Server.Reply(410, new EquipmentIntensifyResponse { BagResponse = Equip(5002, "白虎甲", 4, 16, 50) });
         Assert.Equal("白虎甲 +4", Text("labelName"));
-    }
-
-    [Fact]
-    public void EnhanceGainsEndWithTheFightCapacityAndAnotherOwnersUpdateIsIgnored()
-    {
-        EnterGame(1000, 30, 0, 100);
-        City(10);
-        Bag(0, Equip(5001, "青龙刀", 3, 6, 100));
-        Run("open 60015", "send IntensifyViewScript OnActivatePackage", "send equipUpdate OnSelect 5001");
-        Run("reply 203 UpdatePLayerAttributeListResponse {\"AttrList\":[{\"Attribute_id\":57,\"Attribute_value\":130}]}");
-        Goods(Equip(5001, "青龙刀", 4, 6, 110, 8, 5));
-        Run("tick 1.05");
-        Assert.Contains("[00ff00]普攻 + 10", Show());
-        Run("tick 0.5");
-        Assert.Contains("[00ff00]策功 + 5", Show());
-        Run("tick 0.5");
-        Assert.Contains("[00ff00]战力 + 30", Show());
-
-        Bag(80813, Equip(6001, "铁甲", 1));
-        Assert.DoesNotContain("Equip6001", Show());
     }
 
     [Fact]
