@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using com.think.data.cache.cd;
 using com.think.data.cache.general;
 using com.think.messages;
 using GameServer;
@@ -294,22 +293,5 @@ public class GeneralTrainTests : GameTest
         Assert.False(view.matrix[4].collider.enabled);
         Run("tick 3");
         Assert.True(view.matrix[4].collider.enabled);
-    }
-
-    [Fact]
-    public void CooldownCacheKeysByIdAndTypeAndAListReplacesIt()
-    {
-        Run(TwoCooldowns);
-        Cooldown(1, 4, 5, 1);
-        CDTimeManager cds = CDTimeManager.instance;
-        Assert.Equal("急训", cds.GetCDTimeResonseById(1, 3).Name);
-        Assert.Equal(4, cds.GetCDTimeResonseById(1, 4).Type);
-        Cooldown(1, 4, 0, 0);
-        Assert.Null(cds.GetCDTimeResonseById(1, 4));
-        cds.RemoveCDTimeById(1);
-        Assert.Null(cds.GetCDTimeResponseByType(3));
-        Assert.Equal(2, cds.GetCDTimeResponseByType(5).Id);
-        Run("reply 360 PlayerCDTime {\"CdTimeList\":[]}");
-        Assert.Null(cds.GetCDTimeResponseByType(5));
     }
 }

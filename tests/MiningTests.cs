@@ -18,9 +18,9 @@ public class MiningTests : GameTest
 
     static string Tips() { return SceneManager.Instance.transform.Find("Tips").GetComponent<UILabel>().text; }
 
-    AdviserAltarResourceViewer Open()
+    AdviserAltarResourceViewer Open(string mines = Mines)
     {
-        Run("open 60636", "tick 0.05", Mines);
+        Run("open 60636", "tick 0.05", mines);
         return SceneManager.Instance.getSceneViewer<AdviserAltarResourceViewer>(60636);
     }
 
@@ -34,22 +34,25 @@ public class MiningTests : GameTest
     [Fact]
     public void MiningAsksEveryTenSecondsAndShowsTheSpotsFiguresAndCooldowns()
     {
-        AdviserAltarResourceViewer view = Open();
+        AdviserAltarResourceViewer view = Open(Mines.Replace("\"Cd1\":0", "\"Cd1\":5"));
         Assert.Equal(new[] { Mining(0, 0, 0) }, Sent());
         Assert.Equal("张三", view.tranResources.GetChild(0).GetComponent<UIButtonEventScript>().labelButtonName.text);
         Assert.Same(view.tranResources.GetChild(2), view.tranSelfTip.parent);
         Assert.Equal(new[] { "2", "300", "1", "15/分", "银矿" }, new[] { view.labelInfo[0].text, view.labelInfo[2].text, view.labelInfo[3].text, view.labelInfo[6].text, view.labelInfo[8].text });
         Assert.Equal("21043", view.spriteReource.spriteName);
-        Assert.Equal("00:00", view.labelInfo[1].text);
-        Assert.Equal(Color.green, view.labelInfo[1].color);
+        Assert.Equal("00:05", view.labelInfo[1].text);
         Assert.StartsWith("12:3", view.labelInfo[5].text);
         Assert.Equal(Color.red, view.labelInfo[5].color);
         Run("tick 10");
+        Assert.Equal("00:00", view.labelInfo[1].text);
+        Assert.Equal(Color.green, view.labelInfo[1].color);
         Assert.StartsWith("12:2", view.labelInfo[5].text);
         Assert.Equal(new[] { Mining(0, 0, 0) }, Sent());
         Run("send AdviserAltarResourceViewer OnFunction 1", "send AdviserAltarResourceViewer OnSelection 1");
         Assert.Equal(new[] { Mining(3, 0, 0) }, Sent());
         Assert.Equal("张三", SceneManager.Instance.getSceneViewer<MineDetailViewer>(60637).labelInfo[0].text);
+        Run("send AdviserAltarResourceViewer OnBack", "tick 0.1");
+        Assert.Null(com.think.data.cache.cd.CDTimeManager.instance.GetCDTimeResonseById(42, 2));
     }
 
     [Fact]
