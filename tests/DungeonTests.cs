@@ -144,17 +144,18 @@ public class DungeonTests : GameTest
     }
 
     [Fact]
-    public void MoraWinSendsTheRewardIndexALossClosesAndSendsTheDefeat()
+    public void MoraCountdownPicksByItselfAWinSendsTheRewardIndexALossClosesAndSendsTheDefeat()
     {
         GameCache.CurrentDungeonId = 3;
         GameCache.dungeonMapID = 31;
-        Run("open 91011", "open 91003", "reply 525 DungeonGeneralModelResponse {\"General_id\":7,\"GeneralName\":\"张角\"}");
+        Run("open 91011", "open 91003", "reply 525 DungeonGeneralModelResponse {\"General_id\":7,\"GeneralName\":\"张角\"}", "tick 10");
         FightEventMoraViewScript view = SceneManager.Instance.getSceneViewer<FightEventMoraViewScript>(91003);
         Assert.Equal("张角", view.labelMonsterName.text);
+        Assert.Empty(Sent());
+        Assert.Equal("1", view.mItem.labelMoreTime.text);
         int reward = System.Array.IndexOf(com.think.scene.dungeonMap.EventManager.instance.GetDiceIcon, view.spriteRewardIcon.spriteName) + 1;
-        Run("send mItem OnMore 1");
         List<string> sent = new List<string>();
-        for (int i = 0; i < 40 && sent.Count == 0; i++)
+        for (int i = 0; i < 60 && sent.Count == 0; i++)
         {
             Run("tick 1");
             sent = Sent();
@@ -169,21 +170,5 @@ public class DungeonTests : GameTest
             Assert.Equal(new[] { Dungeon(2, 3, 7, 31) }, sent);
             Assert.Null(SceneManager.Instance.getSceneViewer(91003));
         }
-    }
-
-    [Fact]
-    public void MoraCountdownPicksByItself()
-    {
-        GameCache.CurrentDungeonId = 3;
-        Run("open 91011", "open 91003", "reply 525 DungeonGeneralModelResponse {\"General_id\":7}", "tick 10");
-        Assert.Empty(Sent());
-        Assert.Equal("1", SceneManager.Instance.getSceneViewer<FightEventMoraViewScript>(91003).mItem.labelMoreTime.text);
-        List<string> sent = new List<string>();
-        for (int i = 0; i < 60 && sent.Count == 0; i++)
-        {
-            Run("tick 1");
-            sent = Sent();
-        }
-        Assert.Matches("^501 DungeonRequest Type=[29] DungeonId=3 General_id=7 ", Assert.Single(sent));
     }
 }
