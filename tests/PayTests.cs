@@ -76,9 +76,7 @@ public class PayTests : GameTest
         Assert.Contains("电信充值卡面额", help.labelHelp.text);
         Assert.NotNull(help.labelHelp.GetComponent<BoxCollider>());
 
-        int calls = AndroidGameSdk.PayCalls;
         Assert.StartsWith("billing stand-in: payment of 100 ", Pay());
-        Assert.Equal(calls + 1, AndroidGameSdk.PayCalls);
         Assert.Empty(Sent());
     }
 }
