@@ -1,5 +1,11 @@
 /// <summary>The drops of a dungeon.</summary>
 public class DungeonInfoView : SceneViewer
 {
-    public string Content { get; set; }
+    public UILabel labelContent;
+
+    public string Content
+    {
+        get { return labelContent.text; }
+        set { labelContent.text = value; }
+    }
 }

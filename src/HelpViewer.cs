@@ -1,7 +1,13 @@
 /// <summary>帮助 (60061): the help text of a screen.</summary>
 public class HelpViewer : SceneViewer
 {
-    public string HelpText { get; set; }
+    public UILabel labelHelp;
+
+    public string HelpText
+    {
+        get { return labelHelp.text; }
+        set { labelHelp.text = value; }
+    }
 
     /// <summary>关闭询问.</summary>
     public void ClostAsk()

@@ -48,6 +48,8 @@ public class BattleCrossTests : GameTest
         Run("tick 1.01");
         Assert.Equal("00:01:00", table.labelTime.text);
         Assert.Equal(Color.red, table.labelTime.color);
+        Run("send BattleCrossFightTableViewScript OnClick 1");
+        Assert.StartsWith("跨服争霸：", SceneManager.Instance.getSceneViewer<HelpViewer>(60061).labelHelp.text);
     }
 
     [Fact]

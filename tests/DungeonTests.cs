@@ -117,7 +117,7 @@ public class DungeonTests : GameTest
         Assert.Equal(new[] { Boss(1, 10000, 10000, 9) }, Sent());
         Assert.Null(GameCache.cachedSceneInfoFromTask);
         Run("send HerolLevelView OnInfomation", "send HerolLevelView UpAutoFight");
-        Assert.Equal("吕布", SceneManager.Instance.getSceneViewer<DungeonInfoView>(91004).Content);
+        Assert.Equal("吕布", SceneManager.Instance.getSceneViewer<DungeonInfoView>(91004).labelContent.text);
         Assert.Equal(2, SceneManager.Instance.getSceneViewer<DungeonAutoFight_HeroViewScript>(91005).EnemyList.Count);
         SceneManager.Instance.getSceneViewer(91009).gameObject.SetActive(false);
         SceneManager.Instance.getSceneViewer(91010).gameObject.SetActive(false);

@@ -1,5 +1,5 @@
 // Stand-in for the sign-in and billing SDK (not the SDK itself): no account ever signs in and no
-// purchase ever succeeds. It only counts the calls, so that a run can see the SDK was asked.
+// purchase ever succeeds. It counts the calls, and pay prints that nothing was paid.
 public static class AndroidGameSdk
 {
     public static int LoginCalls;
