@@ -5,7 +5,6 @@ public class DungeonInfoView : SceneViewer
 
     public string Content
     {
-        get { return labelContent.text; }
         set { labelContent.text = value; }
     }
 }

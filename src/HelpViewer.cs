@@ -5,7 +5,6 @@ public class HelpViewer : SceneViewer
 
     public string HelpText
     {
-        get { return labelHelp.text; }
         set { labelHelp.text = value; }
     }
 
