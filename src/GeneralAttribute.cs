@@ -33,8 +33,8 @@ public class GeneralAttribute
     }
 
     /// <summary>
-    /// Maps a raw attribute id to the enum; any id not defined in the enum falls back to power, so
-    /// unknown ids overwrite the power entry.
+    /// Maps a raw attribute id to the enum; an id not defined in the enum keeps its own number, so
+    /// it is stored under its own key.
     /// </summary>
     public com.think.data.cache.general.GeneralAttributeType GetPlayerAttributeType(byte type)
     {
@@ -51,13 +51,12 @@ public class GeneralAttribute
                 return (com.think.data.cache.general.GeneralAttributeType)(byte)System.Enum.Parse(typeof(com.think.data.cache.general.GeneralAttributeType), System.Enum.GetName(typeof(com.think.data.cache.general.GeneralAttributeType), type), true);
             }
         }
-        return com.think.data.cache.general.GeneralAttributeType.power;
+        return (com.think.data.cache.general.GeneralAttributeType)type;
     }
 
     public com.think.messages.BagResponse bagRes
     {
-        // When the list is empty the item is added; otherwise it only replaces entries with the
-        // same Index, and an item with a new Index is never added.
+        // Replaces the entry with the same Index, or adds the item when no entry has it.
         set {
             BagResponse bg = value;
             if (equipmentOnBody == null)
@@ -75,8 +74,10 @@ public class GeneralAttribute
                     if(equipmentOnBody[i].Index == bg.Index)
                     {
                         equipmentOnBody[i] = bg;
+                        return;
                     }
                 }
+                equipmentOnBody.Add(bg);
             }        
         
         }
@@ -109,9 +110,7 @@ public class GeneralAttribute
         SetProperty(com.think.data.cache.general.GeneralAttributeType.category, response.Category);
         SetProperty(com.think.data.cache.general.GeneralAttributeType.exp, response.Exp);
         SetProperty(com.think.data.cache.general.GeneralAttributeType.upgradeNeedExp, response.UpgradeNeedExp);
-        // This assigns 255 to response.Cell before storing it, so the stored cell is always 255
-        // and the response object itself is changed.
-        SetProperty(com.think.data.cache.general.GeneralAttributeType.cell, response.Cell = 255);
+        SetProperty(com.think.data.cache.general.GeneralAttributeType.cell, response.Cell);
 
         SetProperty(com.think.data.cache.general.GeneralAttributeType.star_lvl, response.Star_lvl);
         SetProperty(com.think.data.cache.general.GeneralAttributeType.attack_type, response.Attack_type);
@@ -137,8 +136,8 @@ public class GeneralAttribute
         {
             foreach (UpdateGeneralAttributeResponse attribute in response.AttributeList)
             {
-                // Ids missing from the enum resolve to power here, so such an entry replaces the
-                // power value.
+                // Ids missing from the enum keep their own number, so such an entry is stored under
+                // its own key.
                 com.think.data.cache.general.GeneralAttributeType gat = GetPlayerAttributeType(attribute.Attribute_id);
                 if (attribute.__isset.attribute_value)
                 {

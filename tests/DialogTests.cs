@@ -31,6 +31,11 @@ public class DialogTests : GameTest
         Run("reply 211 WarningResponse {\"Function_type\":9990,\"WarningContent\":\"StartGameScript#OnReset\"}", "show");
         Assert.Contains("inputUserName input=\"dave\"", output.ToString());
         Assert.Null(Shown());
+        GameObject item = new GameObject("Item");
+        item.AddComponent<NewPackageItem>().Response = new com.think.messages.BagResponse();
+        new GameObject("Bin").AddComponent<com.think.ui.package2.RecycleScript>();
+        Run("reply 211 WarningResponse {\"Function_type\":9995,\"WarningContent\":\"Bin#OnDrop#NewPackageItem\"}");
+        Assert.False(item.activeSelf);
     }
 
     [Fact]

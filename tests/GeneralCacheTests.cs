@@ -40,11 +40,13 @@ public class GeneralCacheTests : GameTest
         Assert.Equal(30, PlayerManager.instance.GetProperty(Property.initiative));
 
         GameCache.generalVersion = 0;
+        for (int id = 1; id <= 3; id++) GeneralManager.instance.RemoveGeneral(id);
         Engine.Reset();
         Host.Start();
         Run("tick 4");
         Assert.Equal(9, GameCache.generalVersion);
         Assert.Equal(9, GeneralManager.instance.GeneralVersionId);
+        Assert.Equal(3, GeneralManager.instance.GeneralSum());
     }
 
     [Fact]

@@ -67,5 +67,8 @@ public class PlayerTests : GameTest
         Assert.Equal(1f, PlayerManager.instance.ConquerAnimationPresentTo);
         Assert.Equal(3, PlayerManager.instance.ConquerCurrentMapId);
         PlayerManager.instance.resetConquerAnimationState();
+        PlayerManager.instance.SetProperty(Property.map_persent, 90);
+        Assert.Equal(0.7f, PlayerManager.instance.ConquerAnimationPresentFrom);
+        PlayerManager.instance.resetConquerAnimationState();
     }
 }

@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using com.think.data;
 using System.Collections.Generic;
+using System.Linq;
 using com.think.messages;
 using com.think.automatic;
 using Thrift.Protocol;
@@ -142,7 +143,8 @@ namespace com.think.manager.dialog
                                 GameObject recever = GameObject.Find(messages[0]);
                                 if (recever != null && messages.Length > 2)
                                 {
-                                    GameObject go = GameObject.FindObjectOfType(Type.GetType(messages[2])) as GameObject;
+                                    Component com = GameObject.FindObjectOfType(Type.GetType(messages[2])) as Component;
+                                    GameObject go = com != null ? com.gameObject : null;
                                     if (go != null)
                                     {
                                         recever.SendMessage(messages[1], go, SendMessageOptions.DontRequireReceiver);
@@ -442,7 +444,7 @@ namespace com.think.manager.dialog
             item.dialogType = dialogType;
             item.response = response;
             if(items.Count > 1)
-                items.Sort(SortByDialogType);
+                items = items.OrderBy(x => x, Comparer<DialogItem>.Create(SortByDialogType)).ToList();
             append(item);
             pop();
         }
@@ -454,7 +456,7 @@ namespace com.think.manager.dialog
                 items.Add(item);
             }
             if (items.Count > 1)
-                items.Sort(SortByDialogType);
+                items = items.OrderBy(x => x, Comparer<DialogItem>.Create(SortByDialogType)).ToList();
             pop();
         }
 
@@ -525,7 +527,7 @@ namespace com.think.manager.dialog
                 notices.Add(item);
             }
             if (notices.Count > 1)
-                notices.Sort(SortByDialogType);
+                notices = notices.OrderBy(x => x, Comparer<DialogItem>.Create(SortByDialogType)).ToList();
             if(_noticesCount++ == 0)
                 return;
             popNotice();

@@ -87,8 +87,8 @@ namespace com.think.data.cache.general
             }
             try
             {
-                FileStream fs = new FileStream(file, FileMode.Open, FileAccess.Read);
-                BinaryReader reader = new BinaryReader(fs);
+                using FileStream fs = new FileStream(file, FileMode.Open, FileAccess.Read);
+                using BinaryReader reader = new BinaryReader(fs);
 
                 this.mGeneralVersionId = reader.ReadInt16();
                 // The count is a signed 16-bit value, so the writer's short cast limits a file to
@@ -107,14 +107,16 @@ namespace com.think.data.cache.general
                     Type t = Type.GetType("com.think.messages.GeneralResponse");
                     TBase instance = (TBase)Activator.CreateInstance(t);
                     instance.Read(protocol);
-                    // The parsed list is not stored anywhere; only the version survives this call.
                     generals.Add(instance as com.think.messages.GeneralResponse);
                 }
                 reader.Close();
                 fs.Close();
+                GeneralListResponse generalList = new GeneralListResponse();
+                generalList.GeneralList = generals;
+                this.InitGeneralList(generalList);
 
                 // Set only after every record parsed, so a corrupt file keeps the cache at version
-                // 0; an exception there also skips the Close calls.
+                // 0; the using declarations close the file on an exception too.
                 GameCache.generalVersion = this.mGeneralVersionId;
             }
             catch (Exception e)
@@ -135,8 +137,8 @@ namespace com.think.data.cache.general
             }
             try
             {
-                FileStream fs = new FileStream(file, FileMode.CreateNew);
-                BinaryWriter writer = new BinaryWriter(fs);
+                using FileStream fs = new FileStream(file, FileMode.CreateNew);
+                using BinaryWriter writer = new BinaryWriter(fs);
 
                 writer.Write(generalVersion);
                 // Must match loadLocalData's int16 count; more than 32767 generals would wrap
@@ -256,7 +258,7 @@ namespace com.think.data.cache.general
                     return (com.think.data.cache.general.GeneralAttributeType)(byte)System.Enum.Parse(typeof(com.think.data.cache.general.GeneralAttributeType), System.Enum.GetName(typeof(com.think.data.cache.general.GeneralAttributeType), type), true);
                 }
             }
-            return com.think.data.cache.general.GeneralAttributeType.power;
+            return (com.think.data.cache.general.GeneralAttributeType)type;
         }
 
         /// <summary>

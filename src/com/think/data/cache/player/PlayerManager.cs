@@ -292,12 +292,9 @@ namespace com.think.data.cache.player
                             if (mConquerAnimMapId == -1)
                             {
                                 mConquerAnimMapId = mConquerCurrentMapId;
-                            // The start point is taken only while it is still -1, so successive
-                            // updates extend one animation instead of restarting it.
-                            if (mConquerAnimPresentFrom == -1)
-                            {
+                            // A new animation starts from the current progress; successive
+                            // updates below extend it instead of restarting it.
                                 mConquerAnimPresentFrom = mConquerCurrentPresent;
-                            }
                                 mConquerAnimPresentTo = map_persent;
                                 mConquerAnimDirection = mConquerCurrentDirection;
                             }
@@ -553,8 +550,8 @@ namespace com.think.data.cache.player
 
         /// <summary>
         /// Maps a wire attribute id to a Property. Each enum value is cast to byte for the
-        /// comparison, which assumes byte-sized enum values. Ids that match nothing fall back to
-        /// Property.account_id.
+        /// comparison, which assumes byte-sized enum values. Ids that match nothing give
+        /// Property.NONE.
         /// </summary>
         public Property GetPlayerAttributeType(byte type)
         {
@@ -565,7 +562,7 @@ namespace com.think.data.cache.player
                     return (Property)System.Enum.Parse(typeof(Property), System.Enum.GetName(typeof(Property), type), true);
                 }
             }
-            return Property.account_id;
+            return Property.NONE;
         }
 
         public void UpdateAttribute(com.think.messages.UpdatePLayerAttributeListResponse resp)

@@ -139,7 +139,7 @@ namespace com.think.data.cache.task
                 else if(response.Type == 1)
                 {
                     Remove(taskItem);
-                    if(taskInfo != null)
+                    if(taskInfo != null && resp != null)
                     {
                        taskInfo.times = resp.Times;
                        taskInfo.neendGold = resp.NeendGold;
