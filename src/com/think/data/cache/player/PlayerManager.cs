@@ -107,6 +107,7 @@ namespace com.think.data.cache.player
         public void resetConquerAnimationState()
         {
             mConquerAnimMapId = -1;
+            mConquerAnimPresentFrom = -1;
         }
 
         // 国战，当前地图ID(参见ConquerCurrentMapId)。
@@ -269,6 +270,7 @@ namespace com.think.data.cache.player
                         else
                         {
                             mConquerAnimMapId = -1;
+                            mConquerAnimPresentFrom = -1;
                         }
                         mConquerCurrentMapId = map_id;
                     }
@@ -276,6 +278,7 @@ namespace com.think.data.cache.player
                     {
                         mConquerCurrentMapId = map_id;
                         mConquerAnimMapId = -1;
+                        mConquerAnimPresentFrom = -1;
                     }
                     break;
 
@@ -292,9 +295,12 @@ namespace com.think.data.cache.player
                             if (mConquerAnimMapId == -1)
                             {
                                 mConquerAnimMapId = mConquerCurrentMapId;
-                            // A new animation starts from the current progress; successive
-                            // updates below extend it instead of restarting it.
+                            // A new animation starts from the current progress (the reset
+                            // points put the start back to -1); successive updates extend it.
+                            if (mConquerAnimPresentFrom == -1)
+                            {
                                 mConquerAnimPresentFrom = mConquerCurrentPresent;
+                            }
                                 mConquerAnimPresentTo = map_persent;
                                 mConquerAnimDirection = mConquerCurrentDirection;
                             }
