@@ -107,6 +107,7 @@ namespace com.think.data.cache.player
         public void resetConquerAnimationState()
         {
             mConquerAnimMapId = -1;
+            mConquerAnimPresentFrom = -1;
         }
 
         // 国战，当前地图ID(参见ConquerCurrentMapId)。
@@ -269,6 +270,7 @@ namespace com.think.data.cache.player
                         else
                         {
                             mConquerAnimMapId = -1;
+                            mConquerAnimPresentFrom = -1;
                         }
                         mConquerCurrentMapId = map_id;
                     }
@@ -276,6 +278,7 @@ namespace com.think.data.cache.player
                     {
                         mConquerCurrentMapId = map_id;
                         mConquerAnimMapId = -1;
+                        mConquerAnimPresentFrom = -1;
                     }
                     break;
 
@@ -292,8 +295,8 @@ namespace com.think.data.cache.player
                             if (mConquerAnimMapId == -1)
                             {
                                 mConquerAnimMapId = mConquerCurrentMapId;
-                            // The start point is taken only while it is still -1, so successive
-                            // updates extend one animation instead of restarting it.
+                            // A new animation starts from the current progress (the reset
+                            // points put the start back to -1); successive updates extend it.
                             if (mConquerAnimPresentFrom == -1)
                             {
                                 mConquerAnimPresentFrom = mConquerCurrentPresent;
@@ -553,8 +556,8 @@ namespace com.think.data.cache.player
 
         /// <summary>
         /// Maps a wire attribute id to a Property. Each enum value is cast to byte for the
-        /// comparison, which assumes byte-sized enum values. Ids that match nothing fall back to
-        /// Property.account_id.
+        /// comparison, which assumes byte-sized enum values. Ids that match nothing give
+        /// Property.NONE.
         /// </summary>
         public Property GetPlayerAttributeType(byte type)
         {
@@ -565,7 +568,7 @@ namespace com.think.data.cache.player
                     return (Property)System.Enum.Parse(typeof(Property), System.Enum.GetName(typeof(Property), type), true);
                 }
             }
-            return Property.account_id;
+            return Property.NONE;
         }
 
         public void UpdateAttribute(com.think.messages.UpdatePLayerAttributeListResponse resp)
