@@ -51,9 +51,7 @@ public class AdviserAltarResourceViewer : SceneViewer, PlayerPropertyUpdater, IU
         // Sorting by name fixes the button order, so keyEvent i+1 maps to MiningList index i in
         // OnSelection.
         bResources.Sort(Utils.SortByNameTrans);
-        // This loop runs to childCount, not bResources.Count, so every child must carry a
-        // UIButtonEventScript or the index goes out of range.
-        for (int i = 0; i < num; i++) {
+        for (int i = 0; i < bResources.Count; i++) {
             bResources[i].keyEvent = i + 1;
         }
 
@@ -68,7 +66,7 @@ public class AdviserAltarResourceViewer : SceneViewer, PlayerPropertyUpdater, IU
     protected override void _OnStart()
     {
         base._OnStart();
-        PlayerManager.instance.Regist(Property.xuanwoTime,this,true);
+        PlayerManager.instance.Regist(Property.token,this,true);
         // Cancelling first keeps a restart from stacking two repeating timers.
         CancelInvoke("OnResetSendMsg");
         // Sends the main mining request at once, then every 10 seconds, to refresh the spot list.
@@ -115,9 +113,9 @@ public class AdviserAltarResourceViewer : SceneViewer, PlayerPropertyUpdater, IU
 
     private void OnSelection(int keyEvent)
     {
-        if (response != null) {
+        if (response != null && keyEvent <= response.MiningList.Count) {
             // Buttons are numbered from 1, the list from 0; a button with no matching list entry
-            // gives an index past the end.
+            // does nothing.
             int index = keyEvent - 1;
             MiningResponse mResponse = response.MiningList[index];
             MineDetail = global::SceneManager.Instance.loadScene<MineDetailViewer>(60637);
@@ -147,8 +145,8 @@ public class AdviserAltarResourceViewer : SceneViewer, PlayerPropertyUpdater, IU
     {
         set {
             MiningResponse response = value;
-            // Replaces the cached entry with the same Id and reloads its cooldown from the old
-            // entry's Remain, not the new one.
+            // Replaces the cached entry with the same Id and reloads its cooldown from the new
+            // entry's Remain.
             int i = 0, maxI = this.response.MiningList.Count;
             for (; i < maxI; i++)
             {
@@ -156,7 +154,7 @@ public class AdviserAltarResourceViewer : SceneViewer, PlayerPropertyUpdater, IU
                 if (item.Id == response.Id)
                 {
                     this.response.MiningList[i] = response;
-                    SetCdTime(response.Id + 150, item.Remain);
+                    SetCdTime(response.Id + 150, response.Remain);
                 }
             }
         }
@@ -245,7 +243,7 @@ public class AdviserAltarResourceViewer : SceneViewer, PlayerPropertyUpdater, IU
         //清除其它人的CD
         if (response != null) {
             for (int i = 0, maxI = response.MiningList.Count; i < maxI; i++) {
-                CDTimeManager.instance.RemoveCDTimeById(response.MiningList[i].Id);
+                CDTimeManager.instance.RemoveCDTimeById(response.MiningList[i].Id + 150);
             }
         }
     }

@@ -57,9 +57,11 @@ public class DungeonViewScript : SceneViewer
         if (GameCache.dungeonMapResponse != null)
         {
             GameCache.CurrentDungeonId = GameCache.dungeonMapResponse.CurrentDungeonId;
-            // A new material is created on every refresh and assigned to the background texture.
+            // A new material is created on every refresh and assigned to the background texture;
+            // the one the last refresh made (the list exists only after one) is destroyed.
             Material material = new Material(Shader.Find("Unlit/Texture"));
             material.mainTexture = Utils.LoadTextureAsResource("pve/background/" + GameCache.dungeonMapResponse.DungeonImageID);
+            if (dungeonList != null) Destroy(this.textureBackground.material);
             this.textureBackground.material = material;
             this.DungeonName.text = GameCache.dungeonMapResponse.CurrentDungeoNname;
             // On the first build the list is created; on later builds the old tiles are destroyed

@@ -162,14 +162,15 @@ public class HerolLevelView : DungeonGeneralListViewScript
     {
         set
         {
-            // If the view is inactive, the update is kept and applied from _OnEable.
-            if (Utils.IsActive(gameObject))
+            // If the view is inactive, the update is kept and applied from _OnEable; while the list
+            // is still being added (LockEnemy), it is kept and AddEnemy applies it last.
+            if (Utils.IsActive(gameObject) && !LockEnemy)
             {
                 UpdateDungeon(value);
             }
             else {
                 tempBossResponse = value;
-                isOnEnable = true;
+                isOnEnable = !Utils.IsActive(gameObject);
             }
         }
     }

@@ -64,9 +64,9 @@ public class MineDetailViewer : SceneViewer
     public void SetCanFight1(bool isCanfight1)
     {
         this.isCanfight1 = isCanfight1;
-        // An unowned spot can always be occupied, even outside the event time or during the
-        // cooldown.
-        if (isCanfight1 && IsActiveTime || response.Owner_id == 0)
+        // An unowned spot can be occupied even during the cooldown, but, as OnFight checks, only
+        // in the event time.
+        if ((isCanfight1 || response.Owner_id == 0) && IsActiveTime)
         {
             buttonEvent[0].setState(true);
         }

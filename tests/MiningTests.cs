@@ -48,9 +48,20 @@ public class MiningTests : GameTest
         Assert.Equal(Color.green, view.labelInfo[1].color);
         Assert.StartsWith("12:2", view.labelInfo[5].text);
         Assert.Equal(new[] { Mining(0, 0, 0) }, Sent());
+        com.think.data.cache.player.PlayerManager.instance.SetProperty(com.think.data.cache.player.Property.token, 9);
+        Assert.Equal("9", view.labelInfo[4].text);
+        System.IO.TextWriter err = System.Console.Error;
+        System.IO.StringWriter log = new System.IO.StringWriter();
+        System.Console.SetError(log);
+        Run("send AdviserAltarResourceViewer OnSelection 4", "reply 527 MiningResponse {\"Id\":1,\"Owner_id\":55,\"Owner_name\":\"张三\",\"Remain\":30}");
+        new GameObject("line").transform.parent = view.tranResources;
+        Object.DestroyImmediate(Object.Instantiate(view.gameObject));
+        System.Console.SetError(err);
+        Assert.DoesNotContain("exception", log.ToString());
         Run("send AdviserAltarResourceViewer OnFunction 1", "send AdviserAltarResourceViewer OnSelection 1");
         Assert.Equal(new[] { Mining(3, 0, 0) }, Sent());
         Assert.Equal("张三", SceneManager.Instance.getSceneViewer<MineDetailViewer>(60637).labelInfo[0].text);
+        Assert.Equal("00:30", SceneManager.Instance.getSceneViewer<MineDetailViewer>(60637).labelInfo[1].text);
         Run("send AdviserAltarResourceViewer OnBack", "tick 0.1");
         Assert.Null(com.think.data.cache.cd.CDTimeManager.instance.GetCDTimeResonseById(42, 2));
     }
@@ -79,7 +90,7 @@ public class MiningTests : GameTest
         Detail(1, Mines.Replace("\"Cd1\":0", "\"Cd1\":300"));
         Run("send MineDetailViewer OnFight");
         Assert.Equal("占矿冷却中！！", Tips());
-        Detail(2, Mines.Replace("\"InTime\":1", "\"InTime\":0"));
+        Assert.Equal(Color.gray, Detail(2, Mines.Replace("\"InTime\":1", "\"InTime\":0")).buttonEvent[0].background.color);
         Run("send MineDetailViewer OnFight", "send MineDetailViewer OnFight2");
         Assert.Equal("现在不在活动时间内！！", Tips());
         Assert.Empty(Sent());

@@ -126,6 +126,7 @@ namespace UnityEngine
             GameObject go = o as GameObject;
             if (go == null)
             {
+                if (!(o is Component)) { o.destroyed = true; return; }
                 Component c = (Component)o;
                 Retire(c, c.gameObject.activeInHierarchy);
                 c.gameObject.components.Remove(c);
