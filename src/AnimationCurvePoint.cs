@@ -76,11 +76,11 @@ public class AnimationCurvePoint : MonoBehaviour {
 			pathTime=pathLenght/animationSpeed;
 			Debug.Log ("@@@@@@路径总长度:" + pathLenght+" 路径总时间:"+pathTime+"（秒） 路径速度:"+animationSpeed);
 			//每段时间计算
-			for(int i=0;i<lenghtAtList.Length&&i<pathTimeAtList.Length;i++){
+			for(int i=0;lenghtAtList!=null&&i<lenghtAtList.Length&&i<pathTimeAtList.Length;i++){
 				// Each key time is proportional to distance. With a total of 7 and a speed of 10,
 				// pathTime is 0.7 and the keys fall at 0, 0.3 and 0.7 s.
-				pathTimeList[i]=lenghtList[i]/pathLenght*pathTime;
-				pathTimeAtList[i]=lenghtAtList[i]/pathLenght*pathTime;
+				pathTimeList[i]=lenghtList[i]/animationSpeed;
+				pathTimeAtList[i]=lenghtAtList[i]/animationSpeed;
 				Debug.Log ("@@@@@消耗时间:" + pathTimeList[i]+"（秒） 于时间:"+pathTimeAtList[i]+"（秒）  抵达:"+i+"节点");
 			}
 			

@@ -38,14 +38,14 @@ public class AnimationTest : MonoBehaviour {
 			}
 		}
 
-		// The Animation component is added on first use, and the clip is registered as "test" only
-		// at that point.
+		// The Animation component is added on first use, and the clip is registered as "test" once
+		// there is a clip and no state of that name yet.
 		if (null == animation) {
 			gameObject.AddComponent (typeof(Animation));
-			if (null != animationClip) {
+		}
+			if (null != animationClip && null == animation ["test"]) {
 				animation.AddClip (animationClip, "test");
 			}
-		}
 			if (m_shunbo) {
 			    animation ["test"].time = 0;  
 				animation ["test"].speed = Mathf.Abs (animation ["test"].speed);

@@ -24,11 +24,11 @@ public class AwardsViewScript : SceneViewer, IUpdater ,ICDUpdater
 	protected override void _OnStart ()
 	{
 		base._OnStart ();
-		Init();
 		if(labelAwardCd!=null)
 		{
 			CDTimeManager.instance.regist(this);
 		}
+		Init();
 		
 	}
 	public override void OnBack(){

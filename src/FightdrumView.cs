@@ -108,7 +108,12 @@ public class FightdrumView : SceneViewer,PlayerPropertyUpdater
         {
             item.spriteName = "10209";
         }
+        foreach (var item in attDic.Values)
+        {
+            Destroy(item.gameObject);
+        }
         attDic.Clear();
+        isInit = false;
 		// Each Regist here must match an Unregist in _OnDisable, or the updates keep reaching a
 		// disabled view.
 		PlayerManager.instance.Regist(Property.fight_drum, this, true);
@@ -140,12 +145,14 @@ public class FightdrumView : SceneViewer,PlayerPropertyUpdater
 		}
 		else
         {
-            // Every response after the first means an upgrade succeeded, so a tip is shown.
+            // Every response after the first since the view was enabled means an upgrade
+            // succeeded, so a tip is shown.
             if (isInit)
             {
                 AddViewTip2(Param.OTHER_Tip2, gameObject,"升级成功!");
             }
-		    // Tier rows are built only once per view lifetime; later responses just update them.
+		    // Tier rows are built on the first response after each enable (the old ones are
+		    // destroyed there); later responses just update them.
 		    if (!isInit)
 		    {
 		        foreach (var item in drumList)

@@ -56,10 +56,12 @@ public class KingChampionViewScript : KingWarTop
         if (textureChampionIcon != null && textureRunnerUpIcon != null)
         {
             Texture textureChampionIconLocal = Utils.LoadTextureAsResource("Login/Player-" + response.Icon);
-            // Each call creates new materials for both textures.
+            // Each call creates new materials for both textures and destroys the ones they replace.
+            Destroy(textureChampionIcon.material);
             textureChampionIcon.material = new Material(Shader.Find("Unlit/Transparent Colored"));
             textureChampionIcon.material.mainTexture = textureChampionIconLocal;
             Texture textureRunnerUpIconLocalLocal = Utils.LoadTextureAsResource("Login/Player-" + response.Secend_icon);
+            Destroy(textureRunnerUpIcon.material);
             textureRunnerUpIcon.material = new Material(Shader.Find("Unlit/Transparent Colored"));
             textureRunnerUpIcon.material.mainTexture = textureRunnerUpIconLocalLocal;
         }

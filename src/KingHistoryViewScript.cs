@@ -46,7 +46,10 @@ public class KingHistoryViewScript : KingWarTop {
                     if (length > 12)
                     {
                         NGUITools.AddWidgetCollider(labelHistory.gameObject);
-                        labelHistory.gameObject.AddComponent<UIDragPanelContents>();
+                        if (labelHistory.GetComponent<UIDragPanelContents>() == null)
+                        {
+                            labelHistory.gameObject.AddComponent<UIDragPanelContents>();
+                        }
                     }
                 }
             }

@@ -58,7 +58,8 @@ public class TRects : TItems {
 		}
 
 		// In stepping mode, each call plays one diagonal wave. After the last wave it adds 10 so
-		// that getPrevValue starts from the top, then starts going backward.
+		// that getPrevValue starts from the top, then sends the backward callback, which starts
+		// the backward waves.
 		if (!isStepBy) {
 			base.PlayForward();		
 		}else if (isGoon) {
@@ -71,7 +72,6 @@ public class TRects : TItems {
 		} else {
 			isGoon = true;
             value += 10;
-			PlayBackward ();
             if (eventReceiver == null)
             {
                 eventReceiver = gameObject;
@@ -100,7 +100,9 @@ public class TRects : TItems {
 			}
 		} else {
             // When the backward waves are done, the forward callback is sent so the cycle can
-            // restart.
+            // restart. Subtracting 10 makes getNextValue start again from the first wave.
+            isGoon = true;
+            value -= 10;
             if (eventReceiver == null)
             {
                 eventReceiver = gameObject;

@@ -58,12 +58,19 @@ public class EffectTests : GameTest
         Assert.Equal(3, Grown(rects));
         Run("tick 2.3");
         Assert.Equal(6, Grown(rects));
+        Run("tick 36.2");
+        Assert.Equal(1, Grown(rects));
+        Run("tick 2.3");
+        Assert.Equal(3, Grown(rects));
     }
 
-    [Fact]
-    public void PathClipTimesFollowTheDistanceAndFlagsPlayBothWays()
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void PathClipTimesFollowTheDistanceAndFlagsPlayBothWays(bool hasAnimation)
     {
         AnimationTest test = Place<AnimationTest>(91307);
+        if (hasAnimation) test.gameObject.AddComponent<Animation>();
         Run("set pointList1 localPosition 3,0,9", "set pointList2 localPosition 3,4,0", "set AnimationTest rePlay true", "tick 0.05", "show");
         AnimationState state = test.animation["test"];
         Assert.Equal(new[] { 0f, 0.3f, 0.7f }, state.clip.curves["localPosition.x"].keys.Select(k => (float)System.Math.Round(k.time, 5)));

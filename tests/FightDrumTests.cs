@@ -66,6 +66,12 @@ public class FightDrumTests : GameTest
         Assert.Equal(new[] { Color.green, Color.green, Color.gray }, System.Array.ConvertAll(tiers, t => t.AttrsLabel.color));
         Assert.Equal(new[] { "10210", "10210", "10209" }, new[] { Find<UISprite>("lvSprite0").spriteName, Find<UISprite>("lvSprite1").spriteName, Find<UISprite>("lvSprite2").spriteName });
         Assert.Equal("100", Find<UILabel>("upgradeGold").text);
+        SceneManager.Instance.getSceneViewer(91106).gameObject.SetActive(false);
+        Open();
+        Run("tick 0.1");
+        Drum(2);
+        Assert.NotNull(GameObject.Find("activation"));
+        Assert.Equal(3, Tiers().Length);
     }
 
     [Theory]

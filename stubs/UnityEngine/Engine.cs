@@ -126,7 +126,8 @@ namespace UnityEngine
             GameObject go = o as GameObject;
             if (go == null)
             {
-                Component c = (Component)o;
+                Component c = o as Component;
+                if (c == null) { o.destroyed = true; return; }
                 Retire(c, c.gameObject.activeInHierarchy);
                 c.gameObject.components.Remove(c);
                 return;
