@@ -150,6 +150,7 @@ public class GeneralStarSynthesisInfo : MonoBehaviour
 
 			Utils.SetActive(spriteSpecialIcon.gameObject, false);
 			Utils.SetActive(spriteSpecialIcon2.gameObject, false);
+			isMaxLv = false;
 			
             if (generalStar.Nums != 0)
             {
@@ -190,6 +191,10 @@ public class GeneralStarSynthesisInfo : MonoBehaviour
 					}
 				}
 			}
+            else
+            {
+                ShowProbabilityText(0);
+            }
         }
     }
 
@@ -405,7 +410,7 @@ public class GeneralStarSynthesisInfo : MonoBehaviour
                 {
                     if (synthesisItemNum == 4)
                     {
-                        if (labelprobabilitySpecial != null && labelprobabilitySpecialText.gameObject != null)
+                        if (labelprobabilitySpecial != null && labelprobabilitySpecialText != null)
                         {
                             Utils.SetActive(labelprobabilitySpecial.gameObject, true);
                             Utils.SetActive(labelprobabilitySpecialText.gameObject, true);
@@ -469,7 +474,7 @@ public class GeneralStarSynthesisInfo : MonoBehaviour
                         }
                         if (labelNoEnoughText != null)
                         {
-                            Utils.SetActive(labelNoEnoughText.gameObject, true);
+                            Utils.SetActive(labelNoEnoughText.gameObject, false);
                         }
                 }
                 else

@@ -135,14 +135,14 @@ public class WeiPaiItemInfoScript : DraggableItem, IDroppable
         }
     }
     /// <summary>
-    /// A null response hides the name and icon, but the level label keeps its last state. The level
-    /// is hidden for container type 1.
+    /// A null response hides the name, level and icon. The level is hidden for container type 1.
     /// </summary>
     private void Init()
     {
         bool isActive = (response != null);
         NGUITools.SetActive(labelName.gameObject, isActive);
         NGUITools.SetActive(spriteIcon.gameObject, isActive);
+        NGUITools.SetActive(labelLv.gameObject, isActive);
 
         if (isActive)
         {
@@ -219,7 +219,7 @@ public class WeiPaiItemInfoScript : DraggableItem, IDroppable
                             }
                             else
                             {
-                                RequestFactory.SendPlayerOrdnanceRequest(2, 0, drag.Response.InstanceId, (byte)8, 0, false, 2, drag.Response.GeneralId);
+                                RequestFactory.SendPlayerOrdnanceRequest(2, 0, drag.Response.InstanceId, (byte)8, 0, false, 2, response.GeneralId);
                             }
                         }
                         else

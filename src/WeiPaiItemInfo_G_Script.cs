@@ -39,14 +39,15 @@ public class WeiPaiItemInfo_G_Script : MonoBehaviour
     }
 
     /// <summary>
-    /// Same display rules as the draggable view: a null response hides the name and icon, and the
-    /// level is hidden for container type 1.
+    /// Same display rules as the draggable view: a null response hides the name, level and icon,
+    /// and the level is hidden for container type 1.
     /// </summary>
     private void Init()
     {
         bool isActive = (response != null);
         NGUITools.SetActive(labelName.gameObject, isActive);
         NGUITools.SetActive(spriteIcon.gameObject, isActive);
+        NGUITools.SetActive(labelLv.gameObject, isActive);
         if (isActive)
         {
             labelName.text = response.OrdnanceDetail.Name;

@@ -39,9 +39,6 @@ public class WeiPaiPackageViewScript : SceneViewer, PlayerPropertyUpdater
         { MatrixViewScript.Instance.OnBack(); }
 
 
-        // The fragment count label is kept current through PlayerPropertyUpdater. The registration
-        // is removed again in _OnDisable.
-        PlayerManager.instance.Regist(Property.ordnance_fragments, this, true);
         itemsInBody = new List<WeiPaiItemCellScript>();
         int count = tranBody.childCount;
         for (int i = 0; i < count; i++)
@@ -179,13 +176,13 @@ public class WeiPaiPackageViewScript : SceneViewer, PlayerPropertyUpdater
     {
         WeiPaiItemCellScript wcs = resp.ContainerType == (int)CONTAINER_TYPE.BAG ? itemsInPackage[resp.Index] : itemsInBody[resp.Index];
         BoxCollider box = wcs.GetComponent<BoxCollider>();
-        if (box)
-        {
-            box.enabled = true;
-        }
         WeiPaiItemInfoScript wpiis = wcs.GetComponentInChildren<WeiPaiItemInfoScript>();
         if (wpiis != null && wpiis.Response.InstanceId == resp.InstanceId)
         {
+            if (box)
+            {
+                box.enabled = true;
+            }
             Utils.SetActive(wpiis.gameObject, false);
             Destroy(wpiis.gameObject);
             wcs.DataViewer = null;
@@ -237,7 +234,7 @@ public class WeiPaiPackageViewScript : SceneViewer, PlayerPropertyUpdater
 
     private void ClearPackage()
     {
-        foreach (WeiPaiItemCellScript wpis in itemsInBody)
+        foreach (WeiPaiItemCellScript wpis in itemsInPackage)
         {
             DelWeiPaiByCell(wpis);
         }
@@ -471,7 +468,7 @@ public class WeiPaiPackageViewScript : SceneViewer, PlayerPropertyUpdater
         bool isLock = general.General_type < RuleManager.instance.generalOrdnanceTrait;
 
         itemsInBody[8].IsLock = general.General_type < RuleManager.instance.generalOrdnanceTrait;
-        Utils.SetActive(spriteZhuanShuEff.gameObject, true);
+        Utils.SetActive(spriteZhuanShuEff.gameObject, false);
 
         CurrentGeneral = general;
         sliderGeneralExp.sliderValue = general.Exp / (float)general.UpgradeNeedExp;
@@ -512,7 +509,17 @@ public class WeiPaiPackageViewScript : SceneViewer, PlayerPropertyUpdater
     }
 
     /// <summary>
-    /// Removes the property listener added in _OnStart before the base teardown.
+    /// The fragment count label is kept current through PlayerPropertyUpdater while the screen is
+    /// enabled.
+    /// </summary>
+    protected override void _OnEable()
+    {
+        base._OnEable();
+        PlayerManager.instance.Regist(Property.ordnance_fragments, this, true);
+    }
+
+    /// <summary>
+    /// Removes the property listener added in _OnEable before the base teardown.
     /// </summary>
     protected override void _OnDisable()
     {

@@ -38,12 +38,16 @@ public class WeiPaiViewScript1 : SceneViewer,PlayerPropertyUpdater
 	protected override void _OnStart()
 	{
 		base._OnStart();
-		PlayerManager.instance.Regist(Property.ordnance_fragments,this,true);
 		RequestFactory.SendPlayerOrdnanceRequest((byte)7,0,0,0,0,false,0,0);
+	}
+	protected override void _OnEable ()
+	{
+		base._OnEable ();
+		PlayerManager.instance.Regist(Property.ordnance_fragments,this,true);
 	}
 	protected override void _OnDisable ()
 	{
-		// Unregisters here in the disable step, matching the registration made in _OnStart.
+		// Unregisters here in the disable step, matching the registration made in _OnEable.
 		PlayerManager.instance.Unregist(Property.ordnance_fragments,this);
 		base._OnDisable ();
 	}

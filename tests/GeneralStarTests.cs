@@ -97,5 +97,9 @@ public class GeneralStarTests : GameTest
         Run("send GeneralStarItem9 OnClick", "send synthesisInfo OnSynthesis");
         Assert.Equal("该军牌已达最大等级，无法合成！", Tip());
         Assert.Empty(Sent());
+
+        Run("send GeneralStarItem8 OnClick", "reply 461 StarBagResponse {\"Star_id\":8,\"Nums\":0,\"StarDetail\":{\"Star_lvl\":2,\"IconID\":2,\"Probability\":20}}", "send synthesisInfo OnSynthesis");
+        Assert.Empty(Sent());
+        Assert.Equal("请放入4个军牌", Info().labelNoEnoughText.text);
     }
 }

@@ -252,7 +252,7 @@ public class WeiPaiTests : GameTest
     [Fact]
     public void DroppingOnABodySlotEquipsUnlessLockedExclusiveOrTheAttributeIsWorn()
     {
-        OpenEquipping(new[] { Item(21, 0, 2, "孙子兵法", 2, 1) }, Item(31, 0, 0, "六韬", 1, 1), Item(32, 1, 0, "三略", 1, 2));
+        Assert.False(OpenEquipping(new[] { Item(21, 0, 2, "孙子兵法", 2, 1) }, Item(31, 0, 0, "六韬", 1, 1), Item(32, 1, 0, "三略", 1, 2)).spriteZhuanShuEff.activeSelf);
         Run("send tranBody01 OnDrop tranPackage01/WeiPaiItemInfoScript");
         Assert.Equal(new[] { Ordnance(2, 0, 32, 1, false, 2, 5) }, Sent());
         Run("send tranBody02 OnDrop tranPackage00/WeiPaiItemInfoScript");
@@ -278,7 +278,7 @@ public class WeiPaiTests : GameTest
         OrdnanceBagResponse full = Item(22, 1, 2, "满级", 2);
         full.OrdnanceDetail.Upgrade_exp = 0;
         OpenEquipping(new[] { Item(21, 0, 2, "孙子兵法", 2), full, Item(23, 2, 2, "神书", 7), Exclusive(Item(28, 8, 2, "专属", 4), 5, 5) },
-            Exclusive(Item(31, 0, 0, "他人专属", 4), 0, 9), Item(32, 1, 0, "六韬", 1), Item(33, 2, 0, "天书", 7));
+            Exclusive(Item(31, 0, 0, "他人专属", 4), 0, 9), Item(32, 1, 0, "六韬", 1), Item(33, 2, 0, "天书", 7), Exclusive(Item(34, 3, 0, "关羽专属", 4), 0, 5));
         string[] refusals =
         {
             "tranBody00/WeiPaiItemInfoScript OnDrop tranPackage00/WeiPaiItemInfoScript", "专属兵法只能吞噬专属兵法",
@@ -293,6 +293,8 @@ public class WeiPaiTests : GameTest
         }
         Assert.Empty(Sent());
         Assert.Null(SceneManager.Instance.getSceneViewer(50002));
+        Run("send tranBody08/WeiPaiItemInfoScript OnDrop tranPackage03/WeiPaiItemInfoScript");
+        Assert.Equal(new[] { Ordnance(2, 0, 34, 8, false, 2, 5) }, Sent());
     }
 
     [Fact]
