@@ -33,7 +33,7 @@ public class GeneralsListScript : ComponentViewer, IDroppable, IUpdater {
 	/// lookups never see destroyed items.
 	/// </summary>
 	private void Clear() {
-        GeneralListItemViewScript[] giviews = grid.GetComponentsInChildren<GeneralListItemViewScript>();
+        GeneralListItemViewScript[] giviews = grid.GetComponentsInChildren<GeneralListItemViewScript>(true);
         if (giviews != null) {
             foreach (GeneralListItemViewScript it in giviews) {
                 Utils.SetActive(it.gameObject, false);
@@ -319,10 +319,12 @@ public class GeneralsListScript : ComponentViewer, IDroppable, IUpdater {
 	private UICheckbox getFirstGeneral() {
 		Transform parent=this.grid.transform;
         List<Transform> generalInstList = new List<Transform>();
-		// Reads the grid's children rather than listItems, so the bag item and any items hidden
-		// with SetActive are counted too.
+		// Reads the grid's children that listItems holds, so the bag item and any items hidden
+		// with SetActive are counted too, but not old items that Clear is still destroying.
 		for (int i = 0, max = parent.GetChildCount(); i < max; i++) {
-			generalInstList.Add(parent.GetChild(i));
+			if (listItems.Contains(parent.GetChild(i).GetComponent<GeneralListItemViewScript>())) {
+				generalInstList.Add(parent.GetChild(i));
+			}
 		}
         generalInstList.Sort(UIGrid.SortByName);
         return generalInstList[0].GetComponent<UICheckbox>();

@@ -276,8 +276,11 @@ public class IntensifyViewScript : SceneViewer,IUpdater,IPackageUpdater
             propertyView.Response = response.BagResponse;
             currentEquip = response.BagResponse;
         }
-        // currentEquip may be null here if nothing is selected.
-        checkIntensifyValid(currentEquip);
+        // currentEquip may be null here if nothing is selected; then there is nothing to check.
+        if (currentEquip != null)
+        {
+            checkIntensifyValid(currentEquip);
+        }
         equipUpdate.RefreshSingle(response.BagResponse);
     }
 
@@ -308,6 +311,8 @@ public class IntensifyViewScript : SceneViewer,IUpdater,IPackageUpdater
                 if (!isIntensifyAnimation)
                 {
                     isIntensifyAnimation = true;
+                    // A victory effect still pending from the last enhancement would clear this item.
+                    CancelInvoke("StartIntensifyAnimation3");
                     StartIntensifyAnimation();
                 }
             }
@@ -366,6 +371,10 @@ public class IntensifyViewScript : SceneViewer,IUpdater,IPackageUpdater
             // can start a fresh animation.
             Utils.getInst(intensfiyAnimatonTrans[1].gameObject, prfabsIntensify[0]);//加载弹出的 飘动
             UpdateItemAttribute();
+            if (tempBagResponse != null)
+            {
+                StartIntensifyAnimation2();
+            }
             isIntensifyAnimation = false;
         }
     }

@@ -288,7 +288,7 @@ public class NewPackageViewer : SceneViewer, IUpdater, IPackageUpdater
             for (int i = 0, max = PackageManager.instance.piPack.Bags.Count; i < max; i++)
             {
                 BagResponse bag = PackageManager.instance.piPack.Bags[i].Response;
-                if (bag.ItemDetail.BodyPart == npi.Index)
+                if (bag.Type == (byte)PackageitemType.PIT_EQUIP && bag.ItemDetail.BodyPart == npi.Index)
                 {
                     isHadItem = true;
                     break;

@@ -54,7 +54,8 @@ public class PackageCell : MonoBehaviour
             bool isAddTip = false;
             for (int i = 0; i < PackageManager.instance.piPack.Bags.Count; i++)
             {
-                if (PackageManager.instance.piPack.Bags[i].Response.ItemDetail.BodyPart == Index)
+                if (PackageManager.instance.piPack.Bags[i].Response.Type == (byte)com.think.messages.PackageitemType.PIT_EQUIP
+                    && PackageManager.instance.piPack.Bags[i].Response.ItemDetail.BodyPart == Index)
                 {
                     isAddTip = true;
                     break;

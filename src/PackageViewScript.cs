@@ -731,13 +731,13 @@ public class PackageViewScript:SceneViewer,com.think.data.cache.general.IGeneral
 			else if(item.GetUpdateItemType()== com.think.data.cache.UpdateItemType.GeneralAttribute){
 				GeneralAttribItem attributeItem = item as GeneralAttribItem;
 				if(currentGeneral != null && attributeItem.GeneralId == currentGeneral.General_id){
-                    // Attribute names are added to the queue. A new tip chain is started, and it
-                    // drains the whole queue.
+                    // Attribute names are added to the queue. A new tip chain is started unless one
+                    // is pending, and it drains the whole queue.
                     if (attributeLists == null)
                         attributeLists = new List<string> ();
                     for (int i = 0, n = attributeItem.propertyName.Count; i < n; i++)
                         attributeLists.Add(attributeItem.propertyName[i]);
-					if (attributeLists.Count > 0)
+					if (attributeLists.Count > 0 && !IsInvoking("AddAttributeTip"))
 						AddAttributeTip();
                 }
             }
@@ -925,7 +925,10 @@ public class PackageViewScript:SceneViewer,com.think.data.cache.general.IGeneral
     }
     void ExclusiveEuquipment()
     {
-        ExclusiveEquipmentViewScript.GeneralId = currentGeneral.General_id;
-        RequestFactory.SendSpecialEquipmentRequest(0, currentGeneral.General_id, 0);
+        if (currentGeneral != null)
+        {
+            ExclusiveEquipmentViewScript.GeneralId = currentGeneral.General_id;
+            RequestFactory.SendSpecialEquipmentRequest(0, currentGeneral.General_id, 0);
+        }
     }
 }

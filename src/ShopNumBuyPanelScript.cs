@@ -173,8 +173,8 @@ public class ShopNumBuyPanelScript : SceneViewer
     {
         if (mShopItem.ShopNumBuy != null)
         {
-            //物品购买为99个,其余为10个
-            if (mShopItem.shopUseTpye == ShopUseTpye.Buy)
+            //物品使用为10个,其余为99个
+            if (mShopItem.shopUseTpye != ShopUseTpye.Use)
             {
                 mShopItem.ShopNumBuy((byte)99);
             }

@@ -171,9 +171,9 @@ public class GeneralTrainTests : GameTest
     [Fact]
     public void InvestitureShowsProgressAndAdvancesOnlyWhenReady()
     {
-        Run("open 90701");
         GeneralResponse general = General(7, "关羽", 3, 30, 120);
         Generals(general);
+        Run("open 90701");
         InvestitureViewSript view = Viewer<InvestitureViewSript>(90701);
         Assert.Equal(new[] { "351 InvestitureRequest Type=0 General_id=7" }, Sent());
         Assert.Equal("关羽", view.currentInvestiture.labelGeneralName.text);

@@ -85,6 +85,8 @@ public class PackageTests : GameTest
         Assert.Equal(new[] { "关羽", "张飞" }, Rows(view.gameObject));
         Assert.Equal(11, view.currentGeneral.General_id);
         Assert.Equal("关羽", view.generalAttributes.labelName.text);
+        Run(Generals, "tick 0.1");
+        Assert.Same(com.think.data.cache.general.GeneralManager.instance.GetGeneralById(11), view.currentGeneral);
     }
 
     class ListHolder : SceneViewer
@@ -153,6 +155,12 @@ public class PackageTests : GameTest
         view.OperationItem(PackageViewScript.Event_Use, Item(view, "tablePackage/pack-000").Response);
         Assert.Equal(new[] { "103 PackageOperationRequest OperationType=4 General_id=11 Instance_id=502 Index=1 Num=10",
             "103 PackageOperationRequest OperationType=4 General_id=11 Instance_id=501 Index=0 Num=1" }, Sent());
+        byte sold = 0;
+        panel = SceneManager.Instance.loadScene<ShopNumBuyPanelScript>(60123);
+        panel.mShopItem = new ShopItemCell("药", "4001", null, 5, "", n => sold = n) { shopUseTpye = ShopUseTpye.Sell };
+        panel.Init();
+        Run("send mBuy3 OnClick");
+        Assert.Equal(99, sold);
     }
 
     [Fact]

@@ -21,5 +21,12 @@ public class RecycleTests : GameTest
         Run("tick 0.05");
         Assert.Equal(new[] { "103 PackageOperationRequest OperationType=3 General_id=4 Instance_id=77 Index=2 Num=-1" }, Sent());
         Assert.True(dropped == null);
+        Run("reply 310 PlayerBagResponse {\"General_id\":0,\"UnLockNum\":0,\"Bags\":[]}");
+        GameObject kept = new GameObject("Kept");
+        kept.AddComponent<NewPackageItem>().Response = bag;
+        recycle.OnDrop(kept);
+        Run("tick 0.05");
+        Assert.Empty(Sent());
+        Assert.True(kept != null && kept.activeSelf);
     }
 }

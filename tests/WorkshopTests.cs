@@ -162,7 +162,7 @@ public class WorkshopTests : GameTest
         Server.Reply(410, new EquipmentIntensifyResponse { BagResponse = Equip(5001, "青龙刀", 5) });
         System.Console.SetError(error);
         Assert.DoesNotContain("InvalidOperationException", log.ToString());
-        Assert.Contains("exception: System.NullReferenceException", log.ToString());
+        Assert.DoesNotContain("NullReferenceException", log.ToString());
     }
 
     static string Text(string name) { return Find<UILabel>(name).text; }

@@ -51,6 +51,7 @@ namespace UnityEngine
         public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.Schedule(this, methodName, time, repeatRate); }
         public void CancelInvoke() { Engine.Unschedule(this, null); }
         public void CancelInvoke(string methodName) { Engine.Unschedule(this, methodName); }
+        public bool IsInvoking(string methodName) { return Engine.IsScheduled(this, methodName); }
     }
 
     public class Transform : Component, IEnumerable

@@ -155,6 +155,10 @@ namespace UnityEngine
         {
             invokes.RemoveAll(s => ReferenceEquals(s.target, target) && (method == null || s.method == method));
         }
+        internal static bool IsScheduled(MonoBehaviour target, string method)
+        {
+            return invokes.Exists(s => ReferenceEquals(s.target, target) && s.method == method);
+        }
 
         /// <summary>Awake and OnEnable of a newly added component, when its object is active.</summary>
         internal static void Wake(Component c)

@@ -16,11 +16,15 @@ namespace com.think.ui.package2
 
         /// <summary>
         /// The operation is sent first, then the dragged object is hidden, destroyed if
-        /// IsAutoDelItem is set, and the receiver told which type was used.
+        /// IsAutoDelItem is set, and the receiver told which type was used; a refused take-off
+        /// (full bag) leaves the object as it is.
         /// </summary>
         public void OnDrop(GameObject go)
         {
-            OperationByType(RecycleType, go);
+            if (!OperationByType(RecycleType, go))
+            {
+                return;
+            }
 
             Utils.SetActive(go, false);
 
@@ -36,7 +40,7 @@ namespace com.think.ui.package2
             }
         }
 
-        void OperationByType(OperationType type, GameObject o)
+        bool OperationByType(OperationType type, GameObject o)
         {
             switch (type)
             {
@@ -65,10 +69,12 @@ namespace com.think.ui.package2
                         else
                         {
                             SceneManager.Instance.AddTips("背包已满");
+                            return false;
                         }
                         break;
                     }
             }
+            return true;
         }
     }
 }
