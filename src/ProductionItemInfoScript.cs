@@ -118,19 +118,20 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 		// This is reset on every Init, with one flag per material slot (4 slots).
 		// UpdateMaterialTip reads only the first packageProductionMaterialSpecies entries.
 		this.MaterialNumGnough = new bool[4];
+		this.HasNum = new bool[4];
 		this.InitItemNumView();
 		if (this.itemDetail != null)
 		{
 			Utils.SetActive(this.spriteItemIcon[0].gameObject, true);
-			Utils.SetActive(this.spriteItemIcon[1].gameObject, true);
 			this.spriteItemIcon[0].spriteName = Convert.ToString(this.itemDetail.IconID);
-			this.spriteItemIcon[1].spriteName = Convert.ToString(this.ItemDetail.Material.Icon);
 			this.icon_frames[0].gameObject.SetActive(this.itemDetail.Icon_frame > 0);
-			this.icon_frames[1].gameObject.SetActive(this.itemDetail.Material.Icon_frame > 0);
 			// The gold craft button is shown only at player level 40 or above.
 			Utils.SetActive(this.buttonProductionGold.gameObject, Convert.ToInt32(PlayerManager.instance.GetProperty(Property.playerLevel)) >= 40);
 			if (this.itemDetail.Material != null)
 			{
+				Utils.SetActive(this.spriteItemIcon[1].gameObject, true);
+				this.spriteItemIcon[1].spriteName = Convert.ToString(this.ItemDetail.Material.Icon);
+				this.icon_frames[1].gameObject.SetActive(this.itemDetail.Material.Icon_frame > 0);
 				this.packageProductionMaterialSpecies = this.itemDetail.Material.MaterialList.Count;
 				this.labelAttributes1[0].text = this.itemDetail.GoodsName;
 				this.labelAttributes1[0].color = Color_.GetTraitColor(this.itemDetail.Trait);
@@ -138,7 +139,6 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 				this.labelAttributes1[1].color = Color_.GetTraitColor(this.itemDetail.Material.Trait);
 				this.labelAttributes1[2].text = Convert.ToString(this.itemDetail.IntensifyLevel);
 				this.labelAttributes1[3].text = Convert.ToString(this.itemDetail.Material.IntensifyLevel);
-				this.HasNum = new bool[4];
 				byte row = 0;
 				// At most two attributes are shown. Row r writes the name to label r*2 and the
 				// value to r*2+1, so row 1 uses labels 2 and 3. The item's AttributeMap is indexed
@@ -399,6 +399,7 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 				string goodsName = this.itemDetail.GoodsName;
 				int trait = this.itemDetail.Trait;
 				EquipWashBaseResponse equipWashBase = this.itemDetail.EquipWashBase;
+				this.equipWashBaseResponse = equipWashBase;
 				int playerLevel = (int)PlayerManager.instance.GetProperty(Property.playerLevel);
 				if (equipWashBase != null)
 				{
@@ -500,7 +501,7 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 				}
 				else
 				{
-					this.goXiLian.SetStars(levle, false);
+					this.goXiLian.SetStars(levle, this.needStarsPlayAni);
 				}
 				this.needStarsPlayAni = false;
 			}
@@ -754,10 +755,10 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 			{
 				for (byte i = 0; i < this.checkBoxItems.Length; i += 1)
 				{
-					if (this.checkBoxItems[(int)i].isChecked)
+					if (this.checkBoxItems[(int)i].isChecked && (int)i < equipWashTroughResponseList.Count)
 					{
-						// Checkbox i maps to trough i in the server list. Every checked box needs
-						// a matching entry, and the trough's own Index is sent rather than i.
+						// Checkbox i maps to trough i in the server list. A checked box with no
+						// matching entry locks nothing, and the trough's own Index is sent rather than i.
 						lockedIndexes.Add(equipWashTroughResponseList[(int)i].Index);
 					}
 				}

@@ -34,6 +34,7 @@ public class ProductionItemMateriaDetailScript : SceneViewer
         // second part to the third. Parts after the second are dropped.
         string[] strArr = response.Description.Split('#');
         labelAttributes[1].text = strArr[0];
+        labelAttributes[2].text = string.Empty;
         if (strArr.Length > 1) {
             labelAttributes[2].text = strArr[1];
         }

@@ -59,10 +59,9 @@ public class ProductionViewScript : SceneViewer, IUpdater, IPackageUpdater
     public int GetItemNum(int itemId)
     {
         int num = 0;
-        // Bags is read without a null check here, so this needs piPack.Bags to be set whenever
-        // piPack is. It sums stacks of the same item across all slots and returns 0 if the bag is
-        // empty or unloaded.
-        if (PackageManager.instance.piPack != null && PackageManager.instance.piPack.Bags.Count > 0)
+        // It sums stacks of the same item across all slots and returns 0 if the bag is empty or
+        // unloaded.
+        if (PackageManager.instance.piPack != null && PackageManager.instance.piPack.Bags != null && PackageManager.instance.piPack.Bags.Count > 0)
         {
             foreach (GoodsItem goodsItem in PackageManager.instance.piPack.Bags)
             {

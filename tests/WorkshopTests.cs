@@ -206,6 +206,9 @@ public class WorkshopTests : GameTest
         Assert.Equal("/3", Text("labelDate0"));
         Assert.Contains("Equip5001 label=\"青龙刀 +3\"", Show());
         Assert.Contains("403 EquipmentWashRequest Type=0 InstanceId=0 LockIndexes= Index=255 BuyType=0", Sent());
+        GameCache.upgradeItemId = 50010;
+        Run("send ProductionViewScript OnActivatePackage");
+        Assert.Contains("Equip5002", Show());
 
         GameCache.upgradeItemId = 0;
         Run("send ProductionViewScript OnActivatePackage");
@@ -277,7 +280,7 @@ public class WorkshopTests : GameTest
     public void RefineOpensTheTroughsThenLocksTwoAndRefinesWithTheirCost()
     {
         EnterGame(1000, 30, 5);
-        OpenRefining(Washable(Craftable(Equip(5003, "朱雀扇", 5, 6, 80), 1408, 1), 0, 20, 0, 0));
+        OpenRefining(Washable(Craftable(Equip(5003, "朱雀扇", 5, 6, 80), 1408, 1), 0, 20, 0, 0), Washable(Craftable(Equip(5004, "玄武盾", 5, 6, 80), 1408, 1), 1, 20, 7, 2));
         Assert.NotNull(GameObject.Find("btnUnlockXiLian"));
         Run("send itemInfo OnUnlockXiLian");
         Assert.Equal("洗炼之前需要对装备进行开光，你需要花费[FFC000]50[-]元宝，确定吗？", SceneManager.Instance.getSceneViewer<DialogManageView>(50002).labelContent.text);
@@ -306,6 +309,8 @@ public class WorkshopTests : GameTest
         Server.Reply(414, new EquipmentWashResponse { BagResponse = refined });
         Assert.Equal("普防+45(10-50)", Text("labelItems1"));
         Assert.True(Find<UICheckbox>("checkBoxItems0").isChecked);
+        Run("send equipUpdate OnSelect 5004", "send itemInfo OnLockXiLianItems 3", "send checkBoxItems2 OnClick", "send itemInfo OnXiLian");
+        Assert.Equal(new[] { "403 EquipmentWashRequest Type=2 InstanceId=5004 LockIndexes={} Index=255 BuyType=0" }, Sent());
     }
 
     [Fact]
