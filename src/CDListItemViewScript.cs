@@ -97,7 +97,7 @@ public class CDListItemViewer : CDListItemViewScript, com.think.data.cache.IUpda
 {
     public byte cdType;
 
-    void Start()
+    void OnEnable()
     {
         com.think.data.cache.cd.CDTimeManager.instance.regist(this);
     }
@@ -150,7 +150,7 @@ public class CDListViewScript : MonoBehaviour,com.think.data.cache.IUpdater
 
     public byte maxCanShowCDNum { get; set; }
 
-    void Start()
+    void OnEnable()
     {
         maxCanShowCDNum = 5;
         com.think.data.cache.cd.CDTimeManager.instance.regist(this);

@@ -31,8 +31,13 @@ public class InvestitureGeneralItemScript : MonoBehaviour
         labelGeneralName.text = response.Name;
         labelGeneralLv.text = response.Level + "级";
         labelInvestiture.text = iResponse.Next_name;
-        // If the next-rank icon cannot be applied, falls back to the general's own icon and
+        // Releases the next-rank icon held before, unless the general now wears it (shown by the
+        // current item). If the new one cannot be applied, falls back to the general's own icon and
         // releases the one held before.
+        if (IResponse != null && IResponse.Next_icon != response.Icon)
+        {
+            Utils.DelGeneralSpriteIcon(System.Convert.ToString(IResponse.Next_icon));
+        }
         if (!Utils.ChangeGeneralSpriteIcon(spriteNextIcon, System.Convert.ToString(iResponse.Next_icon)))
         {
             if (tempGeneralIcon != null)
@@ -69,15 +74,15 @@ public class InvestitureGeneralItemScript : MonoBehaviour
     //当图片销毁的时候 销毁调图片使用 的内存
     void OnDestroy()
     {
-        // Icons are released only when a response was set; tempGeneralIcon loaded without one
-        // stays held.
+        // Releases the next-rank icon when a response was set, and the general's icon when one was
+        // loaded.
         if (IResponse != null)
         {
             Utils.DelGeneralSpriteIcon(System.Convert.ToString(IResponse.Next_icon));
-            if (tempGeneralIcon != null)
-            {
-                Utils.DelGeneralSpriteIcon(tempGeneralIcon);
-            }
+        }
+        if (tempGeneralIcon != null)
+        {
+            Utils.DelGeneralSpriteIcon(tempGeneralIcon);
         }
     }
 

@@ -73,8 +73,8 @@ public class InvestitureViewSript : SceneViewer, IUpdater
         switch (keyEvent)
         {
             case 1://进阶
-                // Only requests advancement when the specialty value has reached the target.
-                if (currentGeneral != null && attributeData >= target_value)
+                // Only requests advancement when the specialty value has reached a nonzero target.
+                if (currentGeneral != null && attributeData >= target_value && target_value != 0)
                 {
                     //  如果 到达进阶条件的情况下进阶 发起进阶请求
                     RequestFactory.sendInvestitureRequest(1,currentGeneral.General_id);

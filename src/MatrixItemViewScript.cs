@@ -169,14 +169,15 @@ public class MatrixItemViewScript : DroppableItem {
 
     public void InMatrix(GeneralListItemViewScript givs, bool isSetMatrix) {
 		IsLock = false;
-        if (givs.Response.Cell >= 0 && givs.Response.Cell < 9) {
+        if (givs.Response.Cell >= 0 && givs.Response.Cell < 12) {
             ParentViewer.SendMessage("InitMatrixCell", givs.Response.Cell, SendMessageOptions.DontRequireReceiver);
         }
-        // When the cell was empty, an item coming from the main formation is destroyed, while an
-        // item coming from a support place is sent back and hidden.
+        // The formation cell the item left was emptied above. When this cell was empty, an item
+        // coming from the main formation is destroyed, while any other is sent back and hidden.
+        byte fromCell = givs.Response.Cell;
         if (GeneralListItemViewer == null) {
             GeneralListItemViewer = givs;
-            if (givs.Response.Cell >= 0 && givs.Response.Cell < 9) {
+            if (fromCell >= 0 && fromCell < 9) {
                 GameObject.Destroy(givs.gameObject);
             } else {
                 // 助阵状态下归位

@@ -31,8 +31,8 @@ public class TrainGeneralInfoViewScript : MonoBehaviour, IGeneralUpdater
 		hideNotify ();
 	}
 
-	// Use this for initialization
-	void Start ()
+	// Registers each time the panel is enabled; OnDisable unregisters.
+	void OnEnable ()
 	{
 		GeneralManager.instance.regist (this);
 	}

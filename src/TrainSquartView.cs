@@ -62,9 +62,6 @@ public class TrainSquartView : SceneViewer, IGeneralUpdater, PlayerPropertyUpdat
 		base._OnStart ();
 		gls.ParentViewer = this;
 		Init ();
-		CDTimeManager.instance.regist (this);
-		PlayerManager.instance.Regist (Property.gold, this, true);
-		PlayerManager.instance.Regist (Property.exploit, this, true);
 		// Request type 9 fetches the list-level data, which arrives through TrainResponse and sets
 		// the merit cost label.
 		RequestFactory.GetPlayerTrainRequest (9, 0, 0);
@@ -75,6 +72,14 @@ public class TrainSquartView : SceneViewer, IGeneralUpdater, PlayerPropertyUpdat
 			trainResponse = value;
 			labelCostExploit.text = "花费军功" + trainResponse.Consume_exploit;
 		}
+	}
+
+	protected override void _OnEable ()
+	{
+		base._OnEable ();
+		CDTimeManager.instance.regist (this);
+		PlayerManager.instance.Regist (Property.gold, this, true);
+		PlayerManager.instance.Regist (Property.exploit, this, true);
 	}
 
 	protected override void _OnDisable ()
@@ -147,10 +152,9 @@ public class TrainSquartView : SceneViewer, IGeneralUpdater, PlayerPropertyUpdat
 
 	private void OnSpurt()
 	{
-		if (response != null) {
-			// The merit must be strictly greater than the cost, so holding exactly the cost still
-			// shows the shortage tip. This also assumes TrainResponse has already arrived.
-			if(playerExploit > trainResponse.Consume_exploit)
+		if (response != null && trainResponse != null) {
+			// Merit that covers the cost is enough; nothing happens before TrainResponse arrives.
+			if(playerExploit >= trainResponse.Consume_exploit)
 			{
 				// The art animation group is started only once; later taps leave a running group
 				// alone.
@@ -192,7 +196,7 @@ public class TrainSquartView : SceneViewer, IGeneralUpdater, PlayerPropertyUpdat
 				if (item.GetUpdateItemType () == UpdateItemType.CDTime) {
 						CDTimeResponse ctr = (item as CDTimeItem).Response;
 						if (ctr.Type == Param.CD_TYPE_RAPID_3) {
-								showNotify ();
+								Utils.SetActive (labelCdTime.gameObject, true);
 								cdTime = ctr.CdTime;
 								labelCdTime.text = Utils.GetDurationTimeString(ctr.CdTime);
 								labelCdTime.color = Color_.GetCdColor (ctr.Color);
@@ -208,7 +212,7 @@ public class TrainSquartView : SceneViewer, IGeneralUpdater, PlayerPropertyUpdat
 				if (item.GetUpdateItemType () == UpdateItemType.CDTime) {
 						CDTimeResponse ctr = (item as CDTimeItem).Response;
 						if (ctr.Type == Param.CD_TYPE_RAPID_3) {
-								hideNotify();
+								Utils.SetActive (labelCdTime.gameObject, false);
 						}
 				}
 		}
@@ -223,7 +227,7 @@ public class TrainSquartView : SceneViewer, IGeneralUpdater, PlayerPropertyUpdat
 						if (item.GetUpdateItemType () == UpdateItemType.CDTime) {
 								CDTimeResponse ctr = (item as CDTimeItem).Response;
 								if (ctr.Type == Param.CD_TYPE_RAPID_3) {
-										showNotify ();
+										Utils.SetActive (labelCdTime.gameObject, true);
 										labelCdTime.text = Utils.GetDurationTimeString(ctr.CdTime);
 										labelCdTime.color = Color_.GetCdColor (ctr.Color);
 										return;

@@ -63,6 +63,11 @@ public class TrainView : SceneViewer,PlayerPropertyUpdater {
 	{
 		base._OnStart ();
 		RequestFactory.GetPlayerTrainRequest(0,0,0);
+	}
+
+	protected override void _OnEable ()
+	{
+		base._OnEable ();
 		PlayerManager.instance.Regist (Property.train_num, this, true);
 		PlayerManager.instance.Regist (Property.gold, this, true);
 		PlayerManager.instance.Regist (Property.exploit, this, true);
@@ -82,6 +87,7 @@ public class TrainView : SceneViewer,PlayerPropertyUpdater {
 		// must lie in the range 0 to 5.
 		bool[] flag = new bool[6];
 		items = new TrainItemView[6];
+		generalIds.Clear ();
 		Consume_exploit = responses.Consume_exploit;
 		if (responses.PlayerTrainList != null) {
 				foreach (PlayerTrainResponse p in responses.PlayerTrainList) {
@@ -92,8 +98,8 @@ public class TrainView : SceneViewer,PlayerPropertyUpdater {
 						itemView.Response = p;
 						itemView.Site = p.Site;
 						items [p.Site] = itemView;
-						// An existing entry for a site is not overwritten here; UpdateResponse is
-						// where existing entries change.
+						// The map, cleared above, is rebuilt from the list; UpdateResponse changes it
+						// between lists.
 						if (p.General_id != 0 && !generalIds.ContainsKey (p.Site)) {
 								generalIds.Add (p.Site, p.General_id);
 						}

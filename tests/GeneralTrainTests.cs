@@ -76,6 +76,8 @@ public class GeneralTrainTests : GameTest
 
         Run("send TrainView OnSpurt");
         Assert.NotNull(Viewer<TrainSquartView>(60037));
+        Run("send TrainView OnBack", "tick 0.1", "open 90700", "reply 362 PlayerTrainListResponse {\"PlayerTrainList\":[{\"Site\":2,\"General_id\":0}]}");
+        Assert.Empty(TrainView.GeneralIds);
     }
 
     [Fact]
@@ -104,8 +106,8 @@ public class GeneralTrainTests : GameTest
         Assert.Equal(0.25f, view.slider.sliderValue);
         Assert.Equal("关羽", view.transSelectionGeneral.GetComponentInChildren<GeneralListItemViewScript>().labelName.text);
 
-        Run("reply 363 PlayerTrainListResponse {\"Consume_exploit\":100}", "send TrainSquartView OnSpurt");
-        Assert.Equal("花费军功100", view.labelCostExploit.text);
+        Run("reply 363 PlayerTrainListResponse {\"Consume_exploit\":101}", "send TrainSquartView OnSpurt");
+        Assert.Equal("花费军功101", view.labelCostExploit.text);
         Assert.Empty(Sent());
         Run("tick 26.1");
         Assert.Equal("军功不足", GameObject.Find("Tips").GetComponent<UILabel>().text);
@@ -120,6 +122,9 @@ public class GeneralTrainTests : GameTest
         Run("tick 1", "send TrainSquartView ClearCd");
         Assert.Equal("00:00:59", view.labelCdTime.text);
         Assert.Equal(new[] { "353 CDTimeRequest Operation=0 Id=31" }, Sent());
+        Cooldown(31, 3, 0, 0);
+        Assert.False(view.labelCdTime.gameObject.activeSelf);
+        Assert.True(view.slider.gameObject.activeSelf);
     }
 
     [Fact]
@@ -163,6 +168,8 @@ public class GeneralTrainTests : GameTest
         Assert.Equal(0.25f, card.slider.sliderValue);
         Assert.Equal("507", card.spriteIcon.spriteName);
 
+        card.enabled = false;
+        card.enabled = true;
         Run("reply 205 UpdateGeneralAttributeListResponse {\"AttrList\":[{\"General_id\":7,\"Attribute_id\":16,\"Attribute_value\":4}]}");
         Assert.Equal("(4级)", card.labelLevel.text);
         Assert.False(Site(1).trainGeneralInfo.labelName.gameObject.activeSelf);
@@ -201,6 +208,12 @@ public class GeneralTrainTests : GameTest
         Assert.Same(general, Viewer<MJViewScript>(60205).Response);
         view.SendMessage("OnOperation", 3);
         Assert.NotNull(Viewer<CultureViewScript>(60004));
+
+        view.SendMessage("OnActivateGeneral", General(61, "张辽", 2, 0, 100));
+        Run("reply 365 InvestitureResponse {\"Type\":0,\"General_id\":61,\"Next_icon\":950,\"Target_value\":50}", "send InvestitureViewSript OnBack", "tick 0.1");
+        HashSet<string> icons = (HashSet<string>)typeof(Utils).GetField("generalIcons", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+        Assert.DoesNotContain("901", icons);
+        Assert.DoesNotContain("561", icons);
     }
 
     [Fact]
@@ -233,6 +246,8 @@ public class GeneralTrainTests : GameTest
         Assert.Equal("可用", list.CDList[0].labelTime.text);
         Assert.False(list.CDList[0].button.gameObject.activeSelf);
 
+        list.enabled = false;
+        list.enabled = true;
         Cooldown(2, 5, 0, 0);
         Assert.Single(list.CDList);
         Assert.Equal(100f, list.spriteCDListBackground.transform.localScale.y);
@@ -259,6 +274,10 @@ public class GeneralTrainTests : GameTest
         Cooldown(7, 5, 9, 1);
         Assert.Equal("急训", viewer.labelType.text);
         Assert.Equal(2, list.CDList.Count);
+        viewer.enabled = false;
+        viewer.enabled = true;
+        Cooldown(1, 3, 9, 1);
+        Assert.Equal("00:00:09", viewer.labelTime.text);
     }
 
     [Fact]
@@ -271,6 +290,7 @@ public class GeneralTrainTests : GameTest
         Run("reply 366 PlayerEmbattleResponse {\"Next_site\":4,\"Next_require\":\"10级开启\",\"Lock_cells\":[4,5]," +
             "\"ZhuList\":[{\"Cell\":9,\"CurProb\":40,\"NextProb\":50,\"NeedMoney\":20},{\"Cell\":10,\"CurProb\":100}]}", "tick 0.1");
         MatrixViewScript view = Viewer<MatrixViewScript>(90702);
+        GeneralListItemViewScript row = Find<GeneralListItemViewScript>("GeneralListItemViewScript");
         Sent();
         Assert.Equal("10级开启", view.matrix[4].labelLock.text);
         Assert.Equal("", view.matrix[5].labelLock.text);
@@ -282,6 +302,8 @@ public class GeneralTrainTests : GameTest
         Assert.Equal(new[] { "352 PlayerEmbattleRequest General_id=7 Cell=2 Operation=1" }, Sent());
         Assert.Equal("关羽", view.matrix[2].GeneralListItemViewer.labelName.text);
         Assert.Equal(2, GeneralManager.instance.GetGeneralById(7).Cell);
+        Run("tick 0.1");
+        Assert.True(row != null && !row.gameObject.activeSelf);
 
         Run("send matrix9 OnDrop GeneralListItemViewScript", "tick 0.1");
         Assert.Empty(Sent());
