@@ -237,8 +237,9 @@ public class BattleCrossFightTableViewScript : SceneViewer{
 		if (response != null) {
 			long longUserId = response.KingUser.User_id;
 			
-			// The long id is compared with the own long id. The own user's details are not opened.
-			if (longUserId != System.Convert.ToInt64 (PlayerManager.instance.GetProperty (Property.user_long_id))) {
+			// The long id is compared with the own id converted to Int32. The own user's details
+			// are not opened.
+			if (longUserId != System.Convert.ToInt32 (PlayerManager.instance.GetProperty (Property.user_id))) {
 				PlayerDetailInfo.isHideGuanZhu = true;
 				PlayerViewer playerViewer = SceneManager.Instance.loadScene<PlayerViewer>(60085);
 				playerViewer.UserIDLong = longUserId;
