@@ -36,6 +36,16 @@ public abstract class GameTest
 
     protected List<string> Sent() { return Server.TakeRequests(); }
 
+    /// <summary>What the game logs to standard error while the action runs.</summary>
+    protected static string Logged(Action action)
+    {
+        TextWriter err = Console.Error;
+        StringWriter log = new StringWriter();
+        Console.SetError(log);
+        try { action(); } finally { Console.SetError(err); }
+        return log.ToString();
+    }
+
     protected static T Find<T>(string name) where T : Component
     {
         GameObject go = GameObject.Find(name);

@@ -50,14 +50,12 @@ public class MiningTests : GameTest
         Assert.Equal(new[] { Mining(0, 0, 0) }, Sent());
         com.think.data.cache.player.PlayerManager.instance.SetProperty(com.think.data.cache.player.Property.token, 9);
         Assert.Equal("9", view.labelInfo[4].text);
-        System.IO.TextWriter err = System.Console.Error;
-        System.IO.StringWriter log = new System.IO.StringWriter();
-        System.Console.SetError(log);
-        Run("send AdviserAltarResourceViewer OnSelection 4", "reply 527 MiningResponse {\"Id\":1,\"Owner_id\":55,\"Owner_name\":\"张三\",\"Remain\":30}");
-        new GameObject("line").transform.parent = view.tranResources;
-        Object.DestroyImmediate(Object.Instantiate(view.gameObject));
-        System.Console.SetError(err);
-        Assert.DoesNotContain("exception", log.ToString());
+        Assert.DoesNotContain("exception", Logged(() =>
+        {
+            Run("send AdviserAltarResourceViewer OnSelection 4", "reply 527 MiningResponse {\"Id\":1,\"Owner_id\":55,\"Owner_name\":\"张三\",\"Remain\":30}");
+            new GameObject("line").transform.parent = view.tranResources;
+            Object.DestroyImmediate(Object.Instantiate(view.gameObject));
+        }));
         Run("send AdviserAltarResourceViewer OnFunction 1", "send AdviserAltarResourceViewer OnSelection 1");
         Assert.Equal(new[] { Mining(3, 0, 0) }, Sent());
         Assert.Equal("张三", SceneManager.Instance.getSceneViewer<MineDetailViewer>(60637).labelInfo[0].text);

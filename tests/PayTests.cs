@@ -49,12 +49,7 @@ public class PayTests : GameTest
     /// <summary>Taps pay and returns what the billing stand-in printed.</summary>
     string Pay()
     {
-        System.IO.TextWriter err = System.Console.Error;
-        System.IO.StringWriter log = new System.IO.StringWriter();
-        System.Console.SetError(log);
-        Run("send PayViewer OnPay");
-        System.Console.SetError(err);
-        return log.ToString();
+        return Logged(() => Run("send PayViewer OnPay"));
     }
 
     PayHelpViewer Help()

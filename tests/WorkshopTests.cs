@@ -155,14 +155,13 @@ public class WorkshopTests : GameTest
         Bag(80813, Equip(6002, "铁甲", 1));
         Assert.DoesNotContain("Equip6002", Show());
 
-        System.IO.TextWriter error = System.Console.Error;
-        System.IO.StringWriter log = new System.IO.StringWriter();
-        System.Console.SetError(log);
-        Run("send equipUpdate OnSelect 5001", "send GeneralListItemViewScript OnClick");
-        Server.Reply(410, new EquipmentIntensifyResponse { BagResponse = Equip(5001, "青龙刀", 5) });
-        System.Console.SetError(error);
-        Assert.DoesNotContain("InvalidOperationException", log.ToString());
-        Assert.DoesNotContain("NullReferenceException", log.ToString());
+        string log = Logged(() =>
+        {
+            Run("send equipUpdate OnSelect 5001", "send GeneralListItemViewScript OnClick");
+            Server.Reply(410, new EquipmentIntensifyResponse { BagResponse = Equip(5001, "青龙刀", 5) });
+        });
+        Assert.DoesNotContain("InvalidOperationException", log);
+        Assert.DoesNotContain("NullReferenceException", log);
     }
 
     static string Text(string name) { return Find<UILabel>(name).text; }
