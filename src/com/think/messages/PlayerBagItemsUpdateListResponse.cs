@@ -66,7 +66,6 @@ namespace com.think.messages
                 {
                   PlayerBagItemUpdateResponse _elem10;
                   _elem10 = new PlayerBagItemUpdateResponse();
-                  _elem10 = new PlayerBagItemUpdateResponse();
                   // Each element reads its own full struct, up to its stop marker, before the next
                   // one starts.
                   _elem10.Read(iprot);
