@@ -17,7 +17,7 @@ public class ModifyPasswordScript : LoginManagerScript
 
     void OnModifyPassword()
     {
-        RequestFactory.GetLoginRequest((byte)2, inputUserName.text, inputPassWord1.text, inputPassWord2.text, 0, null);
+        RequestFactory.GetLoginRequest(2, inputUserName.text, inputPassWord1.text, inputPassWord2.text, 0, null);
     }
 
     void OnBackView()

@@ -40,7 +40,7 @@ public class RegristrationScript : LoginManagerScript
             return;
         }
 
-        RequestFactory.GetLoginRequest((byte)1, inputUserName.text, inputPassWord.text, "0", 0, null);
+        RequestFactory.GetLoginRequest(1, inputUserName.text, inputPassWord.text, "0", 0, null);
     }
 
     void OnBackView()

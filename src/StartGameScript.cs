@@ -117,6 +117,6 @@ public class StartGameScript : LoginManagerScript
             return;
         }
 
-        RequestFactory.GetLoginRequest((byte)1, inputUserName.text, inputPassWord.text, "0", 0, null);
+        RequestFactory.GetLoginRequest(1, inputUserName.text, inputPassWord.text, "0", 0, null);
     }
 }

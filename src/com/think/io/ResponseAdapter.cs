@@ -21,7 +21,7 @@ namespace com.think.io
 			switch (msgType) {
 			case 228:
 				// 国度地图响应
-				if (CountryFightMapViewer.inView == (byte)1) {
+				if (CountryFightMapViewer.inView == 1) {
 					// 通过消息出发界面切换
 					CountryFightMapViewer.getResponseType = 228; 
 				} else {
