@@ -36,15 +36,15 @@ public class GeneralAttribute
     /// Maps a raw attribute id to the enum; an id not defined in the enum keeps its own number, so
     /// it is stored under its own key.
     /// </summary>
-    public com.think.data.cache.general.GeneralAttributeType GetPlayerAttributeType(byte type)
+    public com.think.data.cache.general.GeneralAttributeType GetGeneralAttributeType(byte type)
     {
         // The cast to byte[] only succeeds while the enum's underlying type is byte; changing it
         // makes this throw at run time.
-        byte[] playerAttributeTypes = (byte[])Enum.GetValues(typeof(com.think.data.cache.general.GeneralAttributeType));
-        for (int i = 0; i < playerAttributeTypes.Length; i++)
+        byte[] attributeTypes = (byte[])Enum.GetValues(typeof(com.think.data.cache.general.GeneralAttributeType));
+        for (int i = 0; i < attributeTypes.Length; i++)
         {
-            byte playerAttributeType = playerAttributeTypes[i];
-            if (playerAttributeType == type)
+            byte attributeType = attributeTypes[i];
+            if (attributeType == type)
             {
                 // Parse of the enum's own name returns the same member as the matched byte, so the
                 // result equals a plain cast of type.
@@ -138,7 +138,7 @@ public class GeneralAttribute
             {
                 // Ids missing from the enum keep their own number, so such an entry is stored under
                 // its own key.
-                com.think.data.cache.general.GeneralAttributeType gat = GetPlayerAttributeType(attribute.Attribute_id);
+                com.think.data.cache.general.GeneralAttributeType gat = GetGeneralAttributeType(attribute.Attribute_id);
                 if (attribute.__isset.attribute_value)
                 {
                     SetProperty(gat, attribute.Attribute_value);

@@ -52,9 +52,7 @@ namespace com.think.data.cache.general
         /// </summary>
         public SSGeneralItem GetGeneralByIdFromSixSecond(int generalId)
         {
-            List<SSGeneralItem> Six_Second_Generals = SixSecGeneralList.generals;
-
-            foreach(SSGeneralItem aItem in Six_Second_Generals)
+            foreach(SSGeneralItem aItem in SixSecGeneralList.generals)
             {
                 if (aItem.generalId == generalId)
                 {
@@ -93,9 +91,9 @@ namespace com.think.data.cache.general
                 this.mGeneralVersionId = reader.ReadInt16();
                 // The count is a signed 16-bit value, so the writer's short cast limits a file to
                 // 32767 generals.
-                short index = reader.ReadInt16();
+                short count = reader.ReadInt16();
                 List<GeneralResponse> generals = new List<GeneralResponse>();
-                for (int i = 0; i < index; i++)
+                for (int i = 0; i < count; i++)
                 {
                     int dataLength = reader.ReadInt32();
                     Byte[] data = new Byte[dataLength];
@@ -249,11 +247,11 @@ namespace com.think.data.cache.general
         //根据类型转化为枚举
         public com.think.data.cache.general.GeneralAttributeType GetGeneralAttributeType(byte type)
         {
-            byte[] playerAttributeTypes = (byte[])Enum.GetValues(typeof(com.think.data.cache.general.GeneralAttributeType));
-            for (int i = 0; i < playerAttributeTypes.Length; i++)
+            byte[] attributeTypes = (byte[])Enum.GetValues(typeof(com.think.data.cache.general.GeneralAttributeType));
+            for (int i = 0; i < attributeTypes.Length; i++)
             {
-                byte playerAttributeType = playerAttributeTypes[i];
-                if (playerAttributeType == type)
+                byte attributeType = attributeTypes[i];
+                if (attributeType == type)
                 {
                     return (com.think.data.cache.general.GeneralAttributeType)(byte)System.Enum.Parse(typeof(com.think.data.cache.general.GeneralAttributeType), System.Enum.GetName(typeof(com.think.data.cache.general.GeneralAttributeType), type), true);
                 }
@@ -569,7 +567,7 @@ namespace com.think.data.cache.general
                     // not-deployed marker; other values outside 0 to 255 make ToByte throw.
                     if (Attribute_value == -1)
                     {
-                        general.Response.Cell = (byte)255;
+                        general.Response.Cell = 255;
                     }
                     else
                     {
@@ -661,10 +659,10 @@ namespace com.think.data.cache.general
         /// <summary>
         /// Returns the value of the last matching AttributeList entry, or null when there is none.
         /// </summary>
-        public object GetGeneralAttributeByAttributeId(GeneralResponse response, com.think.data.cache.general.GeneralAttributeType g)
+        public object GetGeneralAttributeByAttributeId(GeneralResponse response, com.think.data.cache.general.GeneralAttributeType gat)
         {           
             object aim= null;
-            int gatInt = System.Convert.ToInt32(g);
+            int gatInt = System.Convert.ToInt32(gat);
             if (response.AttributeList != null && response.AttributeList.Count > 0)
             {
                 foreach (UpdateGeneralAttributeResponse attribute in response.AttributeList)
@@ -813,7 +811,7 @@ namespace com.think.data.cache.general
                             allGloblIcon.Add(image);
                         }
 
-                        initiative += (int)general.AdvProp.Initiative;
+                        initiative += general.AdvProp.Initiative;
                     }
                     else
                     {                        
@@ -838,29 +836,29 @@ namespace com.think.data.cache.general
             if (unUseAttackerAltas.Count > 0 && allGloblIcon.Count > 0)
             {
                 List<short> list = new List<short>();
-                foreach (short n in unUseAttackerAltas)
+                foreach (short atlasId in unUseAttackerAltas)
                 {
-                    bool flag = false;
-                    foreach (short n1 in allGloblIcon)
+                    bool inUse = false;
+                    foreach (short usedId in allGloblIcon)
                     {
-                        if (n == n1)
+                        if (atlasId == usedId)
                         {
-                            flag = true;
+                            inUse = true;
                             break;
                         }
                     }
 
-                    if (flag)
+                    if (inUse)
                     {
-                        list.Add(n);
+                        list.Add(atlasId);
                     }
                 }
 
                 if (list.Count > 0)
                 {
-                    foreach (short n in list)
+                    foreach (short atlasId in list)
                     {
-                        unUseAttackerAltas.Remove(n);
+                        unUseAttackerAltas.Remove(atlasId);
                     }
                     list.Clear();
                 }
