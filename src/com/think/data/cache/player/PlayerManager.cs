@@ -324,8 +324,7 @@ namespace com.think.data.cache.player
                     break;
 
                 case Property.direction:
-                    int direction = System.Convert.ToInt32(o);
-                        mConquerCurrentDirection = direction;
+                    mConquerCurrentDirection = System.Convert.ToInt32(o);
                     break;
 
                 // 国战地图移动信息
@@ -354,8 +353,7 @@ namespace com.think.data.cache.player
                     break;
 
                 case Property.world_direction:
-                    int world_direction = System.Convert.ToInt32(o);
-                    mWorldCurrentDirection = world_direction;
+                    mWorldCurrentDirection = System.Convert.ToInt32(o);
                     break;
 
                 case Property.official_level:
@@ -538,15 +536,15 @@ namespace com.think.data.cache.player
 
             if(resp.Player.__isset.attributeList)
             {
-                foreach(com.think.messages.UpdatePlayerAttributeResponse upar in resp.Player.AttributeList)
+                foreach(com.think.messages.UpdatePlayerAttributeResponse attribute in resp.Player.AttributeList)
                 {
-                    Property key = GetPlayerAttributeType(upar.Attribute_id);
+                    Property key = GetPlayerAttributeType(attribute.Attribute_id);
                     object keyValue = null;
                     // Only the first field that is set is used: int, then string, then long. If
                     // none is set the cached value becomes null.
-                    if(upar.__isset.attribute_value) keyValue = (int)upar.Attribute_value;
-                    else if(upar.__isset.attribute_str) keyValue = (string)upar.Attribute_str;
-                    else if(upar.__isset.attribute_value_long) keyValue = (long)upar.Attribute_value_long;
+                    if(attribute.__isset.attribute_value) keyValue = attribute.Attribute_value;
+                    else if(attribute.__isset.attribute_str) keyValue = attribute.Attribute_str;
+                    else if(attribute.__isset.attribute_value_long) keyValue = attribute.Attribute_value_long;
                     SetProperty(key, keyValue);
                 }
             } 
@@ -584,7 +582,7 @@ namespace com.think.data.cache.player
         /// never been set is ignored. An int value of 1 means true for bool properties; any other
         /// value means false.
         /// </summary>
-        public void UpdateAttribute(int attribute_id, int keyValue_1, long keyValue_2, string keyValue_3)
+        public void UpdateAttribute(int attribute_id, int intValue, long longValue, string strValue)
         {
             Property key = GetPlayerAttributeType((byte)attribute_id);
             object value;
@@ -593,27 +591,27 @@ namespace com.think.data.cache.player
                 System.Type type = value.GetType();
                 if (type == typeof(byte))
                 {
-                    SetProperty(key, (byte)keyValue_1);
+                    SetProperty(key, (byte)intValue);
                 }
                 else if (type == typeof(short))
                 {
-                    SetProperty(key, (short)keyValue_1);
+                    SetProperty(key, (short)intValue);
                 }
                 else if (type == typeof(bool))
                 {
-                    SetProperty(key, (keyValue_1 == 1) ? true : false);
+                    SetProperty(key, (intValue == 1) ? true : false);
                 }
                 else if (type == typeof(int))
                 {
-                    SetProperty(key, keyValue_1);
+                    SetProperty(key, intValue);
                 }
                 else if (type == typeof(long))
                 {
-                    SetProperty(key, keyValue_2);
+                    SetProperty(key, longValue);
                 }
                 else if (type == typeof(string))
                 {
-                    SetProperty(key, keyValue_3);
+                    SetProperty(key, strValue);
                 }
             }
         }
