@@ -38,7 +38,7 @@ namespace com.think.data.cache.task
 				}
 				// The times and gold counters are copied only for list type 2; other types keep
 				// the values they already had.
-				if(resp.Type == 2)
+				if(resp.Type == TASK_Daily)
 				{
 					taskInfo.times = resp.Times;
 					taskInfo.maxTimes = resp.MaxTimes;
@@ -147,7 +147,7 @@ namespace com.think.data.cache.task
                     }
                 }
 
-                if(response.QuestType == 3)
+                if(response.QuestType == TASK_Country)
                 {
                     if(taskInfo == null)
                     {
