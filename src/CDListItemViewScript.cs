@@ -75,7 +75,7 @@ public class CDListItemViewScript : MonoBehaviour
     private void SendResetCDRequest()
     {
         RequestWrapper request;
-        RequestHelper.GetCDTimeRequest(out request, (byte)2, response.Id);
+        RequestHelper.GetCDTimeRequest(out request, 2, response.Id);
         QueueCache.instance.sendRequest(request, true);
     }                                               
 
@@ -226,14 +226,14 @@ public class CDListViewScript : MonoBehaviour,com.think.data.cache.IUpdater
             {
                 if (cdList != null)
                 {
-                    foreach (CDListItemViewScript component2 in cdList)
+                    foreach (CDListItemViewScript component in cdList)
                     {
-                        if (component2.Response.Id == response.Id)
+                        if (component.Response.Id == response.Id)
                         {
-                            Utils.SetActive(component2.gameObject, false);
-                            Destroy(component2.gameObject);
+                            Utils.SetActive(component.gameObject, false);
+                            Destroy(component.gameObject);
                             GetComponentInChildren<UIGrid>().Reposition();
-                            cdList.Remove(component2);
+                            cdList.Remove(component);
                             break;
                         }
                     }
@@ -262,11 +262,11 @@ public class CDListViewScript : MonoBehaviour,com.think.data.cache.IUpdater
             {
                 if (item.GetUpdateItemType() == com.think.data.cache.UpdateItemType.CDTime)
                 {
-                    com.think.data.cache.cd.CDTimeItem item2 = item as com.think.data.cache.cd.CDTimeItem;
-                    if (item2.IsInCdList)
+                    com.think.data.cache.cd.CDTimeItem cdTime = item as com.think.data.cache.cd.CDTimeItem;
+                    if (cdTime.IsInCdList)
                     {
-                        CDTimeResponse tmp1 = item2.Response;
-                        if (isValidCd(tmp1))
+                        CDTimeResponse response = cdTime.Response;
+                        if (isValidCd(response))
                         {
                             GameObject gobj = Utils.getInst(grid.gameObject, listItem);
                             UIDragPanelContents contens = gobj.GetComponentInChildren<UIDragPanelContents>();
@@ -274,7 +274,7 @@ public class CDListViewScript : MonoBehaviour,com.think.data.cache.IUpdater
                             UIButtonEventScript button = gobj.GetComponentInChildren<UIButtonEventScript>();
                             button.receiver = gobj;
                             CDListItemViewScript component = gobj.GetComponentInChildren<CDListItemViewScript>();
-                            component.Response = tmp1;
+                            component.Response = response;
                             cdList.Add(component);
                         }
                     }
