@@ -172,7 +172,7 @@ public class InvestitureViewSript : SceneViewer, IUpdater
             target_value = response.Target_value;
             // A target of 0 divides floats into infinity or NaN for the bar; the button sprite
             // also treats a 0 target as not ready.
-            sliderGeneralAttribute.sliderValue = (float)attributeData / (float)response.Target_value;
+            sliderGeneralAttribute.sliderValue = (float)attributeData / response.Target_value;
             labelGeneralAttribute.text = attributeData + "/" + response.Target_value;
             spriteButtonBackground.spriteName = (attributeData >= response.Target_value && response.Target_value != 0) ? "10288" : "10296";
         }
