@@ -186,9 +186,9 @@ public class MatrixItemViewScript : DroppableItem {
             }
         } else {
 			//替换武将
-            GeneralResponse tem = generalListItemViewer.Response;
+            GeneralResponse replacedGeneral = generalListItemViewer.Response;
             GeneralListItemViewer = givs;
-            givs.Response = tem;
+            givs.Response = replacedGeneral;
 			givs.Response.Cell = 0xff;
             GeneralManager.instance.updateGeneralCell(givs.Response.General_id, givs.Response.Cell);
         }
