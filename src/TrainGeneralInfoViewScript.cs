@@ -50,7 +50,7 @@ public class TrainGeneralInfoViewScript : MonoBehaviour, IGeneralUpdater
 			labelLevel.text = "(" + response.Level + "级)";
 			// Float division: Exp 30 of UpgradeNeedExp 120 gives 0.25 for the slider. A zero
 			// UpgradeNeedExp yields Infinity or NaN instead of throwing.
-			float rate = (float)response.Exp / (float)response.UpgradeNeedExp;
+			float rate = (float)response.Exp / response.UpgradeNeedExp;
 			labelRate.text = string.Empty + response.Exp + "/" + response.UpgradeNeedExp;
 			slider.sliderValue = rate;
 			Utils.ChangeGeneralSpriteIcon (spriteIcon, Convert.ToString (response.Icon));
@@ -81,11 +81,11 @@ public class TrainGeneralInfoViewScript : MonoBehaviour, IGeneralUpdater
 	public void UpdateItem (IUpdateItem item, UpdateType type)
 	{
 		if (response != null && type == UpdateType.Update && item.GetUpdateItemType () == UpdateItemType.General) {
-			GeneralItem i = (item as GeneralItem);
-			if (response.General_id == i.Response.General_id) {
+			GeneralItem generalItem = (item as GeneralItem);
+			if (response.General_id == generalItem.Response.General_id) {
 				// Assigning through the property reruns Init so the widgets refresh. Updates for
 				// other heroes are ignored.
-				Response = i.Response;
+				Response = generalItem.Response;
 			}
 		}
 	}

@@ -95,10 +95,10 @@ public class TrainSquartView : SceneViewer, IGeneralUpdater, PlayerPropertyUpdat
 		if (response != null) {
 				showNotify ();
 				// Fill ratio, e.g. 30 exp of 120 needed gives a slider value of 0.25.
-				float value = (float)response.Exp / (float)response.UpgradeNeedExp;
+				float rate = (float)response.Exp / response.UpgradeNeedExp;
 				labelRate.text = "" + response.Exp + "/" + response.UpgradeNeedExp;
                 Utils.SetActive(objGeneralIcon, true);
-				slider.sliderValue = value;
+				slider.sliderValue = rate;
 
 			// The previous general's icon is destroyed before a new one is built, so only one icon
 			// is ever under the selection node.

@@ -85,14 +85,14 @@ public class TrainView : SceneViewer,PlayerPropertyUpdater {
 	{
 		// Marks which of the six slots the server list covered. Sites are used as indexes, so each
 		// must lie in the range 0 to 5.
-		bool[] flag = new bool[6];
+		bool[] covered = new bool[6];
 		items = new TrainItemView[6];
 		generalIds.Clear ();
 		Consume_exploit = responses.Consume_exploit;
 		if (responses.PlayerTrainList != null) {
 				foreach (PlayerTrainResponse p in responses.PlayerTrainList) {
 						GameObject go = Utils.getInst (trainPositions [p.Site].gameObject, prefabTrainItem);
-						flag [p.Site] = true;
+						covered [p.Site] = true;
 						TrainItemView itemView = go.GetComponent<TrainItemView> ();
 						itemView.ParentViewer = this;
 						itemView.Response = p;
@@ -106,8 +106,8 @@ public class TrainView : SceneViewer,PlayerPropertyUpdater {
 				}
 		}
 		
-		for (byte i = 0, l = (byte)flag.Length; i < l; i ++) {
-			if(!flag[i])
+		for (byte i = 0, l = (byte)covered.Length; i < l; i ++) {
+			if(!covered[i])
 			{
 				GameObject go = Utils.getInst (trainPositions [i].gameObject, prefabTrainItem);
 				TrainItemView itemView = go.GetComponent<TrainItemView> ();
