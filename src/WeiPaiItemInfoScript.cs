@@ -219,7 +219,7 @@ public class WeiPaiItemInfoScript : DraggableItem, IDroppable
                             }
                             else
                             {
-                                RequestFactory.SendPlayerOrdnanceRequest(2, 0, drag.Response.InstanceId, (byte)8, 0, false, 2, response.GeneralId);
+                                RequestFactory.SendPlayerOrdnanceRequest(2, 0, drag.Response.InstanceId, 8, 0, false, (int)CONTAINER_TYPE.GENERAL, response.GeneralId);
                             }
                         }
                         else

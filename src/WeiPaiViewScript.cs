@@ -234,7 +234,7 @@ public class WeiPaiViewScript : SceneViewer,PlayerPropertyUpdater
 	
 	//军械点击触发
 	private void OnPressWeiPaiItem(OrdnanceBagResponse response){
-		RequestFactory.SendPlayerOrdnanceRequest((byte)1,0,response.InstanceId,0,0,Utils.IsActive(autoWeiPai),0,0);
+		RequestFactory.SendPlayerOrdnanceRequest(1,0,response.InstanceId,0,0,Utils.IsActive(autoWeiPai),0,0);
 	}
 	//自动索取按钮
 	private void OnPressAutoWeiPai(){
@@ -249,7 +249,7 @@ public class WeiPaiViewScript : SceneViewer,PlayerPropertyUpdater
 		PlayerManager.instance.Regist(Property.isSummonZhang,this,true);
 		prefabeItem=PrefabComponentManager.instance.GetPrefabComponent(Param.WEIPAI_ITEM_HUMT);
       	moveUpAlphaTips=PrefabComponentManager.instance.GetPrefabComponent(Param.OTHER_Tip1);
-		RequestFactory.SendPlayerOrdnanceBagRequest((byte)1,0);
+		RequestFactory.SendPlayerOrdnanceBagRequest(1,0);
 		// The cached task scene info is cleared once its first entry matches this scene.
 		if(GameCache.cachedSceneInfoFromTask!=null && GameCache.cachedSceneInfoFromTask[0]==SceneId)
 			GameCache.cachedSceneInfoFromTask = null;

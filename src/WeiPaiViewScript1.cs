@@ -38,7 +38,7 @@ public class WeiPaiViewScript1 : SceneViewer,PlayerPropertyUpdater
 	protected override void _OnStart()
 	{
 		base._OnStart();
-		RequestFactory.SendPlayerOrdnanceRequest((byte)7,0,0,0,0,false,0,0);
+		RequestFactory.SendPlayerOrdnanceRequest(7,0,0,0,0,false,0,0);
 	}
 	protected override void _OnEable ()
 	{

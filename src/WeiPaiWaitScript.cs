@@ -18,7 +18,7 @@ public class WeiPaiWaitScript : SceneViewer,ISecondUpdate {
 	{
 		base._OnAwake();
 		strTip=labelTip.text;
-		RequestFactory.SendPlayerOrdnanceRequest((byte)20,0,0,0,0,false,0,0);
+		RequestFactory.SendPlayerOrdnanceRequest(20,0,0,0,0,false,0,0);
 		S_Templete1=RuleManager.instance.GetExtraVal(1);
 		S_Templete2=RuleManager.instance.GetExtraVal(2);
 		label1.text=S_Templete1;
@@ -52,7 +52,7 @@ public class WeiPaiWaitScript : SceneViewer,ISecondUpdate {
     // </summary>
 	private void OnFunction(){
 		//消除时间累积
-		RequestFactory.SendPlayerOrdnanceRequest((byte)21,0,0,0,0,false,0,0);
+		RequestFactory.SendPlayerOrdnanceRequest(21,0,0,0,0,false,0,0);
 		OnBack();
 	}
 }
