@@ -100,9 +100,9 @@ public class WeiPaiPackageViewScript : SceneViewer, PlayerPropertyUpdater
                 ClearBody();
                 for (int i = 0; i < itemsInBody.Count; i++)
                 {
-                    WeiPaiItemCellScript w = itemsInBody[i].GetComponent<WeiPaiItemCellScript>();
-                    if (w != null)
-                        w.IsLock = i >= response.Size && !w.IsExclusive; //专属武将专职兵法没有解锁
+                    WeiPaiItemCellScript wpics = itemsInBody[i].GetComponent<WeiPaiItemCellScript>();
+                    if (wpics != null)
+                        wpics.IsLock = i >= response.Size && !wpics.IsExclusive; //专属武将专职兵法没有解锁
                 }
             }
             foreach (var ordnace in response.PlayerOrdnanceBag)
@@ -110,22 +110,22 @@ public class WeiPaiPackageViewScript : SceneViewer, PlayerPropertyUpdater
 
                 // The server's Index is used directly as a list index. An index past the cell
                 // count throws.
-                GameObject obj = response.Type == 2 ? itemsInBody[ordnace.Index].gameObject : itemsInPackage[ordnace.Index].gameObject;
-                GameObject o = Utils.getInst(obj, prfabes);
+                GameObject cell = response.Type == 2 ? itemsInBody[ordnace.Index].gameObject : itemsInPackage[ordnace.Index].gameObject;
+                GameObject inst = Utils.getInst(cell, prfabes);
                 {
-                    WeiPaiItemInfoScript wpiis = o.GetComponentInChildren<WeiPaiItemInfoScript>();
+                    WeiPaiItemInfoScript wpiis = inst.GetComponentInChildren<WeiPaiItemInfoScript>();
                     wpiis.Response = ordnace;
                     wpiis.parentViewer = gameObject;
 
-                    WeiPaiItemCellScript wcs = obj.GetComponent<WeiPaiItemCellScript>();
+                    WeiPaiItemCellScript wcs = cell.GetComponent<WeiPaiItemCellScript>();
                     // The cell collider is switched off while it holds an item, so drops land on
                     // the item view instead. It is switched back on when the item is removed.
-                    BoxCollider box = obj.GetComponent<BoxCollider>();
+                    BoxCollider box = cell.GetComponent<BoxCollider>();
                     if (box)
                     {
                         box.enabled = true;
                     }                    
-                    obj.GetComponent<BoxCollider>().enabled = false;
+                    cell.GetComponent<BoxCollider>().enabled = false;
                     wpiis.CellViewer = wcs;
                     wcs.DataViewer = wpiis;
 
@@ -216,19 +216,19 @@ public class WeiPaiPackageViewScript : SceneViewer, PlayerPropertyUpdater
         {
             box.enabled = false;
         }
-        WeiPaiItemInfoScript o = cell.GetComponentInChildren<WeiPaiItemInfoScript>();
-        if (o == null)
+        WeiPaiItemInfoScript wpiis = cell.GetComponentInChildren<WeiPaiItemInfoScript>();
+        if (wpiis == null)
         {
             GameObject inst = Utils.getInst(ordnance.ContainerType == (int)CONTAINER_TYPE.BAG ? itemsInPackage[ordnance.Index].gameObject : itemsInBody[ordnance.Index].gameObject, prfabes);
-            o = inst.GetComponentInChildren<WeiPaiItemInfoScript>();
-            o.Response = ordnance;
-            o.parentViewer = gameObject;
-            o.CellViewer = cell.GetComponent<WeiPaiItemCellScript>();
-            o.CellViewer.DataViewer = o;
+            wpiis = inst.GetComponentInChildren<WeiPaiItemInfoScript>();
+            wpiis.Response = ordnance;
+            wpiis.parentViewer = gameObject;
+            wpiis.CellViewer = cell.GetComponent<WeiPaiItemCellScript>();
+            wpiis.CellViewer.DataViewer = wpiis;
         }
         else
         {
-            o.Response = ordnance;
+            wpiis.Response = ordnance;
         }
     }
 
@@ -359,17 +359,17 @@ public class WeiPaiPackageViewScript : SceneViewer, PlayerPropertyUpdater
     /// </summary>
     public WeiPaiItemInfoScript getTopLevelItem()
     {
-        WeiPaiItemCellScript wpics = null;
+        WeiPaiItemCellScript topCell = null;
         short level = 0;
         foreach (WeiPaiItemCellScript wpcis in itemsInBody)
         {
             if (!wpcis.IsLock && wpcis.DataViewer != null && wpcis.DataViewer.Response.OrdnanceDetail.Level > level)
             {
-                wpics = wpcis;
+                topCell = wpcis;
                 level = (short)wpcis.DataViewer.Response.OrdnanceDetail.Level;
             }
         }
-        return wpics != null ? wpics.DataViewer : null;
+        return topCell != null ? topCell.DataViewer : null;
     }
     /// <summary>
     /// Returns a non-exclusive item in hero slots 0 to 7 that shares an attribute key with
@@ -383,18 +383,18 @@ public class WeiPaiPackageViewScript : SceneViewer, PlayerPropertyUpdater
         {
             if (itemsInBody[i].index < 8)
             {
-                WeiPaiItemInfoScript o = itemsInBody[i].GetComponentInChildren<WeiPaiItemInfoScript>();
-                if (o != null)
+                WeiPaiItemInfoScript wpiis = itemsInBody[i].GetComponentInChildren<WeiPaiItemInfoScript>();
+                if (wpiis != null)
                 {
-                    if (!o.Response.OrdnanceDetail.__isset.exclusive_general && FindOrdnanceByKey(response, o.Response))
+                    if (!wpiis.Response.OrdnanceDetail.__isset.exclusive_general && FindOrdnanceByKey(response, wpiis.Response))
                     {
                         if (currentResponse == null)
                         {
-                            bag = o.Response;
+                            bag = wpiis.Response;
                         }
-                        else if (o.Response.OrdnanceId != currentResponse.OrdnanceId)
+                        else if (wpiis.Response.OrdnanceId != currentResponse.OrdnanceId)
                         {
-                            bag = o.Response;
+                            bag = wpiis.Response;
                         }
                     }
                 }
@@ -403,17 +403,17 @@ public class WeiPaiPackageViewScript : SceneViewer, PlayerPropertyUpdater
         return bag;
     }
 
-    private bool FindOrdnanceByKey(OrdnanceBagResponse response, OrdnanceBagResponse response2)
+    private bool FindOrdnanceByKey(OrdnanceBagResponse response, OrdnanceBagResponse other)
     {
-        if (response != null && response2 != null)
+        if (response != null && other != null)
         {
             // The same OrdnanceId never counts as a conflict here.
-            if (response.OrdnanceId == response2.OrdnanceId) { return false; }
-            if (response.OrdnanceDetail.AttributeMap != null && response2.OrdnanceDetail.AttributeMap != null)
+            if (response.OrdnanceId == other.OrdnanceId) { return false; }
+            if (response.OrdnanceDetail.AttributeMap != null && other.OrdnanceDetail.AttributeMap != null)
             {
                 foreach (var k in response.OrdnanceDetail.AttributeMap.Keys)
                 {
-                    foreach (var k2 in response2.OrdnanceDetail.AttributeMap.Keys)
+                    foreach (var k2 in other.OrdnanceDetail.AttributeMap.Keys)
                     {
                         if (k == k2)
                         {
@@ -465,7 +465,6 @@ public class WeiPaiPackageViewScript : SceneViewer, PlayerPropertyUpdater
                 wpcs.IsLock = false;
             }
         }
-        bool isLock = general.General_type < RuleManager.instance.generalOrdnanceTrait;
 
         itemsInBody[8].IsLock = general.General_type < RuleManager.instance.generalOrdnanceTrait;
         Utils.SetActive(spriteZhuanShuEff.gameObject, false);
@@ -480,12 +479,11 @@ public class WeiPaiPackageViewScript : SceneViewer, PlayerPropertyUpdater
         // are requested with type 2.
         if (generalOrdnanceList.ContainsKey(general.General_id))
         {
-            List<OrdnanceBagResponse> llr = generalOrdnanceList[general.General_id];
-            foreach (OrdnanceBagResponse bag in llr)
+            foreach (OrdnanceBagResponse bag in generalOrdnanceList[general.General_id])
             {
-                GameObject obj = itemsInBody[bag.Index].gameObject;
-                GameObject o = Utils.getInst(obj, prfabes);
-                WeiPaiItemInfoScript wpiis = o.GetComponentInChildren<WeiPaiItemInfoScript>();
+                GameObject cell = itemsInBody[bag.Index].gameObject;
+                GameObject inst = Utils.getInst(cell, prfabes);
+                WeiPaiItemInfoScript wpiis = inst.GetComponentInChildren<WeiPaiItemInfoScript>();
                 wpiis.Response = bag;
 
 
