@@ -155,10 +155,10 @@ public class WeiPaiViewScript : SceneViewer,PlayerPropertyUpdater
     /// This is the tween finish callback for a picked-up item. The grid is only repositioned once
     /// both queues are empty, so it doesn't jump while a batch is still animating.
     /// </summary>
-    private void OnGetOrdnance(UITweener obj){
-		obj.enabled=false;
-		NGUITools.SetActive(obj.gameObject,false);
-		UnityEngine.Object.Destroy(obj.gameObject);
+    private void OnGetOrdnance(UITweener tween){
+		tween.enabled=false;
+		NGUITools.SetActive(tween.gameObject,false);
+		UnityEngine.Object.Destroy(tween.gameObject);
 		if(addOrdnances.Count==0 && removeOrdnances.Count == 0 && playerOrdnanceBag.Count>0){
 			table.Reposition();
 		}
@@ -335,8 +335,7 @@ public class WeiPaiViewScript : SceneViewer,PlayerPropertyUpdater
 			// Each entry is passed with its position i, so the tips show in turn. The entries are
 			// then dropped, so a message shows only once.
 			for(int i=0,j=messages.Count;i<j;i++){
-				string content=messages[i];
-				appendTip(content,i);
+				appendTip(messages[i],i);
 			}
 			messages.Clear();
 		}
@@ -349,12 +348,10 @@ public class WeiPaiViewScript : SceneViewer,PlayerPropertyUpdater
 	/// </summary>
 	private void callAddOrandnce(){
 		if(addOrdnances.Count>0){
-			OrdnanceBagResponse ordnance=addOrdnances[0];
-			AddOrdnanceBagResponse(ordnance);
+			AddOrdnanceBagResponse(addOrdnances[0]);
 			addOrdnances.RemoveAt(0);
 		}else if(removeOrdnances.Count>0){
-			DeletePlayerOrdnanceResponse deleteOrdnance=removeOrdnances[0];
-			DelPlayerOrdnanceResponse(deleteOrdnance,false,false);
+			DelPlayerOrdnanceResponse(removeOrdnances[0],false,false);
 			removeOrdnances.RemoveAt(0);
 		}else{
 			setButtonState(false);
@@ -388,16 +385,14 @@ public class WeiPaiViewScript : SceneViewer,PlayerPropertyUpdater
 	private void setButtonState(bool isLocked){
 		ColliderEnable(notifsButton,!isLocked);
 		if(isLocked){
-			foreach(UISprite obj in objectStopFunction){
-				obj.color=lockColor;
-				UIButtonEventScript buttonScript=obj.transform.parent.GetComponent<UIButtonEventScript>();
-				buttonScript.enabled=false;
+			foreach(UISprite sprite in objectStopFunction){
+				sprite.color=lockColor;
+				sprite.transform.parent.GetComponent<UIButtonEventScript>().enabled=false;
 			}
 		}else{
-			foreach(UISprite obj in objectStopFunction){
-				obj.color=UnityEngine.Color.white;
-				UIButtonEventScript buttonScript=obj.transform.parent.GetComponent<UIButtonEventScript>();
-				buttonScript.enabled=true;
+			foreach(UISprite sprite in objectStopFunction){
+				sprite.color=UnityEngine.Color.white;
+				sprite.transform.parent.GetComponent<UIButtonEventScript>().enabled=true;
 			}
 		}
 	}
