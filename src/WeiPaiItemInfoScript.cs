@@ -290,20 +290,20 @@ public class WeiPaiItemInfoScript : DraggableItem, IDroppable
                 delItem = this;
             }
 
-            string[] arr = new string[3] { CN, TN, EN };
-            string[] arr2 = new string[3] { Utils.ColorToStringBy16(Color_.GetTraitColor(src.response.OrdnanceDetail.Trait)) + "]" + src.response.OrdnanceDetail.Name,
+            string[] markers = new string[3] { CN, TN, EN };
+            string[] replacements = new string[3] { Utils.ColorToStringBy16(Color_.GetTraitColor(src.response.OrdnanceDetail.Trait)) + "]" + src.response.OrdnanceDetail.Name,
                 Utils.ColorToStringBy16(Color_.GetTraitColor(delItem.response.OrdnanceDetail.Trait)) + "]" + delItem.response.OrdnanceDetail.Name, Convert.ToString(delItem.response.Exp + delItem.response.OrdnanceDetail.Initial_exp) };
 
 
-            string content = Utils.replace(tip, arr, arr2);
+            string content = Utils.replace(tip, markers, replacements);
 
 
             // When the kept item is the dragged one and it would go into a hero slot, it must not
             // share an attribute with another item already equipped on that hero.
             if (src.Response.InstanceId == drag.Response.InstanceId && delItem.Response.ContainerType == (int)CONTAINER_TYPE.GENERAL)
             {
-                OrdnanceBagResponse type = CellViewer.ParentViewer.IsFindType(src.Response, delItem.Response);
-                if (type != null && type.InstanceId != delItem.response.InstanceId)
+                OrdnanceBagResponse sameType = CellViewer.ParentViewer.IsFindType(src.Response, delItem.Response);
+                if (sameType != null && sameType.InstanceId != delItem.response.InstanceId)
                 {
                     SceneManager.Instance.AddTips("已经装备同类型兵法");
                     drag.Back();
