@@ -51,7 +51,7 @@ public class KeyboardViewScript : SceneViewer
     private void OnInputNum(int keyEvent)
     {
         // Kept so labels are only redrawn when the value actually changes.
-        int temp = inputNum;//存储下原始值
+        int oldInputNum = inputNum;//存储下原始值
         switch (keyEvent)
         {
             case 1:
@@ -101,7 +101,7 @@ public class KeyboardViewScript : SceneViewer
         {
             inputNum = MaxBuyNum;
         }
-        if (temp != inputNum)
+        if (oldInputNum != inputNum)
         {
             //显示调整
             labelInput.text = System.Convert.ToString(inputNum);
@@ -112,8 +112,8 @@ public class KeyboardViewScript : SceneViewer
             {
                 key_names[1] = labelInput.text;
                 // Cost is Consume times the amount, truncated, e.g. 2.5 times 3 gives 7.
-                int num = (int)(Consume * inputNum);
-                key_names[3] = System.Convert.ToString(num);
+                int cost = (int)(Consume * inputNum);
+                key_names[3] = System.Convert.ToString(cost);
                 labelInfo.text = Utils.replace(view_tip, keys, key_names);
             }
         }
