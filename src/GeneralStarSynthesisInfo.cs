@@ -187,7 +187,7 @@ public class GeneralStarSynthesisInfo : MonoBehaviour
 						spriteSpecialIcon2.spriteName = starIconsNextGrade[lv];
 						// A next-grade entry of "0" means there is no overlay, so that sprite
 						// stays hidden.
-						Utils.SetActive(spriteSpecialIcon2.gameObject, true && !starIconsNextGrade[lv].Equals("0"));
+						Utils.SetActive(spriteSpecialIcon2.gameObject, !starIconsNextGrade[lv].Equals("0"));
 					}
 				}
 			}
@@ -231,7 +231,7 @@ public class GeneralStarSynthesisInfo : MonoBehaviour
     /// </summary>
     void ShowProbabilityText(int m_item_num)
     {
-        string str = GetSyntnesisSpecial() + "%";
+        string probabilityText = GetSyntnesisSpecial() + "%";
         if (m_item_num == 0)
         {
             if (labelNoEnoughText != null)
@@ -264,7 +264,7 @@ public class GeneralStarSynthesisInfo : MonoBehaviour
             }
             if (labelprobabilitySpecial != null && labelprobabilitySpecialText != null)
             {
-                labelprobabilitySpecial.text = str;
+                labelprobabilitySpecial.text = probabilityText;
                 Utils.SetActive(labelprobabilitySpecial.gameObject, true);
                 Utils.SetActive(labelprobabilitySpecialText.gameObject, true);
             }
