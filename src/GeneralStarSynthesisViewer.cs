@@ -21,7 +21,7 @@ public class GeneralStarSynthesisViewer : SceneViewer, IUpdater, IPackageUpdater
     public GameObject objStarSynthesisTip;
     StarBagResponse currentStarItem;
 
-    StarBagResponse tempResponse;
+    StarBagResponse updatedStar;
 
     protected override void _OnStart()
     {
@@ -71,13 +71,13 @@ public class GeneralStarSynthesisViewer : SceneViewer, IUpdater, IPackageUpdater
     {
         set
         {
-            tempResponse = value;
+            updatedStar = value;
 
             if (synthesisInfo.GeneralStar != null)
             {
                 // A result exactly one rank above the shown badge counts as success: the effect
                 // plays and the panel refreshes one second later, after the animation.
-                if (tempResponse.StarDetail.Star_lvl == synthesisInfo.GeneralStar.StarDetail.Star_lvl + 1)
+                if (updatedStar.StarDetail.Star_lvl == synthesisInfo.GeneralStar.StarDetail.Star_lvl + 1)
                 {
                     UnityEngine.Object animationStarLvUp = PrefabComponentManager.instance.GetPrefabComponent(Param.GENERAL_STAR_SYNTHESIS_2);
                     if (animationStarLvUp != null)
@@ -93,16 +93,16 @@ public class GeneralStarSynthesisViewer : SceneViewer, IUpdater, IPackageUpdater
                 }
             }
 
-            starPack.StarBag = tempResponse;
+            starPack.StarBag = updatedStar;
         }
     }
     void UpdateBagResponse()
     {
         // Refreshes only when the shown badge is still the one that was updated, in case the
         // player changed the selection meanwhile.
-        if (tempResponse != null && synthesisInfo.GeneralStar != null && synthesisInfo.GeneralStar.Star_id == tempResponse.Star_id)
+        if (updatedStar != null && synthesisInfo.GeneralStar != null && synthesisInfo.GeneralStar.Star_id == updatedStar.Star_id)
         {
-            synthesisInfo.GeneralStar = tempResponse;
+            synthesisInfo.GeneralStar = updatedStar;
         }
     }
 
