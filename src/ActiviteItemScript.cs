@@ -68,12 +68,12 @@ public class ActiviteItemScript : MonoBehaviour,ISecondUpdate
     {
         if (response != null)
         {
-            if (response.Type == 1)// TypeHint.Image
+            if (response.Type == (int)TypeHint.Image)
             {
                 DialogEventViewScript dialog = SceneManager.Instance.loadScene<DialogEventViewScript>(60117);
                 dialog.Response = response;
             }
-            else if (response.Type == 0)// TypeHint.Text
+            else if (response.Type == (int)TypeHint.Text)
             {
                 SceneManager.Instance.loadScene(response.Ui_id);
             }

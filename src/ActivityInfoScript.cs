@@ -222,7 +222,7 @@ public class ActivityInfoScript : ComponentViewer, ITaskUpdater, ILastFunctionUp
 
     void OnPressAcceptTask()
     {
-        RequestFactory.GetQuestRequest((byte)1, resp.QuestType, resp.QuestID);
+        RequestFactory.GetQuestRequest((uint)QuestRequest.QuestType.ACCPET, resp.QuestType, resp.QuestID);
 
         // 接受 引导任务
         GuideManager.instance.setTask(resp.QuestID, 3);

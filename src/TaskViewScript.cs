@@ -19,7 +19,7 @@ public class TaskViewScript : SceneViewer, ITaskUpdater
 		int index = TaskManager.instance.navipaneIndex;
     	viewer.SetNavipaneIndex(index);
 
-		Utils.SetActive(taskInfo.gameObject, TaskManager.instance.navipaneIndex == 2);
+		Utils.SetActive(taskInfo.gameObject, TaskManager.instance.navipaneIndex == TaskManager.TASK_Daily);
 		
 		List<IUpdateItem> values = TaskManager.instance.findTaskListByType(TaskManager.instance.navipaneIndex);
 		// Null means this tab's list was never loaded, so it is requested. An empty list counts as
@@ -117,7 +117,7 @@ public class TaskViewScript : SceneViewer, ITaskUpdater
     }
 
 	void OnPressUpdateTaskLv() {
-		RequestFactory.GetQuestRequest(TaskRequestType.FRESH_START, 2, 0);
+		RequestFactory.GetQuestRequest(TaskRequestType.FRESH_START, TaskManager.TASK_Daily, 0);
 	}
 	
 	void Clear()
@@ -147,7 +147,7 @@ public class TaskViewScript : SceneViewer, ITaskUpdater
 	            RequestFactory.GetQuestRequest(TaskRequestType.ALL, (byte)index, 0);
 	        }		
 		}
-		Utils.SetActive(taskInfo.gameObject, index == 2);
+		Utils.SetActive(taskInfo.gameObject, index == TaskManager.TASK_Daily);
 	}
 	
 	List<IUpdateItem> HasTask(byte type)
