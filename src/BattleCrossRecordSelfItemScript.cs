@@ -61,6 +61,6 @@ public class BattleCrossRecordSelfItemScript : MonoBehaviour {
 	private void ShowFightLog(){
 		RequestFactory.SendNewCrossServerKingsFightRequest(7,response.Fight_id,-1,-1,-1,null);
 		MParnt.OnBack();
-		((BattleCrossViewScript)MParnt.transform.parent.GetChild(2).GetComponent<BattleCrossViewScript>()).OnBack();
+		MParnt.transform.parent.GetChild(2).GetComponent<BattleCrossViewScript>().OnBack();
 	}
 }

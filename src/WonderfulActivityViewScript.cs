@@ -42,7 +42,7 @@ public class WonderfulActivityViewScript : SceneViewer,ITaskUpdater
         List<IUpdateItem>  acts =  TaskManager.instance.findTaskListByType(TaskManager.TASK_Activity);
         // With no cached activities a quest request is sent and no list is built here.
         if(acts==null)
-            RequestFactory.GetQuestRequest((uint)QuestRequest.QuestType.QUEST,(uint)TaskManager.TASK_Activity,0);
+            RequestFactory.GetQuestRequest((uint)QuestRequest.QuestType.QUEST,TaskManager.TASK_Activity,0);
         else UpdateItemList(acts);
     }
 
@@ -158,16 +158,16 @@ public class WonderfulActivityViewScript : SceneViewer,ITaskUpdater
             labelActivityTitle.text = string.Empty;
             labelActivityInfo.text = string.Empty;
             labelActivityReward.text = string.Empty;
-            SetAcceptButtonByQuestState((byte)0);
+            SetAcceptButtonByQuestState(0);
         }
     }
 
     void OnAcceptReward()
     {
         // A claim request is sent only when the quest state is 2.
-        if(currentActivity!=null && currentActivity.Response.QuestState ==(byte) 2)
+        if(currentActivity!=null && currentActivity.Response.QuestState == 2)
         {
-            RequestFactory.GetQuestRequest((uint)QuestRequest.QuestType.ACCPET,(uint)TaskManager.TASK_Activity,currentActivity.Response.QuestID);
+            RequestFactory.GetQuestRequest((uint)QuestRequest.QuestType.ACCPET,TaskManager.TASK_Activity,currentActivity.Response.QuestID);
         }
     }
 
@@ -175,13 +175,13 @@ public class WonderfulActivityViewScript : SceneViewer,ITaskUpdater
     {
         // State 0 hides the claim button; any other state shows it and passes true only for state
         // 2.
-        if(questState == (byte)0)
+        if(questState == 0)
         {
             Utils.SetActive(objReward.gameObject,false);
         }else
         {
             Utils.SetActive(objReward.gameObject,true);
-            objReward.setState(questState == (byte)2);
+            objReward.setState(questState == 2);
         }
     }
     WonderfulActivityItemScript AddActivityByTask(QuestResponse response)
