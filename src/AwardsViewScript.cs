@@ -113,13 +113,13 @@ public class AwardsViewScript : SceneViewer, IUpdater ,ICDUpdater
     {
         if (item.GetUpdateItemType () == UpdateItemType.CDTime) {
 			if(type == UpdateType.Update){
-				CDTimeItem i = item as CDTimeItem;
-				if(i.Response.Type == 12 && i.Response.CdTime >0 && labelAwardCd!=null){
+				CDTimeItem cdItem = item as CDTimeItem;
+				if(cdItem.Response.Type == 12 && cdItem.Response.CdTime >0 && labelAwardCd!=null){
 					Utils.SetActive(labelAwardCd.gameObject, true);
-					labelAwardCd.text = Utils.GetDurationTimeString(i.Response.CdTime);
-					labelAwardCd.color = Color_.GetCdColor(i.Response.Color);
+					labelAwardCd.text = Utils.GetDurationTimeString(cdItem.Response.CdTime);
+					labelAwardCd.color = Color_.GetCdColor(cdItem.Response.Color);
 					mParnt.SendMessage("CloseAwardLight", SendMessageOptions.DontRequireReceiver);
-				}else if(i.Response.Type == 12 && i.Response.CdTime == 0 && labelAwardCd!=null){
+				}else if(cdItem.Response.Type == 12 && cdItem.Response.CdTime == 0 && labelAwardCd!=null){
 					if(GameCache.awards!=null){
 						foreach(AwardMenuResponse rsp in GameCache.awards){
 							if(rsp.Award_type == 1){
@@ -135,8 +135,8 @@ public class AwardsViewScript : SceneViewer, IUpdater ,ICDUpdater
 					return;
 				}
 			}else if(type == UpdateType.Remove){
-					CDTimeItem i = item as CDTimeItem;
-					if(i.Response.Type == 12 && labelAwardCd!=null){
+					CDTimeItem cdItem = item as CDTimeItem;
+					if(cdItem.Response.Type == 12 && labelAwardCd!=null){
 						if(GameCache.awards!=null){
 						foreach(AwardMenuResponse rsp in GameCache.awards){
 							if(rsp.Award_type == 1){
@@ -159,13 +159,13 @@ public class AwardsViewScript : SceneViewer, IUpdater ,ICDUpdater
     {
         foreach (IUpdateItem item in items) {
 			if(item.GetUpdateItemType () == UpdateItemType.CDTime){
-				CDTimeItem i = item as CDTimeItem;
-				if(i.Response.Type == 12 && i.Response.CdTime >0 && labelAwardCd!=null){
+				CDTimeItem cdItem = item as CDTimeItem;
+				if(cdItem.Response.Type == 12 && cdItem.Response.CdTime >0 && labelAwardCd!=null){
 					Utils.SetActive(labelAwardCd.gameObject, true);
-					labelAwardCd.text = Utils.GetDurationTimeString(i.Response.CdTime);
-					labelAwardCd.color = Color_.GetCdColor(i.Response.Color);
+					labelAwardCd.text = Utils.GetDurationTimeString(cdItem.Response.CdTime);
+					labelAwardCd.color = Color_.GetCdColor(cdItem.Response.Color);
 					mParnt.SendMessage("CloseAwardLight", SendMessageOptions.DontRequireReceiver);
-				}else if(i.Response.Type == 12 && i.Response.CdTime == 0 && labelAwardCd!=null){
+				}else if(cdItem.Response.Type == 12 && cdItem.Response.CdTime == 0 && labelAwardCd!=null){
 					if(GameCache.awards!=null){
 						foreach(AwardMenuResponse rsp in GameCache.awards){
 							if(rsp.Award_type == 1){

@@ -17,7 +17,7 @@ public class BattleCrossFightTableListScript : MonoBehaviour {
 			int j = 0;
 			System.Collections.Generic.List<NewCrossServerKingsFightTableResponse> list = value;
 			if (list != null) {
-				for(int u = list.Count,t = battlePlayers.Count; i < u && j < t;i++,j++){
+				for(int listCount = list.Count,slotCount = battlePlayers.Count; i < listCount && j < slotCount;i++,j++){
 					battlePlayers[i].Response = list[i];
 					battlePlayers[i].MParent = MParnt;
 				}	

@@ -146,9 +146,9 @@ public class BattleCrossFightTableViewScript : SceneViewer{
 				fightingCapacity.text = Convert.ToString(response.KingUser.Fighting_capacity);
 				activityNum.text = "冠军";
 				nextTime.text = "下次跨服战报名时间：" + GetDataByLong(response.NextActiviTime);
-				Texture core = Utils.LoadTextureAsResource("Login/Player-" + response.KingUser.Icon);
+				Texture kingIconTexture = Utils.LoadTextureAsResource("Login/Player-" + response.KingUser.Icon);
 				kingUserIcon.material = new Material(UnityEngine.Shader.Find("Unlit/Transparent Colored"));
-				kingUserIcon.material.mainTexture = core;
+				kingUserIcon.material.mainTexture = kingIconTexture;
 				if(response.ChampionListFightLog.Count>0){
 					for(int i = 0;i<response.ChampionListFightLog.Count;i++){
 						

@@ -41,17 +41,17 @@ public class BattleCrossRecordSelfItemTop : MonoBehaviour {
 				labelResult.text = GetWinOrLose(response.State);
 			}
 			else{
-				byte temp = 0;
+				byte shownState = 0;
 				if(response.State == 2)
 				{
-					temp = 1;
+					shownState = 1;
 				}
 				else
 				{
-					temp = 2;
+					shownState = 2;
 				}
-				labelResult.color = GetWinOrLoseColor(temp);
-				labelResult.text = GetWinOrLose(temp);
+				labelResult.color = GetWinOrLoseColor(shownState);
+				labelResult.text = GetWinOrLose(shownState);
 			}
 		}
 	}

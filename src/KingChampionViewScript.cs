@@ -60,10 +60,10 @@ public class KingChampionViewScript : KingWarTop
             Destroy(textureChampionIcon.material);
             textureChampionIcon.material = new Material(Shader.Find("Unlit/Transparent Colored"));
             textureChampionIcon.material.mainTexture = textureChampionIconLocal;
-            Texture textureRunnerUpIconLocalLocal = Utils.LoadTextureAsResource("Login/Player-" + response.Secend_icon);
+            Texture textureRunnerUpIconLocal = Utils.LoadTextureAsResource("Login/Player-" + response.Secend_icon);
             Destroy(textureRunnerUpIcon.material);
             textureRunnerUpIcon.material = new Material(Shader.Find("Unlit/Transparent Colored"));
-            textureRunnerUpIcon.material.mainTexture = textureRunnerUpIconLocalLocal;
+            textureRunnerUpIcon.material.mainTexture = textureRunnerUpIconLocal;
         }
 
         // When worship is not allowed the button is turned off and relabelled.
@@ -85,18 +85,18 @@ public class KingChampionViewScript : KingWarTop
             case 2://问班底
                 break;
             case 3://战火回顾界面
-               KingHistoryViewScript res= global::SceneManager.Instance.loadScene<KingHistoryViewScript>(60114);
-                if (res)
+               KingHistoryViewScript historyView= global::SceneManager.Instance.loadScene<KingHistoryViewScript>(60114);
+                if (historyView)
                 {
-                    res.Kings_fight_type = Kings_fight_type;
+                    historyView.Kings_fight_type = Kings_fight_type;
                 }
                 break;
             case 4://奖励展示界面
-                KingWarInfoViewScript temp=global::SceneManager.Instance.loadScene<KingWarInfoViewScript>(60111);
-                if (temp)
+                KingWarInfoViewScript infoView=global::SceneManager.Instance.loadScene<KingWarInfoViewScript>(60111);
+                if (infoView)
                 {
-                    temp.Kings_fight_type = Kings_fight_type;
-                    temp.ResType = 3;
+                    infoView.Kings_fight_type = Kings_fight_type;
+                    infoView.ResType = 3;
                 }
                 break;
             case 5:
