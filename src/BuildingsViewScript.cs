@@ -81,9 +81,9 @@ public class BuildingsViewScript : MonoBehaviour
 
     private void hideNotify()
     {
-        foreach (UIButtonEventScript local in buildings)
+        foreach (UIButtonEventScript building in buildings)
         {
-            Utils.SetActive(local.gameObject, false);
+            Utils.SetActive(building.gameObject, false);
         }
     }
 

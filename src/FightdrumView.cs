@@ -23,10 +23,10 @@ public class DrumAttrItem : MonoBehaviour
         // The description stores the two-character sequence backslash-n, which is turned into real
         // newlines here.
         AttrsLabel.text = data.Desc.Replace(@"\n", "\n");
-        string[] arr = AttrsLabel.text.Split('\n');
+        string[] lines = AttrsLabel.text.Split('\n');
         AttrsLabel.lineWidth = 307;
-        AttrsLabel.maxLineCount = arr.Length + Mathf.FloorToInt(AttrsLabel.lineWidth / 288f);
-        BgSprite.transform.localScale = new Vector3(520, arr.Length > 1 ? 65 + arr.Length * 30 : 65, 1);
+        AttrsLabel.maxLineCount = lines.Length + Mathf.FloorToInt(AttrsLabel.lineWidth / 288f);
+        BgSprite.transform.localScale = new Vector3(520, lines.Length > 1 ? 65 + lines.Length * 30 : 65, 1);
         // Tiers at or below the current level show as reached.
         if (level >= data.Level)
         {
@@ -203,7 +203,7 @@ public class FightdrumView : SceneViewer,PlayerPropertyUpdater
     /// Levels 1-3 use 130 on the first build and 0 after it; from level 8 on it is 1100 on the
     /// first build, 967.7 after.
     /// </summary>
-    private float DragOffsetY(int fightLv,bool b)
+    private float DragOffsetY(int fightLv,bool firstBuild)
     {
         if (fightLv == 4)
             return 212.5f;
@@ -256,10 +256,10 @@ public class FightdrumView : SceneViewer,PlayerPropertyUpdater
                 {
                     fightDrum[i].SetActive(true);
                 }
-                Transform obj_8 = fightDrum[i].transform.FindChild("Object08");
-                if (obj_8)
+                Transform drumMesh = fightDrum[i].transform.FindChild("Object08");
+                if (drumMesh)
                 {
-                    SkinnedMeshRenderer skin = obj_8.GetComponent<SkinnedMeshRenderer>();
+                    SkinnedMeshRenderer skin = drumMesh.GetComponent<SkinnedMeshRenderer>();
                     if (skin)
                     {
                         // Earlier drums use the last texture; the current drum picks by level

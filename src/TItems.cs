@@ -169,12 +169,12 @@ public abstract class TItems : MonoBehaviour {
 	/// </summary>
 	protected virtual void PlayByValue(bool forward, int value, string functionName)
 	{
-		bool flag = true;
+		bool first = true;
 		foreach (var p in items) {
 			if(p.Value == value){
 				p.scale.Play(forward);
-				if(flag && !string.IsNullOrEmpty(functionName)){
-					flag = false;
+				if(first && !string.IsNullOrEmpty(functionName)){
+					first = false;
 					p.scale.eventReceiver = gameObject;
 					p.scale.callWhenFinished = functionName;
 				}
@@ -201,16 +201,16 @@ public abstract class TItems : MonoBehaviour {
 	{
 		// Children are collected before any are destroyed. Destroy takes effect later in the
 		// frame, so the child count is read once.
-		int _childCount = mTran.GetChildCount();
-		if (_childCount > 0) {
-			Transform[] _child = new Transform[_childCount];
-			for (int i = 0; i < _childCount; i ++) {
-				_child[i] = mTran.GetChild(i);
+		int childCount = mTran.GetChildCount();
+		if (childCount > 0) {
+			Transform[] children = new Transform[childCount];
+			for (int i = 0; i < childCount; i ++) {
+				children[i] = mTran.GetChild(i);
 			}
-			for (int i = 0; i < _childCount; i ++) {
-				Destroy(_child[i].gameObject);
+			for (int i = 0; i < childCount; i ++) {
+				Destroy(children[i].gameObject);
 			}
-			_child = null;
+			children = null;
 		}
 	}
 

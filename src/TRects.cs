@@ -23,16 +23,16 @@ public class TRects : TItems {
 			items[i].scale = go.GetComponent<TweenScale>();
 		}
 		
-		float xSize_ = Screen.x / xSize;
-		float ySize_ = Screen.y / ySize;
+		float cellWidth = Screen.x / xSize;
+		float cellHeight = Screen.y / ySize;
 		
 		for (int i = 0; i < xSize; i ++) {
 			for (int j = 0; j < ySize; j ++) {
 				// The position is read from items[i] but overwritten in full, so the array slot it
 				// comes from does not matter.
 				Vector3 pos = items[i].sprite.transform.localPosition;
-				pos.x = xSize_ * i + xSize_ / 2 - Screen.x / 2;
-				pos.y = ySize_ * j + ySize_ / 2 - Screen.y / 2;
+				pos.x = cellWidth * i + cellWidth / 2 - Screen.x / 2;
+				pos.y = cellHeight * j + cellHeight / 2 - Screen.y / 2;
 				pos.z = -1;
 				int index = i + j * xSize;
                 items[index].Index = index;
@@ -45,7 +45,7 @@ public class TRects : TItems {
 				
 				items[index].scale.duration =speed;
 				items[index].scale.from = scale;
-				items[index].scale.to = new Vector3(xSize_, ySize_, 1);
+				items[index].scale.to = new Vector3(cellWidth, cellHeight, 1);
 			}
 		}
 		SortItem ();
