@@ -35,9 +35,9 @@ public class AdviserAltarResourceViewer : SceneViewer, PlayerPropertyUpdater, IU
         Utils.SetActive(tranSelfTip.gameObject, false);
         // Buttons are found from the children of tranResources; a child without
         // UIButtonEventScript is skipped.
-        int num = tranResources.childCount;
-        bResources = new List<UIButtonEventScript>(num);
-        for (int i = 0; i < num; i++)
+        int childCount = tranResources.childCount;
+        bResources = new List<UIButtonEventScript>(childCount);
+        for (int i = 0; i < childCount; i++)
         {
             UIButtonEventScript bev = tranResources.GetChild(i).GetComponent<UIButtonEventScript>();
             if (bev != null) {
@@ -162,10 +162,9 @@ public class AdviserAltarResourceViewer : SceneViewer, PlayerPropertyUpdater, IU
 
     public MiningLogsResponse LogResponse {
         set {
-            MiningLogsResponse mlResponse = value;
             if (fightLog.IsOpen)
             {
-                fightLog.Response = mlResponse;
+                fightLog.Response = value;
             }
         }
     }
@@ -182,7 +181,7 @@ public class AdviserAltarResourceViewer : SceneViewer, PlayerPropertyUpdater, IU
         int count = bResources.Count;
         int r_count = response.MiningList.Count;
 
-        bool istrue = false;
+        bool ownsSpot = false;
         // Fills only as many buttons as both the list and the button set allow; extra buttons keep
         // their empty labels.
         for (int i = 0, j = 0; i < r_count && j < count; i++, j++)
@@ -197,10 +196,10 @@ public class AdviserAltarResourceViewer : SceneViewer, PlayerPropertyUpdater, IU
                 // several owned spots the last one wins.
                 tranSelfTip.parent = bResources[i].transform;
                 tranSelfTip.localPosition = Vector3.zero;
-                istrue = true;
+                ownsSpot = true;
             }
         }
-        Utils.SetActive(tranSelfTip.gameObject, istrue);
+        Utils.SetActive(tranSelfTip.gameObject, ownsSpot);
         // The player's own two cooldowns share the player id and are told apart by type 1 and 2.
         SetCdTime(GameCache.playerUserid, response.Cd1, 1);
 
@@ -225,14 +224,14 @@ public class AdviserAltarResourceViewer : SceneViewer, PlayerPropertyUpdater, IU
 
     private void GetCdTime(int timeData, byte colorType, UILabel label)
     {
-        // The numbers split as if the value were in tenths of a second: 600 per minute, 60 per ten
-        // seconds, 10 per second.
-        int hour = timeData / 600;
-        int minute = (timeData % 600) / 60;
-        int second = (timeData % 60) / 10;
-        int sSecond = timeData % 10;
+        // The value is in seconds, split into digits: 600 per ten minutes, 60 per minute, 10 per ten
+        // seconds.
+        int minuteTens = timeData / 600;
+        int minuteUnits = (timeData % 600) / 60;
+        int secondTens = (timeData % 60) / 10;
+        int secondUnits = timeData % 10;
         // Shown as two minute digits, a colon, then two second digits; e.g. 754 shows "12:35".
-        label.text = hour.ToString() + minute + ln + second.ToString() + sSecond;
+        label.text = minuteTens.ToString() + minuteUnits + ln + secondTens.ToString() + secondUnits;
         // Any time left is red; zero is green.
         label.color = timeData > 0 ? Color.red : Color.green;
     }
@@ -279,16 +278,16 @@ public class AdviserAltarResourceViewer : SceneViewer, PlayerPropertyUpdater, IU
                 int i = 0, maxI = this.response.MiningList.Count;
                 for (; i < maxI; i++)
                 {
-                    MiningResponse item1 = this.response.MiningList[i];
+                    MiningResponse spot = this.response.MiningList[i];
                     // Other cooldowns are matched back to spots through the +150 offset.
-                    if (item1.Id + 150 == response.Id)
+                    if (spot.Id + 150 == response.Id)
                     {
-                        item1.Remain = response.CdTime;
-						if(item1.Remain <=0)
+                        spot.Remain = response.CdTime;
+						if(spot.Remain <=0)
 						{
 							// Once a spot's time runs out its owner name is cleared in the cached
 							// list.
-							item1.Owner_name = string.Empty;
+							spot.Owner_name = string.Empty;
 						}
                     }
                 }
