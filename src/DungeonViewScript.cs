@@ -37,7 +37,7 @@ public class DungeonViewScript : SceneViewer
         // to be called again once the response arrives.
         if (GameCache.dungeonMapResponse == null)
         {
-            RequestFactory.SendDungeonRequest(0, 0, 0, 0, false, 0, true);
+            RequestFactory.SendDungeonRequest((byte)GetDungeonType.GET, 0, 0, 0, false, 0, true);
         }
         else
         {
@@ -109,9 +109,9 @@ public class DungeonViewScript : SceneViewer
     {
         // Bounty entries use the reward prefab and all other types use the normal stage prefab,
         // placed at the server-given local coordinates.
-        GameObject obj = Utils.getInst(fatherObj, dm.DungeonType == (int)GetDungeonType.REWARD ? dungeonReward : dungeon);
-        obj.transform.localPosition = new Vector3(dm.Where_x, dm.Where_y, 0f);
-        DungeonInfoScript dis_ = obj.GetComponentInChildren<DungeonInfoScript>();
+        GameObject tile = Utils.getInst(fatherObj, dm.DungeonType == (int)GetDungeonType.REWARD ? dungeonReward : dungeon);
+        tile.transform.localPosition = new Vector3(dm.Where_x, dm.Where_y, 0f);
+        DungeonInfoScript dis_ = tile.GetComponentInChildren<DungeonInfoScript>();
         dis_.DM = dm;
         dis_.Receiver = this.gameObject;
         dungeonList.Add(dis_);
@@ -208,7 +208,6 @@ public class DungeonViewScript : SceneViewer
 
     protected override void SetViewTips(com.think.messages.UIHintListResponse response)
     {
-        UIHintListResponse __content = response;
         bool isFind = false;
         // Only the first tile with a resource and a matching award id is handled. The loop breaks
         // right after removing it, so the foreach never resumes over the changed list.
@@ -241,7 +240,7 @@ public class DungeonViewScript : SceneViewer
         // 0.2 s and then every 0.6 s.
         if (!isFind)
         {
-            this.__listHit = __content.UiHintList;
+            this.__listHit = response.UiHintList;
             InvokeRepeating("AddViewHitTips", 0.2f, 0.6f);
         }
     }
