@@ -33,12 +33,12 @@ public class EventTickItem : MonoBehaviour
 			int spriteNum=spriternames.Length-sprite_items.Count;
 			for(int i=0;i<spriteNum;i++)
 			{
-				GameObject temp=GameObject.Instantiate(sprite_items[0].gameObject) as GameObject;
-				UISprite tempsp=temp.GetComponent<UISprite>();
-				tempsp.transform.parent=sprite_items[0].transform.parent;
-				tempsp.transform.localPosition=new Vector3(0,-sprite_items.Count*vH,-0.03f);
-				sprite_items.Add(tempsp);
-				temp.name="sprite - item - "+sprite_items.Count;
+				GameObject clone=GameObject.Instantiate(sprite_items[0].gameObject) as GameObject;
+				UISprite cloneSprite=clone.GetComponent<UISprite>();
+				cloneSprite.transform.parent=sprite_items[0].transform.parent;
+				cloneSprite.transform.localPosition=new Vector3(0,-sprite_items.Count*vH,-0.03f);
+				sprite_items.Add(cloneSprite);
+				clone.name="sprite - item - "+sprite_items.Count;
 			}
 			for(int i=0,len=sprite_items.Count,len2=spriternames.Length;i<len&&i<len2;++i)
 			{
@@ -99,8 +99,7 @@ public class EventTickItem : MonoBehaviour
 	void setActive(bool isActive)
 	{
 		float alpha=isActive?1.0f:0.5f;
-		UISprite[] us=tickItems.GetComponentsInChildren<UISprite>();
-		foreach(var s in us)
+		foreach(var s in tickItems.GetComponentsInChildren<UISprite>())
 		{
 			s.alpha=alpha;
 		}
