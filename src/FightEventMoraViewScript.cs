@@ -15,8 +15,7 @@ public class FightEventMoraViewScript : SceneViewer
 		base._OnStart();
 		Material mtNew=new Material(Shader.Find("Unlit/Transparent Colored"));
 		string playerimage=System.Convert.ToString(PlayerManager.instance.Icon);
-		Texture2D up=Utils.LoadTextureAsResource("Login/Player-"+playerimage) as Texture2D;
-		mtNew.mainTexture=up;
+		mtNew.mainTexture=Utils.LoadTextureAsResource("Login/Player-"+playerimage) as Texture2D;
 		texturePlayer.material=mtNew;
 		mItem.ECallBack=OnEndMore;
 	}
