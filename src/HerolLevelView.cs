@@ -83,16 +83,16 @@ public class HerolLevelView : DungeonGeneralListViewScript
             tempObj.SetActive(true);
         }
         base.OnBack();
-        SceneViewer tempView = SceneManager.Instance.getSceneViewer((int)SceneId.HEROE_MAIN_SCENE);
-        if (tempView != null)
+        SceneViewer heroView = SceneManager.Instance.getSceneViewer((int)SceneId.HEROE_MAIN_SCENE);
+        if (heroView != null)
         {
-            Utils.SetActive(tempView.gameObject, true);
+            Utils.SetActive(heroView.gameObject, true);
         }
-        SceneViewer count = SceneManager.Instance.getSceneViewer((int)SceneId.COUNTRY_MAIN_SCENE);
-        if (count != null)
+        SceneViewer countryView = SceneManager.Instance.getSceneViewer((int)SceneId.COUNTRY_MAIN_SCENE);
+        if (countryView != null)
         {
-            Utils.SetActive(count.gameObject, true);
-            count.setFocus();
+            Utils.SetActive(countryView.gameObject, true);
+            countryView.setFocus();
         }
     }
 
@@ -183,11 +183,11 @@ public class HerolLevelView : DungeonGeneralListViewScript
             if (dns.GeneralId == response.General_id)
             {
                 // Only a tile that had no data before triggers the move animation.
-                bool isEnable = dns.ModeResponse == null;
+                bool wasEmpty = dns.ModeResponse == null;
                 dns.ModeResponse = response.DungeonGeneralModelResponse;
                 dns.HasFight = response.DungeonGeneralModelResponse.IsCanFight;
                 isFind = true;
-                if (isEnable)
+                if (wasEmpty)
                 {
                     GeneralMove();
                 }
