@@ -115,12 +115,12 @@ public class MineDetailViewer : SceneViewer
         {
             if (isCanfight2)
             {
-                UnityEngine.Object obj = PrefabComponentManager.instance.GetPrefabComponent(Param.MoraItem);
-                if (obj != null)
+                UnityEngine.Object prefab = PrefabComponentManager.instance.GetPrefabComponent(Param.MoraItem);
+                if (prefab != null)
                 {
                     // The mini-game is made a child of this view; its result comes back through
                     // MoraCallBack.
-                    mItem = Utils.getInst(gameObject, obj).GetComponent<MoraItem>();
+                    mItem = Utils.getInst(gameObject, prefab).GetComponent<MoraItem>();
                     if (mItem != null)
                     {
                         mItem.ECallBack = MoraCallBack;
