@@ -11,8 +11,8 @@ using com.think.messages;
 public class MoraItem : MonoBehaviour 
 {
 	int sussIndex=-1;
-	int tempMoreIndex=-1;
-	int tempMoreIndex2=-1;
+	int selfMoreIndex=-1;
+	int rivalMoreIndex=-1;
 
 	public TweenPosition[] pMore;
 	public TweenRotation[] rMore;
@@ -35,7 +35,7 @@ public class MoraItem : MonoBehaviour
 	public UISprite spriteTime;
 	
 	int moreTime=10;
-	float destly=0.05f;
+	float selectionDelay=0.05f;
 	
 	int moveCount=0;
 	int maxMoveCount;
@@ -78,7 +78,7 @@ public class MoraItem : MonoBehaviour
 			maxMoveCount=Utils.GetRand(12,21);
 			vMove=spriteAutoSelection.transform.localPosition;
 			isAutoMore=true;
-			Invoke("OnUpdateMoreSelection",destly);
+			Invoke("OnUpdateMoreSelection",selectionDelay);
 		}
 	}
 	void OnUpdateMoreSelection()
@@ -87,11 +87,11 @@ public class MoraItem : MonoBehaviour
 		// slows down before stopping.
 		if(moveCount++<maxMoveCount)
 		{
-			destly+=0.01f;
+			selectionDelay+=0.01f;
 			// Cycles through x = 0, 151, -151 as moveCount goes 1, 2, 3.
 			vMove.x=151*(moveCount%3-1);
 			spriteAutoSelection.transform.localPosition=vMove;
-			Invoke("OnUpdateMoreSelection",destly);
+			Invoke("OnUpdateMoreSelection",selectionDelay);
 		}
 		else
 		{
@@ -128,24 +128,24 @@ public class MoraItem : MonoBehaviour
 
 	void Mora()
 	{
-		tempMoreIndex=moreKeyIndex;
+		selfMoreIndex=moreKeyIndex;
 		// The opponent hand is derived so the outcome matches sussIndex: player 1 wins against 3
 		// and loses against 2, and so on for the others.
-		switch(tempMoreIndex)
+		switch(selfMoreIndex)
 		{
 		case 1:
-			tempMoreIndex2=(sussIndex==0?3:2);
+			rivalMoreIndex=(sussIndex==0?3:2);
 			break;
 		case 2:
-			tempMoreIndex2=(sussIndex==0?1:3);
+			rivalMoreIndex=(sussIndex==0?1:3);
 			break;
 		case 3:
-			tempMoreIndex2=(sussIndex==0?2:1);
+			rivalMoreIndex=(sussIndex==0?2:1);
 			break;
 		}
 
 		if (sussIndex == 2) {
-			tempMoreIndex2 = tempMoreIndex;
+			rivalMoreIndex = selfMoreIndex;
 		}
 
 		// moreCount parity decides whether the shake animation stops now or after one more swing.
@@ -184,8 +184,8 @@ public class MoraItem : MonoBehaviour
 	void EndMore()
 	{
 		pMore[0].enabled=rMore[1].enabled=rMore[0].enabled=pMore[1].enabled=false;
-		spriteMore[0].spriteName=moreName[tempMoreIndex-1];
-		spriteMore[1].spriteName=moreName[tempMoreIndex2-1];
+		spriteMore[0].spriteName=moreName[selfMoreIndex-1];
+		spriteMore[1].spriteName=moreName[rivalMoreIndex-1];
 		// Result sprite names follow 10647 + sussIndex, so 10647, 10648 and 10649 stand for win,
 		// loss and draw.
 		spriteMoreResult.spriteName=string.Empty+(10647+sussIndex);
@@ -231,7 +231,7 @@ public class MoraItem : MonoBehaviour
 		Utils.SetActive(labelMoreTime.gameObject,true);
 		isAutoMore=false;
 		Utils.SetActive(spriteAutoSelection.gameObject,false);
-		destly=0.05f;
+		selectionDelay=0.05f;
 		moveCount=0;
 		sussIndex=-1;
 		OnUpdateMoreTime();
