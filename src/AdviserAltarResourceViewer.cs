@@ -230,7 +230,7 @@ public class AdviserAltarResourceViewer : SceneViewer, PlayerPropertyUpdater, IU
         int minuteUnits = (timeData % 600) / 60;
         int secondTens = (timeData % 60) / 10;
         int secondUnits = timeData % 10;
-        // Shown as two minute digits, a colon, then two second digits; e.g. 754 shows "12:35".
+        // Shown as two minute digits, a colon, then two second digits; e.g. 754 shows "12:34".
         label.text = minuteTens.ToString() + minuteUnits + ln + secondTens.ToString() + secondUnits;
         // Any time left is red; zero is green.
         label.color = timeData > 0 ? Color.red : Color.green;
