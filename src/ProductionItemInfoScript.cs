@@ -23,7 +23,7 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 	public UISprite[] spriteIntensifyIcon;
 	private ItemDetailResponse itemDetail;
 	public GameObject objHasNumTips;
-	private bool[] HasNum;
+	private bool[] isMaterialShort;
 	public UILabel labelLimit;
 	public UIButtonEventScript buttonProduction;
 	public UIButtonEventScript buttonProductionGold;
@@ -80,7 +80,7 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 							// Each lock checkbox is shown only if the item already has refine
 							// slots, and it is always unchecked. A fresh item therefore starts
 							// with nothing locked.
-							this.ShowLock(i + 1, (equipWashTroughResponseList.Count != 0) ? true : false, true);
+							this.ShowLock(i + 1, equipWashTroughResponseList.Count != 0, true);
 						}
 					}
 				}
@@ -118,7 +118,7 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 		// This is reset on every Init, with one flag per material slot (4 slots).
 		// UpdateMaterialTip reads only the first packageProductionMaterialSpecies entries.
 		this.MaterialNumGnough = new bool[4];
-		this.HasNum = new bool[4];
+		this.isMaterialShort = new bool[4];
 		this.InitItemNumView();
 		if (this.itemDetail != null)
 		{
@@ -145,14 +145,14 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 				// with the material's keys, so both maps must share them.
 				foreach (byte key in this.itemDetail.Material.AttributeMap.Keys)
 				{
-					this.labelAttributes3[(int)(row * 2)].text = GameCache.PropertiesNameMapping[key];
-					this.labelAttributes3[(int)(row * 2 + 1)].text = Convert.ToString(this.itemDetail.Material.AttributeMap[key]);
-					this.labelAttributes2[(int)(row * 2)].text = GameCache.PropertiesNameMapping[key];
-					this.labelAttributes2[(int)(row * 2 + 1)].text = Convert.ToString(this.itemDetail.AttributeMap[key]);
-					Utils.SetActive(this.labelAttributes3[(int)(row * 2)].gameObject, true);
-					Utils.SetActive(this.labelAttributes3[(int)(row * 2 + 1)].gameObject, true);
-					Utils.SetActive(this.labelAttributes2[(int)(row * 2)].gameObject, true);
-					Utils.SetActive(this.labelAttributes2[(int)(row * 2 + 1)].gameObject, true);
+					this.labelAttributes3[row * 2].text = GameCache.PropertiesNameMapping[key];
+					this.labelAttributes3[row * 2 + 1].text = Convert.ToString(this.itemDetail.Material.AttributeMap[key]);
+					this.labelAttributes2[row * 2].text = GameCache.PropertiesNameMapping[key];
+					this.labelAttributes2[row * 2 + 1].text = Convert.ToString(this.itemDetail.AttributeMap[key]);
+					Utils.SetActive(this.labelAttributes3[row * 2].gameObject, true);
+					Utils.SetActive(this.labelAttributes3[row * 2 + 1].gameObject, true);
+					Utils.SetActive(this.labelAttributes2[row * 2].gameObject, true);
+					Utils.SetActive(this.labelAttributes2[row * 2 + 1].gameObject, true);
 					row += 1;
 					if (row >= 2)
 					{
@@ -189,8 +189,7 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 		UILabel[] dateLabels = this.labelDate;
 		for (int j = 0; j < dateLabels.Length; j++)
 		{
-			UILabel dateLabel = dateLabels[j];
-			dateLabel.text = string.Empty;
+			dateLabels[j].text = string.Empty;
 		}
 	}
 	public void UpdateMaterialNum()
@@ -242,9 +241,8 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 		MaterialResponse materialResponse = this.itemDetail.Material.MaterialList[index];
 		this.spriteIcon[index].spriteName = Convert.ToString(materialResponse.Icon);
 		this.labelDate[index * 2 + 1].text = Convert.ToString(num);
-		// HasNum[i] is true when the player lacks material i. TipsByItemNum relies on this
-		// inverted sense.
-		this.HasNum[index] = (num < materialResponse.Nums);
+		// isMaterialShort[i] is true when the player lacks material i, as TipsByItemNum reads it.
+		this.isMaterialShort[index] = (num < materialResponse.Nums);
 		bool enough = true;
 		if (num < materialResponse.Nums)
 		{
@@ -264,9 +262,9 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 		bool shown = false;
 		// The scan runs from the last material backwards and stops at the first shortage. Only
 		// that one material gets a check mark, and the tip is attached under it, 80 units up.
-		for (int i = this.HasNum.Length - 1; i >= 0; i--)
+		for (int i = this.isMaterialShort.Length - 1; i >= 0; i--)
 		{
-			if (this.HasNum[i])
+			if (this.isMaterialShort[i])
 			{
 				Utils.SetActive(this.spriteCheckMack[i].gameObject, true);
 				if (!shown)
@@ -298,7 +296,7 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 	}
 	private void CloseTips()
 	{
-		for (int i = 0; i < this.HasNum.Length; i++)
+		for (int i = 0; i < this.isMaterialShort.Length; i++)
 		{
 			Utils.SetActive(this.spriteCheckMack[i].gameObject, false);
 		}
@@ -312,8 +310,8 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 		byte row = 0;
 		foreach (byte key in attributeMap.Keys)
 		{
-			labelAttribute[(int)(row * 2)].text = GameCache.PropertiesNameMapping[key];
-			labelAttribute[(int)(row * 2 + 1)].text = Convert.ToString(attributeMap[key]);
+			labelAttribute[row * 2].text = GameCache.PropertiesNameMapping[key];
+			labelAttribute[row * 2 + 1].text = Convert.ToString(attributeMap[key]);
 			row += 1;
 			if (row >= 2)
 			{
@@ -387,7 +385,7 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 					{
 						for (int i = 0; i < this.checkBoxItems.Length; i++)
 						{
-							this.ShowLock(i + 1, (equipWashTroughResponseList.Count != 0) ? true : false, true);
+							this.ShowLock(i + 1, equipWashTroughResponseList.Count != 0, true);
 						}
 					}
 				}
@@ -457,7 +455,7 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 					}
 					if (this.btnUpgrade != null)
 					{
-						bool canUpgrade = this.equipWashBaseResponse.IsCanUpgrade > 0 ? true : false;
+						bool canUpgrade = this.equipWashBaseResponse.IsCanUpgrade > 0;
 						string upgradeLimitPrompt = this.equipWashBaseResponse.UpgradeLimitPrompt;
 						if (!canUpgrade)
 						{
@@ -531,7 +529,7 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 				int lockedCount = 0;
 				for (byte i = 0; i < this.checkBoxItems.Length; i += 1)
 				{
-					if (this.checkBoxItems[(int)i].isChecked)
+					if (this.checkBoxItems[i].isChecked)
 					{
 						lockedCount++;
 					}
@@ -543,10 +541,9 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 					msg = "本次洗练花费" + totalCost + "个洗练石";
 					if (lockCost != 0)
 					{
-						string prefix = msg;
 						msg = string.Concat(new object[]
 						{
-							prefix,
+							msg,
 							"(其中",
 							lockCost,
 							"个用于锁定)"
@@ -632,7 +629,7 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 		int playerLevel = Convert.ToInt32(PlayerManager.instance.GetProperty(Property.playerLevel));
 		// With no base response, the minimum level is 0, so the check always passes and the dialog
 		// shows a cost of 0.
-		bool levelReached = (playerLevel >= minLevel) ? true : false;
+		bool levelReached = playerLevel >= minLevel;
 		if (!levelReached)
 		{
 			string msg = "对不起，你需要达到玩家[FFC000]" + minLevel + "[-]级。";
@@ -725,10 +722,10 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 		// position.
 		if (this.goOffset != null && this.goOffset.activeInHierarchy)
 		{
-			TweenPosition component = this.goOffset.GetComponent<TweenPosition>();
-			if (component != null)
+			TweenPosition tween = this.goOffset.GetComponent<TweenPosition>();
+			if (tween != null)
 			{
-				component.Play(true);
+				tween.Play(true);
 			}
 		}
 	}
@@ -736,10 +733,10 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 	{
 		if (this.goOffset != null)
 		{
-			TweenPosition component = this.goOffset.GetComponent<TweenPosition>();
-			if (component != null)
+			TweenPosition tween = this.goOffset.GetComponent<TweenPosition>();
+			if (tween != null)
 			{
-				component.Play(false);
+				tween.Play(false);
 			}
 		}
 	}
@@ -755,11 +752,11 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 			{
 				for (byte i = 0; i < this.checkBoxItems.Length; i += 1)
 				{
-					if (this.checkBoxItems[(int)i].isChecked && (int)i < equipWashTroughResponseList.Count)
+					if (this.checkBoxItems[i].isChecked && i < equipWashTroughResponseList.Count)
 					{
 						// Checkbox i maps to trough i in the server list. A checked box with no
 						// matching entry locks nothing, and the trough's own Index is sent rather than i.
-						lockedIndexes.Add(equipWashTroughResponseList[(int)i].Index);
+						lockedIndexes.Add(equipWashTroughResponseList[i].Index);
 					}
 				}
 			}
@@ -820,10 +817,10 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 			// tween did not move it.
 			bool activeInHierarchy = this.goOffset.activeInHierarchy;
 			Utils.SetActive(this.goOffset, true);
-			TweenPosition component = this.goOffset.GetComponent<TweenPosition>();
-			if (component != null)
+			TweenPosition tween = this.goOffset.GetComponent<TweenPosition>();
+			if (tween != null)
 			{
-				component.Play(false);
+				tween.Play(false);
 			}
 			if (!activeInHierarchy)
 			{
@@ -881,17 +878,17 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 			int remaining = 0;
 			for (int j = 0; j < this.checkBoxItems.Length; j++)
 			{
-				UICheckbox checkbox2 = this.checkBoxItems[j];
+				UICheckbox checkbox = this.checkBoxItems[j];
 				if (j == m_index - 1)
 				{
 					Utils.SetActive(this.goLockBGList[j].gameObject, false);
 				}
-				if (checkbox2.isChecked && j != m_index - 1)
+				if (checkbox.isChecked && j != m_index - 1)
 				{
 					remaining++;
 				}
 				// On unlock, any slot hidden by the two-lock rule is shown again, unchecked.
-				if (!checkbox2.gameObject.activeInHierarchy)
+				if (!checkbox.gameObject.activeInHierarchy)
 				{
 					this.ShowLock(j + 1, true, true);
 				}
@@ -915,10 +912,9 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 				msg = "本次洗练花费" + totalCost + "个洗练石";
 				if (lockCost != 0)
 				{
-					string prefix = msg;
 					msg = string.Concat(new object[]
 					{
-						prefix,
+						msg,
 						"(其中",
 						lockCost,
 						"个用于锁定)"
@@ -978,10 +974,9 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 				msg = "本次洗练花费" + totalCost + "个洗练石";
 				if (lockCost != 0)
 				{
-					string prefix = msg;
 					msg = string.Concat(new object[]
 					{
-						prefix,
+						msg,
 						"(其中",
 						lockCost,
 						"个用于锁定)"
@@ -1131,7 +1126,7 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 				int lockedCount = 0;
 				for (byte i = 0; i < this.checkBoxItems.Length; i += 1)
 				{
-					if (this.checkBoxItems[(int)i].isChecked)
+					if (this.checkBoxItems[i].isChecked)
 					{
 						lockedCount++;
 					}
@@ -1143,10 +1138,9 @@ public class ProductionItemInfoScript : MonoBehaviour, PlayerPropertyUpdater
 					msg = "本次洗练花费" + totalCost + "个洗练石";
 					if (lockCost != 0)
 					{
-						string prefix = msg;
 						msg = string.Concat(new object[]
 						{
-							prefix,
+							msg,
 							"(其中",
 							lockCost,
 							"个用于锁定)"
