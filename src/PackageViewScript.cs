@@ -202,7 +202,7 @@ public class PackageViewScript:SceneViewer,com.think.data.cache.general.IGeneral
         // must be below maxPackBoxNum.
         if (PackageManager.instance.piPack == null || PackageManager.instance.piPack.Bags == null)
         {
-            SendPackage((byte)1,0,0,0);
+            SendPackage(1,0,0,0);
         }else
         {
             foreach (GoodsItem goodsItem in PackageManager.instance.piPack.Bags)
@@ -285,8 +285,7 @@ public class PackageViewScript:SceneViewer,com.think.data.cache.general.IGeneral
         {
             // The cached copy is fetched again so the detail scene gets the latest data, not the
             // one taken when the hero was selected.
-            GeneralResponse response = GeneralManager.instance.GetGeneralById(currentGeneral.General_id);
-            currentGeneral = response;
+            currentGeneral = GeneralManager.instance.GetGeneralById(currentGeneral.General_id);
             GeneralAttributeViewScript gavs = SceneManager.loadScene<GeneralAttributeViewScript>(60038);
             if (gavs)
             {
@@ -338,7 +337,7 @@ public class PackageViewScript:SceneViewer,com.think.data.cache.general.IGeneral
         if (piBody != null && piBody.Bags != null)
             UpdateBodyPackage(piBody);
         else
-            SendPackage((byte)0, general.General_id, 0, 0);
+            SendPackage(0, general.General_id, 0, 0);
     }
 
     string getSpriteNameBodyWeaponBySoldiderType(byte soldiers_type)
@@ -413,11 +412,11 @@ public class PackageViewScript:SceneViewer,com.think.data.cache.general.IGeneral
 
     void hightlightLockCell(int selection)
     {
-        foreach (PackageItemCellViewScript pivs in packageCells)
+        foreach (PackageItemCellViewScript cell in packageCells)
         {
-            if (pivs.IsLock && pivs.Index < selection)
+            if (cell.IsLock && cell.Index < selection)
             {
-                pivs.hightLight();
+                cell.hightLight();
             }
         }
     }
@@ -512,7 +511,7 @@ public class PackageViewScript:SceneViewer,com.think.data.cache.general.IGeneral
         // Item 1812 opens a different scene instead of the item detail.
         if (pidvs.Response.ItemId == 1812)
         {
-            ChangeName chname = SceneManager.loadScene<ChangeName>(60642);
+            SceneManager.loadScene<ChangeName>(60642);
         }
         else
         {
@@ -539,7 +538,7 @@ public class PackageViewScript:SceneViewer,com.think.data.cache.general.IGeneral
     {
         if (recordBagResponse != null)
         {
-            SendPackage((byte)PackageOperation.UseItem, currentGeneral.General_id, recordBagResponse.InstanceID, recordBagResponse.Index, (short)num);
+            SendPackage((byte)PackageOperation.UseItem, currentGeneral.General_id, recordBagResponse.InstanceID, recordBagResponse.Index, num);
         }
     }
 
@@ -752,10 +751,10 @@ public class PackageViewScript:SceneViewer,com.think.data.cache.general.IGeneral
                     int index = goodsItem.Response.Index;
                     // The filter result is taken before the data view is cleared, so it is judged
                     // on the removed item. Under a filter the slot is then hidden.
-                    bool can = isCanPass(packageCells[index], packageType);
+                    bool canPass = isCanPass(packageCells[index], packageType);
                     packCell = packageCells[index];
                     packCell.dataViewer = null;
-                    if (can && packageType != 1)
+                    if (canPass && packageType != 1)
                     {
                         Utils.SetActive(packageCells[index].gameObject, false);
                         tablePackage.Reposition();
@@ -803,9 +802,9 @@ public class PackageViewScript:SceneViewer,com.think.data.cache.general.IGeneral
                 }
                 else if (currentGeneral != null && goodsItem.Response.GeneralID == currentGeneral.General_id)
                 {
-                    bodyCells[(item as GoodsItem).Response.Index].Response = goodsItem.Response;
+                    bodyCells[goodsItem.Response.Index].Response = goodsItem.Response;
                     // Newly worn gear gets a highlight on its body cell.
-                    bodyCells[(item as GoodsItem).Response.Index].OpenLight();
+                    bodyCells[goodsItem.Response.Index].OpenLight();
                 }                
             }
         }
@@ -855,11 +854,11 @@ public class PackageViewScript:SceneViewer,com.think.data.cache.general.IGeneral
             for (int i = 0, max = packageCells.Length; i < max; i++)
                 Utils.SetActive(packageCells[i].gameObject, isCanPass(packageCells[i], packageType));
             tablePackage.Reposition();
-            bool _l = packageType != 1;
+            bool isFiltered = packageType != 1;
             for (int i = 0, max = bodyCells.Length; i < max; i++)
             {
                 if(bodyCells[i].dataViewer != null)
-                    bodyCells[i].dataViewer.SkipDragSelf = _l;
+                    bodyCells[i].dataViewer.SkipDragSelf = isFiltered;
             }
         }
     }
@@ -867,9 +866,9 @@ public class PackageViewScript:SceneViewer,com.think.data.cache.general.IGeneral
     {
         // Filter 1 passes every cell. Other filters pass empty cells, and items whose
         // SingleGoodsType is 1 (filter 2) or 3 (filter 3).
-        bool tag = type != 1 ? (cell.dataViewer == null || (cell.dataViewer.Response.ItemDetail.SingleGoodsType == 1 && type == 2)
+        bool canPass = type != 1 ? (cell.dataViewer == null || (cell.dataViewer.Response.ItemDetail.SingleGoodsType == 1 && type == 2)
             || (cell.dataViewer.Response.ItemDetail.SingleGoodsType == 3 && type == 3)) : true;
-        if (tag)
+        if (canPass)
         {
             string newName = NameConversion(cell.Index);
             if (type == 1)
@@ -900,7 +899,7 @@ public class PackageViewScript:SceneViewer,com.think.data.cache.general.IGeneral
                 }
             }
         }
-        return tag;
+        return canPass;
     }
 
     void ChuanCheng()
@@ -910,8 +909,7 @@ public class PackageViewScript:SceneViewer,com.think.data.cache.general.IGeneral
             // The hero's level must reach the player's inherit_level property before the
             // inheritance scene opens.
             int level = Convert.ToInt32(PlayerManager.instance.GetProperty(Property.inherit_level));
-            bool t = currentGeneral.Level >= level;
-            if (t)
+            if (currentGeneral.Level >= level)
             {
                 OnBack();
                 InheritanceViewScript inherit = global::SceneManager.Instance.loadScene<InheritanceViewScript>(60118);
