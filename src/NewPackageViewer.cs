@@ -128,13 +128,13 @@ public class NewPackageViewer : SceneViewer, IUpdater, IPackageUpdater
                 Utils.SetActive(spriteCanAddItem[i].gameObject, false);
             }
 
-            foreach (GoodsItem g in pi.Bags)
+            foreach (GoodsItem goodsItem in pi.Bags)
             {
-                int index = g.Response.Index;
+                int index = goodsItem.Response.Index;
                 // g.Response.Index is used directly as a cell index, so it has to fall inside the
                 // cells array.
-                cells[index].Response = g.Response;
-                unlock.Remove(g.Response.Index);
+                cells[index].Response = goodsItem.Response;
+                unlock.Remove(goodsItem.Response.Index);
             }
         }
 
@@ -185,8 +185,7 @@ public class NewPackageViewer : SceneViewer, IUpdater, IPackageUpdater
     {
         if (currentGeneral != null)
         {
-            GeneralResponse newGneral = GeneralManager.instance.GetGeneralById(currentGeneral.General_id);
-            currentGeneral = newGneral;
+            currentGeneral = GeneralManager.instance.GetGeneralById(currentGeneral.General_id);
 
             GeneralAttributeViewScript script =
                      this.SceneManager.loadScene<GeneralAttributeViewScript>(60038);
@@ -267,9 +266,9 @@ public class NewPackageViewer : SceneViewer, IUpdater, IPackageUpdater
             cell.dataViewer = null;
         }
 
-        GameObject gameObject = Utils.getInst(cell.gameObject, objPrfabsItem);
+        GameObject itemObject = Utils.getInst(cell.gameObject, objPrfabsItem);
 
-        NewPackageItem script = gameObject.GetComponent<NewPackageItem>();
+        NewPackageItem script = itemObject.GetComponent<NewPackageItem>();
         script.MParnt = base.gameObject;
         script.Response = bag;
 
@@ -280,7 +279,7 @@ public class NewPackageViewer : SceneViewer, IUpdater, IPackageUpdater
     /// The bag is opened only if at least one bag item fits this body part; otherwise a tip is
     /// shown.
     /// </summary>
-    void OnActivatePackageItem(PackageItemCellViewScript npi)
+    void OnActivatePackageItem(PackageItemCellViewScript cell)
     {
         bool isHadItem = false;
         if (PackageManager.instance.piPack != null)
@@ -288,7 +287,7 @@ public class NewPackageViewer : SceneViewer, IUpdater, IPackageUpdater
             for (int i = 0, max = PackageManager.instance.piPack.Bags.Count; i < max; i++)
             {
                 BagResponse bag = PackageManager.instance.piPack.Bags[i].Response;
-                if (bag.Type == (byte)PackageitemType.PIT_EQUIP && bag.ItemDetail.BodyPart == npi.Index)
+                if (bag.Type == (byte)PackageitemType.PIT_EQUIP && bag.ItemDetail.BodyPart == cell.Index)
                 {
                     isHadItem = true;
                     break;
@@ -306,15 +305,15 @@ public class NewPackageViewer : SceneViewer, IUpdater, IPackageUpdater
         }
     }
 
-    void OnActivatePackageItem(PackageItemDataViewScript npi)
+    void OnActivatePackageItem(PackageItemDataViewScript itemView)
     {
-        if (npi.Response != null)
+        if (itemView.Response != null)
         {
             NewItemDetailViewer script = this.SceneManager.loadScene<NewItemDetailViewer>(60240);
             if (script)
             {
                 script.General = currentGeneral;
-                script.Response = npi.Response;
+                script.Response = itemView.Response;
 
                 OnOpenPackage((int)MenuType.Swich);
             }
@@ -376,8 +375,8 @@ public class NewPackageViewer : SceneViewer, IUpdater, IPackageUpdater
                 {
                     // Taking an item off needs a free bag slot; once the count reaches the
                     // unlocked limit a "bag full" tip is shown and nothing is sent.
-                    int num = PackageManager.instance.piPack.Bags.Count;
-                    if (num < PackageManager.PlayerBagUnLoackMaxNum)
+                    int bagCount = PackageManager.instance.piPack.Bags.Count;
+                    if (bagCount < PackageManager.PlayerBagUnLoackMaxNum)
                     {
                         RequestFactory.GetPackageOperation(PackageOperationResponse.OperationType.TAKEOFF,
                             currentGeneral.General_id,
@@ -410,14 +409,14 @@ public class NewPackageViewer : SceneViewer, IUpdater, IPackageUpdater
         // types; "5,6" fits a general of type 5 or 6, and no list at all fits everyone.
         if (item.ItemDetail.__isset.requiedVocation)
         {
-            string[] s = item.ItemDetail.RequiedVocation.Split(',');
-            int num = s.Length;
+            string[] vocations = item.ItemDetail.RequiedVocation.Split(',');
+            int count = vocations.Length;
             isRight = false;
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < count; i++)
             {
                 // byte.Parse throws on an entry that is empty or not a number, such as after a
                 // trailing comma.
-                byte voction = byte.Parse(s[i]);
+                byte voction = byte.Parse(vocations[i]);
                 if (voction == general.Soldiers_type)
                 {
                     isRight = true;
