@@ -33,9 +33,9 @@ public class GeneralsListScript : ComponentViewer, IDroppable, IUpdater {
 	/// lookups never see destroyed items.
 	/// </summary>
 	private void Clear() {
-        GeneralListItemViewScript[] giviews = grid.GetComponentsInChildren<GeneralListItemViewScript>(true);
-        if (giviews != null) {
-            foreach (GeneralListItemViewScript it in giviews) {
+        GeneralListItemViewScript[] itemViews = grid.GetComponentsInChildren<GeneralListItemViewScript>(true);
+        if (itemViews != null) {
+            foreach (GeneralListItemViewScript it in itemViews) {
                 Utils.SetActive(it.gameObject, false);
 				GameObject.Destroy(it.gameObject);
             }
@@ -163,17 +163,17 @@ public class GeneralsListScript : ComponentViewer, IDroppable, IUpdater {
         }
         else if(type == UpdateType.Update) {
 			if (item.GetUpdateItemType() == UpdateItemType.General) {
-				var gItem = item as GeneralItem;
+				var generalItem = item as GeneralItem;
 				foreach (var it in listItems) {
 					// The bag item created by AddBag has no Response and is passed over.
 					if (it.IsBag) {
 						continue;
 					}
-					if (it.Response.General_id == gItem.Response.General_id) {
-						it.Response = gItem.Response;
+					if (it.Response.General_id == generalItem.Response.General_id) {
+						it.Response = generalItem.Response;
 						grid.Reposition();
 						if (ParentViewer != null) {
-							ParentViewer.SendMessage("UpdateGeneral", gItem, SendMessageOptions.DontRequireReceiver);
+							ParentViewer.SendMessage("UpdateGeneral", generalItem, SendMessageOptions.DontRequireReceiver);
 						}
 						break;
 					}
@@ -220,8 +220,8 @@ public class GeneralsListScript : ComponentViewer, IDroppable, IUpdater {
         if (items != null && items.Count > 0) {
             foreach (var it in items) {
                 if (it.GetUpdateItemType() == UpdateItemType.General) {
-					var inst = Inst(it as GeneralItem);
-					listItems.Add(inst);
+					var itemView = Inst(it as GeneralItem);
+					listItems.Add(itemView);
 				}
 			}
             grid.Reposition();
@@ -277,15 +277,15 @@ public class GeneralsListScript : ComponentViewer, IDroppable, IUpdater {
         // The prefab key is the base trait key plus the hero's General_type, so each type uses its
         // own item prefab.
         var clone = Utils.getInst(grid.gameObject, PrefabComponentManager.instance.GetPrefabComponent(Param.GENERAL_LIST_ITEM_TRAIT1 + general.Response.General_type));
-        var giv = clone.GetComponentInChildren<GeneralListItemViewScript>();
-		giv.generalList = this;
+        var itemView = clone.GetComponentInChildren<GeneralListItemViewScript>();
+		itemView.generalList = this;
         if (ParentViewer != null) {
-            giv.EventReceiver = ParentViewer.gameObject;
+            itemView.EventReceiver = ParentViewer.gameObject;
         }
-        giv.FunctionName = functionName;
-        giv.Response = general.Response;
+        itemView.FunctionName = functionName;
+        itemView.Response = general.Response;
         // The __sceneId and sceneId checks are mixed here and read different fields.
-        giv.IsActivateLv = this.__sceneId == 60037 || sceneId == 60118 || this.__sceneId == 60036 || sceneId == 60020;
+        itemView.IsActivateLv = this.__sceneId == 60037 || sceneId == 60118 || this.__sceneId == 60036 || sceneId == 60020;
         UICheckbox check = clone.GetComponentInChildren<UICheckbox>();
         // Every checkbox shares one radio root, so checking one hero unchecks the others under the
         // same parent.
@@ -295,7 +295,7 @@ public class GeneralsListScript : ComponentViewer, IDroppable, IUpdater {
         } else {
             check.radioButtonRoot = transform;
         }
-        return giv;
+        return itemView;
     }
 	
 	/// <summary>
@@ -336,15 +336,15 @@ public class GeneralsListScript : ComponentViewer, IDroppable, IUpdater {
 	/// </summary>
 	private void AddBag() {
 		var clone = Utils.getInst(grid.gameObject, PrefabComponentManager.instance.GetPrefabComponent(Param.GENERAL_LIST_ITEM_TRAIT1));
-		var giv = clone.GetComponent<GeneralListItemViewScript>();
-		giv.IsBag = true;
+		var itemView = clone.GetComponent<GeneralListItemViewScript>();
+		itemView.IsBag = true;
 		if (ParentViewer != null) {
-			giv.EventReceiver = ParentViewer.gameObject;
+			itemView.EventReceiver = ParentViewer.gameObject;
 		}
-		giv.FunctionName = "OnActivatePackage";
-		giv.Response = null;
+		itemView.FunctionName = "OnActivatePackage";
+		itemView.Response = null;
 
-		listItems.Add(giv);
+		listItems.Add(itemView);
 
 		UICheckbox check = clone.GetComponent<UICheckbox>();
 		check.eventReceiver = clone;
