@@ -116,27 +116,27 @@ public class IntensifyViewScript : SceneViewer,IUpdater,IPackageUpdater
             // Index 5 maps to request type 1 with four quarter-second passes, index 6 to type 2
             // and anything else to type 0, each with two half-second passes; every option totals
             // one second.
-            byte i = 0;
+            byte type = 0;
             if (index == 5)
             {
                 intensifyAnimationCount = 4;
                 intensifyAnimationduration = 0.25f;
-                i = 1;
+                type = 1;
             }
             else if (index == 6)
             {
-                i = 2;
+                type = 2;
                 intensifyAnimationduration = 0.5f;
                 intensifyAnimationCount = 2;
             }
             else
             {
-                i = 0;
+                type = 0;
                 intensifyAnimationduration = 0.5f;
                 intensifyAnimationCount = 2;
             }
             RequestWrapper request;
-            RequestFactory.GetEquipmentIntensifyRequest(out request, i, currentEquip.InstanceID);
+            RequestFactory.GetEquipmentIntensifyRequest(out request, type, currentEquip.InstanceID);
             QueueCache.instance.sendRequest(request, true);
         }
     }
@@ -155,7 +155,7 @@ public class IntensifyViewScript : SceneViewer,IUpdater,IPackageUpdater
                 // with no city data the level stays 0 and every item fails the check.
                 if (res.ConstructType == 7)
                 {
-                    level = (int)res.Level;
+                    level = res.Level;
                     break;
                 }
             }
@@ -256,7 +256,7 @@ public class IntensifyViewScript : SceneViewer,IUpdater,IPackageUpdater
         {
             BagResponse response = pi.Bags[i].Response;
             // Only items of type 1 are listed as enhanceable equipment.
-            if (response.Type == 1)
+            if (response.Type == (byte)PackageitemType.PIT_EQUIP)
             {
                 list.Add(response);
             }
@@ -338,25 +338,25 @@ public class IntensifyViewScript : SceneViewer,IUpdater,IPackageUpdater
 
     void AddTweenRotation(GameObject o,int angle)//从上一次的角度继续旋转指定角度
     {
-        TweenRotation TR = o.GetComponent<TweenRotation>();
-        Vector3 ve = Vector3.zero;//起始角度
-        if (TR != null)//已有动画则从其结束角度开始
+        TweenRotation tween = o.GetComponent<TweenRotation>();
+        Vector3 rotation = Vector3.zero;//起始角度
+        if (tween != null)//已有动画则从其结束角度开始
         {
             // Continuing from the last end angle keeps the text from snapping back between passes.
-            ve = TR.to;
-            Object.DestroyImmediate(TR);//销毁原动画
-            TR = null;
+            rotation = tween.to;
+            Object.DestroyImmediate(tween);//销毁原动画
+            tween = null;
         }
         // Keeps the stored angle bounded so repeated passes do not grow it without limit, e.g. 420
         // becomes 60.
-        ve.z=ve.z%360;//角度取模360
+        rotation.z=rotation.z%360;//角度取模360
 
-        TR = o.AddComponent<TweenRotation>();
-        TR.from = ve;
-        TR.duration = intensifyAnimationduration;
-        ve.z += angle;//结束角度
-        TR.to = ve;
-        TR.Play(true);
+        tween = o.AddComponent<TweenRotation>();
+        tween.from = rotation;
+        tween.duration = intensifyAnimationduration;
+        rotation.z += angle;//结束角度
+        tween.to = rotation;
+        tween.Play(true);
     }
 
     void EndIntensifyAnimation()
@@ -381,10 +381,10 @@ public class IntensifyViewScript : SceneViewer,IUpdater,IPackageUpdater
 
     void StartIntensifyAnimation3()//播放胜利特效并刷新战力
     {
-        GameObject O = Utils.getInst(intensfiyAnimatonTrans[2].gameObject, prfabsIntensify[1]);
-        SM_destroyThisTimedC sD = O.AddComponent<SM_destroyThisTimedC>();
+        GameObject effect = Utils.getInst(intensfiyAnimatonTrans[2].gameObject, prfabsIntensify[1]);
+        SM_destroyThisTimedC timer = effect.AddComponent<SM_destroyThisTimedC>();
         // The victory effect removes itself after one second.
-        sD.destroyTime =1;
+        timer.destroyTime =1;
         if (frameWork != null)
         {
             frameWork.ImmediateFightCapaCity();
@@ -399,13 +399,13 @@ public class IntensifyViewScript : SceneViewer,IUpdater,IPackageUpdater
         }
         // Spawns one floating text per attribute key of the enhanced item, each offset randomly by
         // up to 50 units on x.
-        for (int i  = tempBagResponse.ItemDetail.AttributeMap.Keys.Count, ic =0; ic< i; ic++)
+        for (int count  = tempBagResponse.ItemDetail.AttributeMap.Keys.Count, i =0; i< count; i++)
         {
-            GameObject O = Utils.getInst(intensfiyAnimatonTrans[0].gameObject, prfabsIntensify[0]);
-            Vector3 ve = intensfiyAnimatonTrans[1].localPosition;
-            ve.x += Utils.GetRand(-50, 50);
-            O.transform.localPosition = ve;
-            AddTweenPos(O, intensfiyAnimatonTrans[2].localPosition);
+            GameObject tip = Utils.getInst(intensfiyAnimatonTrans[0].gameObject, prfabsIntensify[0]);
+            Vector3 position = intensfiyAnimatonTrans[1].localPosition;
+            position.x += Utils.GetRand(-50, 50);
+            tip.transform.localPosition = position;
+            AddTweenPos(tip, intensfiyAnimatonTrans[2].localPosition);
         }
         Invoke("StartIntensifyAnimation3", 0.5f);
     }
