@@ -139,7 +139,7 @@ public class ProductionViewScript : SceneViewer, IUpdater, IPackageUpdater
     //更新包裹中所有的东西
     private void UpdatePackage(PackageItem pi)
     {
-        bool flag = false;
+        bool isSelected = false;
         List<BagResponse> list = new List<BagResponse>();
         if (pi != null && pi.Bags != null)
         {
@@ -147,7 +147,7 @@ public class ProductionViewScript : SceneViewer, IUpdater, IPackageUpdater
             {
                 // Only entries with Type 1 are listed, but the search for the selection below runs
                 // over every entry.
-                if (item.Response.Type == 1)
+                if (item.Response.Type == (byte)PackageitemType.PIT_EQUIP)
                 {
                     list.Add(item.Response);
                 }
@@ -157,11 +157,11 @@ public class ProductionViewScript : SceneViewer, IUpdater, IPackageUpdater
                 {
                     this.itemInfo.ItemDetail = item.Response.ItemDetail;
                     this.currentBag = item.Response;
-                    flag = true;
+                    isSelected = true;
                 }
             }
             //若当前没有被选中的物品,自动选择第一件物品
-            if (!flag)
+            if (!isSelected)
             {
                 if (pi.Bags.Count > 0)
                 {
@@ -272,7 +272,7 @@ public class ProductionViewScript : SceneViewer, IUpdater, IPackageUpdater
                 GoodsItem gi = item as GoodsItem;
                 //刷新单个物品显示
                 equipUpdate.RefreshSingle(gi.Response);
-                bool flag = false;
+                bool isRefreshDelayed = false;
                 if (currentBag != null && currentBag.InstanceID == gi.Response.InstanceID)
                 {
                     tempProductionBag = gi.Response;
@@ -287,14 +287,14 @@ public class ProductionViewScript : SceneViewer, IUpdater, IPackageUpdater
                     {
                         //洗练1.5秒延迟
                         objProdunction = Utils.getInst(parentEffect, prefabEffect);
-                        flag = true;
+                        isRefreshDelayed = true;
                         // The string must match the method name UpdateProductionItemInfo for
                         // Invoke to find it.
                         Invoke("UpdateProductionItemInfo", 1.5f);
                     }
                 }
                 //更新洗练Cost
-                if (!flag)
+                if (!isRefreshDelayed)
                 {
                     // When the delayed refresh is pending, the cost update is skipped because
                     // UpdateProductionItemInfo does it after the delay.
@@ -373,10 +373,10 @@ public class ProductionViewScript : SceneViewer, IUpdater, IPackageUpdater
     {
         // The free-refinement count comes from the player property. At 0 or below, the label shows
         // the one-stone cost, and it is only written when the text differs.
-        int isUnlock = (int)PlayerManager.instance.GetProperty(Property.wash_free_num);
-        if (isUnlock > 0)
+        int freeNum = (int)PlayerManager.instance.GetProperty(Property.wash_free_num);
+        if (freeNum > 0)
         {
-            labelCostTip.text = "亲，今日你还剩" + isUnlock + "次免费洗炼";
+            labelCostTip.text = "亲，今日你还剩" + freeNum + "次免费洗炼";
         }
         else if (string.Compare(labelCostTip.text, "本次洗练花费1个洗练石") != 0)
         {
