@@ -93,12 +93,12 @@ public class PackageBag : MonoBehaviour
         packageCells = new PackageItemCellViewScript[PackageManager.maxPackBoxNum];
         for (int i = 0; i < PackageManager.maxPackBoxNum; i++)
         {
-            GameObject obj = Utils.getInst(gridPackage.gameObject, prefabPackageItemCell);
+            GameObject cellObject = Utils.getInst(gridPackage.gameObject, prefabPackageItemCell);
 
-            UICheckbox box = obj.GetComponent<UICheckbox>();
+            UICheckbox box = cellObject.GetComponent<UICheckbox>();
             box.radioButtonRoot = base.gameObject.transform;
 
-            PackageItemCellViewScript script = obj.GetComponent<PackageItemCellViewScript>();
+            PackageItemCellViewScript script = cellObject.GetComponent<PackageItemCellViewScript>();
             string pckCell = null;
             // pckCell is set here but never used; the cell name is always built from i.
             if (i < 10)
@@ -153,21 +153,21 @@ public class PackageBag : MonoBehaviour
         gridPackage.Reposition();
     }
 
-    bool IsCanPass(PackageItemCellViewScript cells)
+    bool IsCanPass(PackageItemCellViewScript cell)
     {
         switch (packageType)
         {
             case 1://全部
                 return true;
             case 2://装备
-                return cells.dataViewer != null &&
-                    cells.dataViewer.Response.Type == (int)PackageitemType.PIT_EQUIP;
+                return cell.dataViewer != null &&
+                    cell.dataViewer.Response.Type == (int)PackageitemType.PIT_EQUIP;
             case 3:
-                return cells.dataViewer != null &&
-                    cells.dataViewer.Response.ItemDetail.SingleGoodsType == (int)GoodsType.GT_COMMEN;
+                return cell.dataViewer != null &&
+                    cell.dataViewer.Response.ItemDetail.SingleGoodsType == (int)GoodsType.GT_COMMEN;
             case 4:
-                return cells.dataViewer != null &&
-                    cells.dataViewer.Response.ItemDetail.SingleGoodsType == (int)GoodsType.GT_SINGLE;
+                return cell.dataViewer != null &&
+                    cell.dataViewer.Response.ItemDetail.SingleGoodsType == (int)GoodsType.GT_SINGLE;
             default:
                 return false;
         }

@@ -66,7 +66,7 @@ public class PackageCell : MonoBehaviour
         }
     }
 
-    NewPackageItem pidvs;
+    NewPackageItem itemView;
     /// <summary>
     /// 装备选择视图
     /// </summary>
@@ -76,20 +76,20 @@ public class PackageCell : MonoBehaviour
         // without destroying the old one. The cell can be clicked only while empty.
         set
         {
-            if (value == null && pidvs != null)
+            if (value == null && itemView != null)
             {
-                Utils.SetActive(pidvs.gameObject, false);
-                DestroyObject(pidvs.gameObject);
-                pidvs = null;
+                Utils.SetActive(itemView.gameObject, false);
+                DestroyObject(itemView.gameObject);
+                itemView = null;
             }
             else
             {
-                pidvs = value;
+                itemView = value;
             }
 
-            SetActive(pidvs == null);
+            SetActive(itemView == null);
         }
-        get { return pidvs; }
+        get { return itemView; }
     }
 
     /// <summary>

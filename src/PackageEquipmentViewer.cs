@@ -18,10 +18,10 @@ public class PackageEquipmentViewer : SceneViewer
         generalId = _generalId;
         for (int i = 0; i < items.Count; i++)
         {
-            GameObject obj = Utils.getInst(grid.gameObject, objPrfabs);
-            if (obj != null)
+            GameObject itemObject = Utils.getInst(grid.gameObject, objPrfabs);
+            if (itemObject != null)
             {
-                NewPackageItem_Bag script = obj.GetComponent<NewPackageItem_Bag>();
+                NewPackageItem_Bag script = itemObject.GetComponent<NewPackageItem_Bag>();
                 script.Response = items[i];
                 script.MParnt = base.gameObject;
             }

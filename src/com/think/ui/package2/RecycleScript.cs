@@ -47,12 +47,12 @@ namespace com.think.ui.package2
                 case OperationType.Event_Off://卸装备
                     {
                         // With no cached bag the count counts as 0, so the take-off goes ahead.
-                        int num = 0;
+                        int bagCount = 0;
                         if (com.think.data.cache.package.PackageManager.instance.piPack != null)
                         {
-                            num = com.think.data.cache.package.PackageManager.instance.piPack.Bags.Count;
+                            bagCount = com.think.data.cache.package.PackageManager.instance.piPack.Bags.Count;
                         }
-                        if (num < com.think.data.cache.package.PackageManager.PlayerBagUnLoackMaxNum)
+                        if (bagCount < com.think.data.cache.package.PackageManager.PlayerBagUnLoackMaxNum)
                         {
                             // Only a dropped object that carries NewPackageItem sends a request;
                             // any other object is just hidden and maybe destroyed.
