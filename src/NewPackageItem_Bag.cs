@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using com.think.messages;
+using com.think.data.cache.package;
 /// <summary>
 /// 新背包系统
 /// </summary>
@@ -140,7 +141,7 @@ public class NewPackageItem_Bag : DraggableItem
                 if (IsLock)
                 {
                     //tip:客户端请求-解锁装备格子
-                    RequestFactory.GetPackageOperation(7, 0, 0, BagIndex);
+                    RequestFactory.GetPackageOperation((byte)PackageOperation.UnlockPos, 0, 0, BagIndex);
                 }
             }
         }

@@ -145,7 +145,7 @@ public class ShopNumBuyPanelScript : SceneViewer
         // The panel closes even when no delegate is set.
         if (mShopItem.ShopNumBuy != null)
         {
-            mShopItem.ShopNumBuy((byte)1);
+            mShopItem.ShopNumBuy(1);
         }
 
         OnBack();
@@ -159,7 +159,7 @@ public class ShopNumBuyPanelScript : SceneViewer
     {
         if (mShopItem.ShopNumBuy != null)
         {
-            mShopItem.ShopNumBuy((byte)10);
+            mShopItem.ShopNumBuy(10);
         }
 
         OnBack();
@@ -176,11 +176,11 @@ public class ShopNumBuyPanelScript : SceneViewer
             //物品使用为10个,其余为99个
             if (mShopItem.shopUseTpye != ShopUseTpye.Use)
             {
-                mShopItem.ShopNumBuy((byte)99);
+                mShopItem.ShopNumBuy(99);
             }
             else
             {
-                mShopItem.ShopNumBuy((byte)10);
+                mShopItem.ShopNumBuy(10);
             }
         }
 

@@ -33,7 +33,7 @@ public class UpgradeXiLianAllItem : MonoBehaviour
             // trough index is shifted to 1-based.
             int m_colorIndex = m_response.Color + 1;
             int m_attributeIndex = m_response.AttributeIndex;
-            bool m_isEffect = m_response.Effect == 0 ? false : true;
+            bool m_isEffect = m_response.Effect != 0;
 
             SetLabelSingle(m_index, m_value, m_reference, m_colorIndex, m_attributeIndex);
             ShowGoodTipSingle(m_index, m_isEffect);
