@@ -21,8 +21,8 @@ public class WeiPaiTipsScript : SceneViewer
         this.eventLeft = eventLeft;
         this.eventParent = eventParent;
         // A button whose event is Event_NONE is hidden.
-        NGUITools.SetActive(buttonLeft, eventLeft == GameEvent.Event_NONE ? false : true);
-        NGUITools.SetActive(buttonRight, eventRight == GameEvent.Event_NONE ? false : true);
+        NGUITools.SetActive(buttonLeft, eventLeft != GameEvent.Event_NONE);
+        NGUITools.SetActive(buttonRight, eventRight != GameEvent.Event_NONE);
     }
 
     void OnOk()

@@ -82,7 +82,7 @@ namespace com.think.data.cache.player
         public float ConquerAnimationPresentFrom
         {
             // Reads -1 until an animation start has been recorded, which comes out as -0.01.
-            get { return (float)mConquerAnimPresentFrom / (float)100;}
+            get { return (float)mConquerAnimPresentFrom / 100;}
         }
 
         // 地图移动动画结束进度，除以100等于0到1的数。
@@ -90,7 +90,7 @@ namespace com.think.data.cache.player
         {
             get
             {
-                return (float)mConquerAnimPresentTo / (float)100;
+                return (float)mConquerAnimPresentTo / 100;
             }
         }
 
@@ -599,7 +599,7 @@ namespace com.think.data.cache.player
                 }
                 else if (type == typeof(bool))
                 {
-                    SetProperty(key, (intValue == 1) ? true : false);
+                    SetProperty(key, intValue == 1);
                 }
                 else if (type == typeof(int))
                 {
